@@ -1,0 +1,142 @@
+using Server;
+using Server.Items;
+using Server.Misc;
+using Server.Mobiles;
+using Server.Network;
+using Server.Gumps;
+using Server.Engines.Quests;
+
+namespace Server.Engines.Quests.ColdWarningKillQuest
+{
+	/// <summary>
+	/// Our QuestGiver class.  This is the class that will be attached to the mobile
+	/// that you talk to to accept quests
+    /// </summary>
+    public class ColdWarningKillQuestGiver : BaseQuester
+    {
+		[Constructable]
+		public ColdWarningKillQuestGiver() : base( "the Zento herbalist" )
+		{
+		}
+
+        public override void InitBody()
+		{
+            // The constructor is empty, so gender, body, stats and name all come from InitBody.
+            Female = true;
+            InitStats(100, 100, 25);
+            Hue = 33802;
+            Body = 401;
+            Name = "Aiko";
+        }
+
+		public override void InitOutfit()
+		{
+            // The boots get a random neutral hue each time an outfit is made.
+            AddItem(new FemaleKimono());
+            AddItem(new FurBoots(Utility.RandomNeutralHue()));
+            Utility.AssignRandomHair(this);
+			PackGold( 200, 250 );
+			InitStats(100, 100, 25);
+		}
+
+		public override bool ClickTitle{ get{ return true; } }
+        public override bool IsActiveVendor{ get{ return false; } }
+        /// <summary>
+        /// False keeps the fixed name set in InitBody.
+        /// </summary>
+        public override bool RandomName{ get{ return false; } }
+
+        /// <summary>
+        /// Empty: the questgiver sells nothing, matching IsActiveVendor being false.
+        /// </summary>
+        public override void InitSBInfo()
+        {
+        }
+
+		/// <summary>
+		/// We can only talk to those people who are not playing quests, or those people who
+		/// are playing this quest series.  Or, if we did not create the quest, we wont talk at all
+		/// because a quest index would not be created
+		/// </summary>
+		/// <param name="to"></param>
+		/// <returns></returns>
+		public override bool CanTalkTo(PlayerMobile to )
+		{
+            // Allowed only for players with no quest or with this quest, and only when
+            // CanOfferQuest permits this quest type.
+            return (to.Quest == null || to.Quest is ColdWarningKillQuest) && QuestSystem.CanOfferQuest(to, typeof(ColdWarningKillQuest));
+        }
+
+		/// <summary>
+		/// This method uses the 'bread and butter' of quest interaction, the PlayerMobile.Quest property
+		/// The quest property will return the quest the player is currently serving.  If the PlayerMobile
+		/// is not on a quest, then it returns null.  Interacting with the quest is very simple if we
+		/// expose the PlayerMobile.Quest returns in a typed fashion.
+		///
+		/// Please read the commented code for how to interact with the Quest Class Code.
+		/// </summary>
+		/// <param name="player"></param>
+		/// <param name="contextMenu"></param>
+		public override void OnTalk(PlayerMobile player, bool contextMenu)
+		{
+			//is the player talkable?
+			if ( !CanTalkTo( player ) )
+			{
+				// Players on another quest get no reply here at all.
+				return;
+			}
+
+			//grab the quest index off the player
+			QuestSystem qs = player.Quest;
+
+			//if the quest is null (therefore, player.Quest returned null), create a new one
+			//based on this class, which is a Quest Giver.  Also, the player can accept
+			//the quest, and we can use reflection to instantiate it.
+			if(qs == null && QuestSystem.CanOfferQuest(player, typeof(ColdWarningKillQuest)))
+			{
+                Direction = GetDirectionTo(player);
+                // Every offer builds a fresh quest object, and Accept adds the accept
+                // conversation.
+                new ColdWarningKillQuest(player, this).SendOffer();
+            }
+			else if (qs != null && qs is ColdWarningKillQuest)
+            {
+				//if the quest index off the player is not null (again, therefore, player.Quest returned
+				//a quest), we should cast it to our defined quest type
+                ColdWarningKillQuest ColdWarningKillQuestisGreat = qs as ColdWarningKillQuest;
+
+				//With the cast of the quest, we can access our sub rules.  We only want to accept killobjectives
+				//from the player because we want to add the bag of treasure item to their backpack.  temp is null
+				//if the quest is not that objective
+                QuestObjective temp = ColdWarningKillQuestisGreat.FindObjective(typeof(KillObjective));
+
+				//if temp is not null, and we are doneski (and we are not talking to someone who refused our quest)
+				if(temp != null && temp.Completed)
+                {
+                    // Queued only after the kill objective is completed. Reading it hands out the
+                    // herb and bag and completes the quest.
+                    ColdWarningKillQuestisGreat.AddConversation(new EndConversation());
+                }
+            }
+        }
+
+        public ColdWarningKillQuestGiver( Serial serial ) : base( serial )
+		{
+		}
+
+		#region Save/Load Code
+		public override void Serialize(GenericWriter writer)
+		{
+			base.Serialize( writer );
+			// Version 0, paired with ReadInt in Deserialize.
+			writer.Write( (int) 0 );
+		}
+
+		public override void Deserialize(GenericReader reader)
+		{
+			base.Deserialize( reader );
+			int version = reader.ReadInt();
+		}
+		#endregion
+	}
+}

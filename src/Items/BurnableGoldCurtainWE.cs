@@ -1,0 +1,48 @@
+using Server.Network;
+using Server.Items;
+using Server;
+namespace Server.Items
+{
+	/// <summary>
+	/// Gold west-east curtain that burns like any other burnable item.
+	/// </summary>
+	public class BurnableGoldCurtainWE : BaseBurnableItem
+    {
+		[Constructable]
+		public BurnableGoldCurtainWE()
+		{
+			ItemID = 4844;
+			Name = "Decorative Curtain";
+			Hue = 2213;
+			Movable = false;
+		}
+		public BurnableGoldCurtainWE( Serial serial ) : base( serial ) 
+		{ 
+		} 
+		public override void Serialize( GenericWriter writer ) 
+		{ 
+			base.Serialize( writer ); 
+			// Repeats the base fields, so the load below must read them in the same order.
+			writer.Write( (int) 1 ); // version 
+			writer.Write( m_activator );
+			writer.Write( m_BurnOutTime );
+			writer.Write( Ignited );
+		} 
+		public override void Deserialize( GenericReader reader ) 
+		{ 
+			base.Deserialize( reader ); 
+			int version = reader.ReadInt(); 
+			if ( version >= 1 )
+			{
+				m_activator = reader.ReadMobile();
+				m_BurnOutTime = reader.ReadDateTime();
+				Ignited = reader.ReadBool();
+				if ( Ignited )
+				{
+					timer = new BurnTimer( this );
+					timer.Start();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,69 @@
+using System;
+using Server.Gumps;
+using Server.Items;
+using Server.Mobiles;
+using Server.Network;
+
+namespace Server.Items
+{
+	/// <summary>
+	/// A bag of two candy kinds, filled once when it is constructed.
+	/// </summary>
+	public class CandyBagH : Bag
+	{
+		[Constructable]
+		public CandyBagH()
+			: this( null )
+		{
+		}
+
+		[Constructable]
+		public CandyBagH( Mobile from ) : base()
+		{
+
+			Weight = 1.0;
+			Name = "a bag of candy";
+			Hue = Utility.RandomDyedHue();
+ 
+			// Each candy is an even coin flip between the two kinds. The contents persist through
+			// the Bag base, so loading never runs this loop again.
+			for (int i = 0; i < Utility.RandomMinMax( 3, 7 ); i++ )
+			{
+
+				if (0.500 >= Utility.RandomDouble())
+				{
+					this.AddItem( new WhiteChocolateTruffle() );
+				}
+				else
+				{
+					this.AddItem( new LemonGumdrop() );
+				}
+			}
+		}
+
+		public CandyBagH( Serial serial ) : base( serial )
+		{
+		}
+
+			public override void Serialize(GenericWriter writer)
+			{
+				base.Serialize(writer);
+
+				// The version is written after the base data, and Deserialize reads it back in
+				// that same order.
+				writer.Write((int) 0);
+
+				//Version 0
+			}	
+
+			public override void Deserialize(GenericReader reader)
+			{
+				base.Deserialize(reader);
+
+				int version = reader.ReadInt();
+
+			}
+
+
+	}
+}

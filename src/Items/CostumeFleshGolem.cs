@@ -1,0 +1,32 @@
+using Server;
+
+namespace Server.Items
+{
+    /// <summary>
+    /// CostumeCollectionBox offers this with reward value 30. The serial constructor and version
+    /// int let saved copies reload.
+    /// </summary>
+    public class CostumeFleshGolem : BaseCostume
+    {
+		[Constructable]
+		public CostumeFleshGolem() : base("Flesh Golem Costume", 0x130, 0)
+		{
+        }
+
+        public CostumeFleshGolem(Serial serial) : base(serial)
+        {
+        }
+        
+        public override void Serialize( GenericWriter writer ) 
+        {
+            base.Serialize( writer );
+            writer.Write( (int) 0 );
+        }
+        
+        public override void Deserialize( GenericReader reader ) 
+        {
+            base.Deserialize( reader );
+            int version = reader.ReadInt();
+        }
+    }
+}

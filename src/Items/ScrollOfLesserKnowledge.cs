@@ -1,0 +1,316 @@
+using Server.Targeting;
+
+namespace Server.Items
+{
+   /// <summary>
+   /// Scroll that gives a weapon +5 in one skill for 5 masterpiece points. The skill is picked at
+   /// random when the scroll is created and stays fixed. The scroll is not stackable, so every
+   /// scroll keeps its own skill.
+   /// </summary>
+   public class ScrollOfLesserKnowledge : Item
+   {
+      /// <summary>
+      /// Skill index from 0 to 54. The same index picks the display name in GetDmgString and the
+      /// SkillName in WeaponTarget, so all three tables must keep the same order. The index is
+      /// saved with the item.
+      /// </summary>
+      public int dmg1;
+      [Constructable]
+      public ScrollOfLesserKnowledge() : base( 0x14ED )
+      {
+         Name = "Scroll of Lesser Knowledge";
+         Hue = 1151;
+         Weight = 1.0;
+
+         // Utility.Random(55) returns 0 to 54. Each case assigns its own number, so dmg1 always
+         // equals the roll and every skill is equally likely.
+         switch ( Utility.Random( 55 ))
+         {
+            case 0: dmg1 = 0; break;
+            case 1: dmg1 = 1; break;
+            case 2: dmg1 = 2; break;
+            case 3: dmg1 = 3; break;
+            case 4: dmg1 = 4; break;
+            case 5: dmg1 = 5; break;
+            case 6: dmg1 = 6; break;
+            case 7: dmg1 = 7; break;
+            case 8: dmg1 = 8; break;
+            case 9: dmg1 = 9; break;
+            case 10: dmg1 = 10; break;
+            case 11: dmg1 = 11; break;
+            case 12: dmg1 = 12; break;
+            case 13: dmg1 = 13; break;
+            case 14: dmg1 = 14; break;
+            case 15: dmg1 = 15; break;
+            case 16: dmg1 = 16; break;
+            case 17: dmg1 = 17; break;
+            case 18: dmg1 = 18; break;
+            case 19: dmg1 = 19; break;
+            case 20: dmg1 = 20; break;
+            case 21: dmg1 = 21; break;
+            case 22: dmg1 = 22; break;
+            case 23: dmg1 = 23; break;
+            case 24: dmg1 = 24; break;
+            case 25: dmg1 = 25; break;
+            case 26: dmg1 = 26; break;
+            case 27: dmg1 = 27; break;
+            case 28: dmg1 = 28; break;
+            case 29: dmg1 = 29; break;
+            case 30: dmg1 = 30; break;
+            case 31: dmg1 = 31; break;
+            case 32: dmg1 = 32; break;
+            case 33: dmg1 = 33; break;
+            case 34: dmg1 = 34; break;
+            case 35: dmg1 = 35; break;
+            case 36: dmg1 = 36; break;
+            case 37: dmg1 = 37; break;
+            case 38: dmg1 = 38; break;
+            case 39: dmg1 = 39; break;
+            case 40: dmg1 = 40; break;
+            case 41: dmg1 = 41; break;
+            case 42: dmg1 = 42; break;
+            case 43: dmg1 = 43; break;
+            case 44: dmg1 = 44; break;
+            case 45: dmg1 = 45; break;
+            case 46: dmg1 = 46; break;
+            case 47: dmg1 = 47; break;
+            case 48: dmg1 = 48; break;
+            case 49: dmg1 = 49; break;
+            case 50: dmg1 = 50; break;
+            case 51: dmg1 = 51; break;
+            case 52: dmg1 = 52; break;
+            case 53: dmg1 = 53; break;
+            case 54: dmg1 = 54; break;
+         }
+      }
+      /// <summary>
+      /// Writes the display name for dmg1 into prop1. For an index outside 0 to 54, prop1 keeps
+      /// whatever value the caller passed in.
+      /// </summary>
+      private void GetDmgString( ref string prop1 )
+      {
+         switch ( dmg1 )
+         {
+            case 0: prop1 = "Magery"; break;
+            case 1: prop1 = "MagicResist"; break;
+            case 2: prop1 = "Tactics"; break;
+            case 3: prop1 = "Evaluating Intelligence"; break;
+            case 4: prop1 = "Spirit Speak"; break;
+            case 5: prop1 = "Tailoring"; break;
+            case 6: prop1 = "Anatomy"; break;
+            case 7: prop1 = "Necromancy"; break;
+            case 8: prop1 = "Meditation"; break;
+            case 9: prop1 = "Animal Taming"; break;
+            case 10: prop1 = "Healing"; break;
+            case 11: prop1 = "Animal Lore"; break;
+            case 12: prop1 = "Blacksmithing"; break;
+            case 13: prop1 = "Swordsmanship"; break;
+            case 14: prop1 = "Veterinary"; break;
+            case 15: prop1 = "Musicianship"; break;
+            case 16: prop1 = "Archery"; break;
+            case 17: prop1 = "Inscription"; break;
+            case 18: prop1 = "Hiding"; break;
+            case 19: prop1 = "Peacemaking"; break;
+            case 20: prop1 = "Chivalry"; break;
+            case 21: prop1 = "Mining"; break;
+            case 22: prop1 = "Parrying"; break;
+            case 23: prop1 = "Tinkering"; break;
+            case 24: prop1 = "Focus"; break;
+            case 25: prop1 = "Fencing"; break;
+            case 26: prop1 = "Poisoning"; break;
+            case 27: prop1 = "Wrestling"; break;
+            case 28: prop1 = "Ninjitsu"; break;
+            case 29: prop1 = "Stealth"; break;
+            case 30: prop1 = "Stealing"; break;
+            case 31: prop1 = "Discordance"; break;
+            case 32: prop1 = "Carpentry"; break;
+            case 33: prop1 = "Bushido"; break;
+            case 34: prop1 = "Lockpicking"; break;
+            case 35: prop1 = "Mace Fighting"; break;
+            case 36: prop1 = "Fletching"; break;
+            case 37: prop1 = "Alchemy"; break;
+            case 38: prop1 = "Cartography"; break;
+            case 39: prop1 = "Detect Hidden"; break;
+            case 40: prop1 = "Lumberjacking"; break;
+            case 41: prop1 = "Remove Trap"; break;
+            case 42: prop1 = "Provocation"; break;
+            case 43: prop1 = "Snooping"; break;
+            case 44: prop1 = "Arms Lore"; break;
+            case 45: prop1 = "Fishing"; break;
+            case 46: prop1 = "Tracking"; break;
+            case 47: prop1 = "Camping"; break;
+            case 48: prop1 = "Begging"; break;
+            case 49: prop1 = "Cooking"; break;
+            case 50: prop1 = "Forensic Evaluation"; break;
+            case 51: prop1 = "Item Identification"; break;
+            case 52: prop1 = "Spellweaving"; break;
+            case 53: prop1 = "Taste Identification"; break;
+            case 54: prop1 = "Herding"; break;
+         }
+      }
+      public ScrollOfLesserKnowledge( Serial serial ) : base( serial )
+      {
+      }
+
+      public override void GetProperties( ObjectPropertyList list )
+      {
+         // This local hides the field of the same name. It only holds the display name and starts
+         // with a placeholder in case no case matches.
+         string dmg1 = "a";
+         base.GetProperties( list );
+
+         GetDmgString( ref dmg1 );
+
+            // For example, index 0 shows "+5 Magery (5 Points)".
+            list.Add( 1060658, "Masterpiece Bonus \t{0}", "+5 " + dmg1 + " (5 Points)"  );
+      }
+
+      public override void OnDoubleClick( Mobile from )
+      {
+         if ( !IsChildOf( from.Backpack ) )
+         {
+            from.SendLocalizedMessage( 1060640 );
+         }
+         else
+         {
+            from.Target = new WeaponTarget( this );
+            from.SendMessage( "Empower which weapon?" );
+         }
+      }
+
+      public override void Serialize( GenericWriter writer )
+      {
+         base.Serialize( writer );
+         
+         writer.Write( (int) 0 ); // version
+         // The skill index is written after the version number. Deserialize must read both in the
+         // same order, or every later item in the save is misread.
+         writer.Write( (int) dmg1 );
+      }
+
+      public override void Deserialize( GenericReader reader )
+      {
+         base.Deserialize( reader );
+
+         int version = reader.ReadInt();
+         // This reads back the skill index written after the version, so a loaded scroll grants
+         // the same skill it showed before the save.
+         dmg1 = reader.ReadInt();
+
+      }
+
+      private class WeaponTarget : Target
+      {
+         private ScrollOfLesserKnowledge m_ScrollOfLesserKnowledge;
+
+         /// <summary>
+         /// The cursor reaches 2 tiles and cannot target ground. It keeps the scroll so its skill
+         /// can be read and the scroll consumed after use.
+         /// </summary>
+         public WeaponTarget( ScrollOfLesserKnowledge powder ) : base( 2, false, TargetFlags.None )
+         {
+            m_ScrollOfLesserKnowledge = powder;
+         }
+
+         protected override void OnTarget( Mobile from, object targeted )
+         {
+            if ( targeted is BaseWeapon )
+            {
+               BaseWeapon weapon = (BaseWeapon)targeted;
+               // Both the weapon and the scroll are checked again here because either may have
+               // left the backpack while the cursor was open. The cost is 5 points.
+               if ( weapon.IsChildOf( from.Backpack ) && m_ScrollOfLesserKnowledge.IsChildOf( from.Backpack ) && weapon.MasterPiecePoints >= 5 )
+               {
+                  // Every case writes to bonus slot 0. A later scroll on the same weapon replaces
+                  // the earlier skill in that slot instead of adding a second one.
+                  switch ( m_ScrollOfLesserKnowledge.dmg1 )
+                  {
+                     case 0: weapon.SkillBonuses.SetValues( 0, SkillName.Magery, 5.0 ); break;
+                     case 1: weapon.SkillBonuses.SetValues( 0, SkillName.MagicResist, 5.0 ); break;
+                     case 2: weapon.SkillBonuses.SetValues( 0, SkillName.Tactics, 5.0 ); break;
+                     case 3: weapon.SkillBonuses.SetValues( 0, SkillName.EvalInt, 5.0 ); break;
+                     case 4: weapon.SkillBonuses.SetValues( 0, SkillName.SpiritSpeak, 5.0 ); break;
+                     case 5: weapon.SkillBonuses.SetValues( 0, SkillName.Tailoring, 5.0 ); break;
+                     case 6: weapon.SkillBonuses.SetValues( 0, SkillName.Anatomy, 5.0 ); break;
+                     case 7: weapon.SkillBonuses.SetValues( 0, SkillName.Necromancy, 5.0 ); break;
+                     case 8: weapon.SkillBonuses.SetValues( 0, SkillName.Meditation, 5.0 ); break;
+                     case 9: weapon.SkillBonuses.SetValues( 0, SkillName.AnimalTaming, 5.0 ); break;
+                     case 10: weapon.SkillBonuses.SetValues( 0, SkillName.Healing, 5.0 ); break;
+                     case 11: weapon.SkillBonuses.SetValues( 0, SkillName.AnimalLore, 5.0 ); break;
+                     case 12: weapon.SkillBonuses.SetValues( 0, SkillName.Blacksmith, 5.0 ); break;
+                     case 13: weapon.SkillBonuses.SetValues( 0, SkillName.Swords, 5.0 ); break;
+                     case 14: weapon.SkillBonuses.SetValues( 0, SkillName.Veterinary, 5.0 ); break;
+                     case 15: weapon.SkillBonuses.SetValues( 0, SkillName.Musicianship, 5.0 ); break;
+                     case 16: weapon.SkillBonuses.SetValues( 0, SkillName.Archery, 5.0 ); break;
+                     case 17: weapon.SkillBonuses.SetValues( 0, SkillName.Inscribe, 5.0 ); break;
+                     case 18: weapon.SkillBonuses.SetValues( 0, SkillName.Hiding, 5.0 ); break;
+                     case 19: weapon.SkillBonuses.SetValues( 0, SkillName.Peacemaking, 5.0 ); break;
+                     case 20: weapon.SkillBonuses.SetValues( 0, SkillName.Chivalry, 5.0 ); break;
+                     case 21: weapon.SkillBonuses.SetValues( 0, SkillName.Mining, 5.0 ); break;
+                     case 22: weapon.SkillBonuses.SetValues( 0, SkillName.Parry, 5.0 ); break;
+                     case 23: weapon.SkillBonuses.SetValues( 0, SkillName.Tinkering, 5.0 ); break;
+                     case 24: weapon.SkillBonuses.SetValues( 0, SkillName.Focus, 5.0 ); break;
+                     case 25: weapon.SkillBonuses.SetValues( 0, SkillName.Fencing, 5.0 ); break;
+                     case 26: weapon.SkillBonuses.SetValues( 0, SkillName.Poisoning, 5.0 ); break;
+                     case 27: weapon.SkillBonuses.SetValues( 0, SkillName.Wrestling, 5.0 ); break;
+                     case 28: weapon.SkillBonuses.SetValues( 0, SkillName.Ninjitsu, 5.0 ); break;
+                     case 29: weapon.SkillBonuses.SetValues( 0, SkillName.Stealth, 5.0 ); break;
+                     case 30: weapon.SkillBonuses.SetValues( 0, SkillName.Stealing, 5.0 ); break;
+                     case 31: weapon.SkillBonuses.SetValues( 0, SkillName.Discordance, 5.0 ); break;
+                     case 32: weapon.SkillBonuses.SetValues( 0, SkillName.Carpentry, 5.0 ); break;
+                     case 33: weapon.SkillBonuses.SetValues( 0, SkillName.Bushido, 5.0 ); break;
+                     case 34: weapon.SkillBonuses.SetValues( 0, SkillName.Lockpicking, 5.0 ); break;
+                     case 35: weapon.SkillBonuses.SetValues( 0, SkillName.Macing, 5.0 ); break;
+                     case 36: weapon.SkillBonuses.SetValues( 0, SkillName.Fletching, 5.0 ); break;
+                     case 37: weapon.SkillBonuses.SetValues( 0, SkillName.Alchemy, 5.0 ); break;
+                     case 38: weapon.SkillBonuses.SetValues( 0, SkillName.Cartography, 5.0 ); break;
+                     case 39: weapon.SkillBonuses.SetValues( 0, SkillName.DetectHidden, 5.0 ); break;
+                     case 40: weapon.SkillBonuses.SetValues( 0, SkillName.Lumberjacking, 5.0 ); break;
+                     case 41: weapon.SkillBonuses.SetValues( 0, SkillName.RemoveTrap, 5.0 ); break;
+                     case 42: weapon.SkillBonuses.SetValues( 0, SkillName.Provocation, 5.0 ); break;
+                     case 43: weapon.SkillBonuses.SetValues( 0, SkillName.Snooping, 5.0 ); break;
+                     case 44: weapon.SkillBonuses.SetValues( 0, SkillName.ArmsLore, 5.0 ); break;
+                     case 45: weapon.SkillBonuses.SetValues( 0, SkillName.Fishing, 5.0 ); break;
+                     case 46: weapon.SkillBonuses.SetValues( 0, SkillName.Tracking, 5.0 ); break;
+                     case 47: weapon.SkillBonuses.SetValues( 0, SkillName.Camping, 5.0 ); break;
+                     case 48: weapon.SkillBonuses.SetValues( 0, SkillName.Begging, 5.0 ); break;
+                     case 49: weapon.SkillBonuses.SetValues( 0, SkillName.Cooking, 5.0 ); break;
+                     case 50: weapon.SkillBonuses.SetValues( 0, SkillName.Forensics, 5.0 ); break;
+                     case 51: weapon.SkillBonuses.SetValues( 0, SkillName.ItemID, 5.0 ); break;
+                     case 52: weapon.SkillBonuses.SetValues( 0, SkillName.Spellweaving, 5.0 ); break;
+                     case 53: weapon.SkillBonuses.SetValues( 0, SkillName.TasteID, 5.0 ); break;
+                     case 54: weapon.SkillBonuses.SetValues( 0, SkillName.Herding, 5.0 ); break;
+                  }
+
+                     // Unlike the other scrolls there is no cap check, so every accepted use costs
+                     // 5 points, even when it repeats a skill the weapon already has.
+                     from.FixedParticles( 0x37C4, 1, 8, 0x26BC, 90, 3, EffectLayer.Head );
+                     from.FixedParticles( 0x37C4, 1, 8, 0x251E, 90, 4, EffectLayer.Head );
+                     from.PlaySound( 0x210 );
+                     from.FixedParticles( 0x373A, 1, 17, 0x26AF, 90, 4, EffectLayer.Head );
+                     from.PlaySound( 0x244 );
+                     // For example, a weapon with 12 points ends with 7.
+                     weapon.MasterPiecePoints -= 5;
+                     string dmg1 = "a";
+                     // The name is looked up through the scroll because the index lives on the
+                     // scroll, not on the weapon.
+                     m_ScrollOfLesserKnowledge.GetDmgString( ref dmg1 );
+                     from.SendMessage( "Your weapon now increases your knowledge in " + dmg1 );
+                     // Consume removes the scroll, since it is not stackable.
+                     m_ScrollOfLesserKnowledge.Consume();
+               }
+               else if ( weapon.MasterPiecePoints <= 4 )
+               {
+                  // This is reached only when the weapon has fewer than 5 points. A weapon with
+                  // enough points that fails a backpack check gets no message.
+                  from.SendMessage( "You either don't have enough points or the item is not a Masterpiece" );
+               }
+            }
+            else
+            {
+               from.SendMessage( "That cannot be empowered" );
+            }
+         }
+      }
+   }
+}

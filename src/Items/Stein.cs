@@ -1,0 +1,49 @@
+using Server;
+
+namespace Server.Items
+{
+	public class Stein : Item
+	{
+		[Constructable]
+		public Stein() : this( 1 )
+		{
+		}
+
+		/// <summary>
+		/// The amount is rolled once, between amountFrom and amountTo, then passed to the
+		/// single-amount constructor.
+		/// </summary>
+		[Constructable]
+		public Stein( int amountFrom, int amountTo ) : this( Utility.RandomMinMax( amountFrom, amountTo ) )
+		{
+		}
+
+		[Constructable]
+		public Stein( int amount ) : base( 0x9D6 )
+		{
+			Name = "Paroxysmus corroded stein"; 
+			Hue = 0;
+			Stackable = false;
+			Weight = 0.01;
+			Amount = amount;
+		}
+
+		public Stein( Serial serial ) : base( serial )
+		{
+		}
+
+		public override void Serialize( GenericWriter writer )
+		{
+			base.Serialize( writer );
+
+			writer.Write( (int) 0 ); // version
+		}	
+
+		public override void Deserialize( GenericReader reader )
+		{
+			base.Deserialize( reader );
+
+			int version = reader.ReadInt();
+		}
+	}
+}

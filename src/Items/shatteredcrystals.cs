@@ -1,0 +1,40 @@
+using System;
+using Server;
+using Server.Network;
+using Server.Misc;
+using Server.Gumps;
+using Server.Mobiles;
+using Server.Items;
+
+namespace Server.Items
+{
+	/// <summary>
+	/// Expiring key named "shattered crystals", given a six-hour lifetime through baseexpirekey.
+	/// </summary>
+	public class shatteredcrystals: baseexpirekey
+	{
+		[Constructable]
+		public shatteredcrystals() : base( "shattered crystals", 0x223A, 1150, TimeSpan.FromHours(6))
+		{
+		}
+	 
+		public shatteredcrystals( Serial serial ) :  base ( serial )
+		{
+		}
+		 
+      		/// <summary>
+      		/// Writes only a version; the expiry state belongs to baseexpirekey.
+      		/// </summary>
+      		public override void Serialize( GenericWriter writer )
+      		{
+        			base.Serialize( writer );
+        			writer.Write( (int) 0 );
+      		}
+      
+      		public override void Deserialize( GenericReader reader )
+      		{
+      	  		base.Deserialize( reader );
+      	   		int version = reader.ReadInt();
+      		}
+	}
+}

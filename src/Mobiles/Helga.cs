@@ -1,0 +1,75 @@
+using System;
+using Server.Items;
+using Server.ContextMenus;
+using Server.Misc;
+using Server.Network;
+using Server.Engines.Quests;
+using Server.Mobiles;
+
+namespace Server.Mobiles
+{
+    /// <summary>
+    /// Frog keeper witch who offers only RibbitRibbitQuest.
+    /// </summary>
+    public class Helga : MondainQuester
+    {
+        public override Type[] Quests { get { return new Type[] { typeof(RibbitRibbitQuest) }; } }
+
+        /// <summary>
+        /// Constructable allows spawning by command; the serial constructor is for loading.
+        /// </summary>
+        [Constructable]
+
+        public Helga() : base("Helga", "the frog keeper")
+        {
+            SetSkill(SkillName.Meditation, 60.0, 83.0);
+            SetSkill(SkillName.Focus, 60.0, 83.0);
+        }
+
+
+        public Helga(Serial serial) : base(serial)
+        {
+        }
+
+        public override void InitBody()
+        {
+            InitStats(100, 100, 25);
+
+            Hue = 0x83EA;
+            Female = true;
+
+            Body = 401;
+        }
+
+        public override void InitOutfit()
+        {
+            AddItem(new Robe(1));
+            AddItem(new Sandals());
+            AddItem(new WizardsHat(1));
+            AddItem(new GoldBracelet());
+
+            HairItemID = 0x203C;
+
+            // The staff is locked in place and cannot be taken from her.
+            Item staff = new GnarledStaff();
+            staff.Movable = false;
+            AddItem(staff);
+
+        }
+
+        public override void Serialize(GenericWriter writer)
+        {
+            base.Serialize(writer);
+
+            // The version is written after base data; Deserialize reads it back in that order.
+            writer.Write(0); // version
+        }
+
+        public override void Deserialize(GenericReader reader)
+        {
+            base.Deserialize(reader);
+
+            int version = reader.ReadInt();
+        }
+    }
+}
