@@ -1,0 +1,79 @@
+// Stand-in for the host game server's network side: a NetState is a logged-in console character
+// (no sockets), packets print what a client would show, and EventSink carries the login's server
+// list request to the scripts.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using Server.Accounting;
+using Server.Gumps;
+
+namespace Server.Network
+{
+	public class NetState
+	{
+		public static readonly List<NetState> Instances = new List<NetState>();
+
+		public Mobile Mobile { get; private set; }
+		public Socket Socket { get { return null; } }
+		public readonly List<Gump> Gumps = new List<Gump>();
+
+		public NetState( Mobile m )
+		{
+			Mobile = m;
+			m.NetState = this;
+			Instances.Add( this );
+		}
+
+		public void Dispose()
+		{
+			if ( !Instances.Remove( this ) )
+				return;
+			Mobile.Send( "disconnected" );
+			Mobile.NetState = null;
+		}
+	}
+
+	public static class Listener { public static int Port = 2593; }
+
+	public static class PacketHandlers { public static bool SingleClickProps; }
+
+	public class Packet { }
+
+	public class LaunchBrowser : Packet
+	{
+		private string m_Url;
+		public LaunchBrowser( string url ) { m_Url = url; }
+		public override string ToString() { return "opens browser at " + m_Url; }
+	}
+}
+
+namespace Server
+{
+	public delegate void ServerListEventHandler( ServerListEventArgs e );
+
+	public class ServerInfo
+	{
+		public string Name;
+		public IPEndPoint Address;
+	}
+
+	public class ServerListEventArgs : EventArgs
+	{
+		public Network.NetState State { get; private set; }
+		public IAccount Account { get; private set; }
+		public bool Rejected { get; set; }
+		public readonly List<ServerInfo> Servers = new List<ServerInfo>();
+
+		public ServerListEventArgs( Network.NetState state, IAccount account ) { State = state; Account = account; }
+
+		public void AddServer( string name, IPEndPoint address ) { Servers.Add( new ServerInfo { Name = name, Address = address } ); }
+	}
+
+	public static class EventSink
+	{
+		public static event ServerListEventHandler ServerList;
+
+		public static void InvokeServerList( ServerListEventArgs e ) { if ( ServerList != null ) ServerList( e ); }
+	}
+}
