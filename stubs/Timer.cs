@@ -20,9 +20,11 @@ namespace Server
 		public Timer( TimeSpan delay ) : this( delay, TimeSpan.Zero ) { }
 		public Timer( TimeSpan delay, TimeSpan interval ) { m_Delay = delay; m_Interval = interval; }
 
-		public static Timer DelayCall( TimeSpan delay, Action callback )
+		public static Timer DelayCall( TimeSpan delay, Action callback ) { return DelayCall( delay, TimeSpan.Zero, callback ); }
+
+		public static Timer DelayCall( TimeSpan delay, TimeSpan interval, Action callback )
 		{
-			Timer t = new Timer( delay ) { m_Callback = callback };
+			Timer t = new Timer( delay, interval ) { m_Callback = callback };
 			t.Start();
 			return t;
 		}

@@ -170,6 +170,18 @@ namespace Server.DonationSystem
         #region DonationEntries
 
         /// <summary>
+        /// Polls the donate table: last poll's entries are marked, new ones loaded, then credited.
+        /// </summary>
+        public static void Initialize()
+        {
+            Timer.DelayCall(TimeSpan.FromSeconds(10.0), TimeSpan.FromSeconds(10.0), delegate
+            {
+                HandlePendingDonationEntry();
+                HandleDonationEntry();
+            });
+        }
+
+        /// <summary>
         /// True after the last poll found at least one row waiting to be processed.
         /// </summary>
         private static bool m_PendingDonations = false;

@@ -42,7 +42,7 @@ namespace Server.Misc
                 Console.WriteLine("Server restarted stopped: {0}", result);
             }
 
-            return true;
+            return canrestart;
         }
 
         protected static void LogEntry(string text)

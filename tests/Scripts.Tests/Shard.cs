@@ -29,19 +29,24 @@ namespace Scripts.Tests
 			return sw.ToString();
 		}
 
-		/// <summary>Types the lines at the console, as character NAME when given.</summary>
+		/// <summary>Types the lines at the console.</summary>
 		public static string Type( params string[] lines )
 		{
 			return Run( () => { foreach ( string l in lines ) Host.Execute( l ); } );
 		}
 
 		/// <summary>Runs the built program in DIR with the typed lines; returns what it printed.</summary>
-		public static string Program( string dir, params string[] lines )
+		public static string Program( string dir, params string[] lines ) { return ProgramOn( null, dir, lines ); }
+
+		/// <summary>The same, on the database DATABASE (a connection string) when given.</summary>
+		public static string ProgramOn( string database, string dir, params string[] lines )
 		{
-			ProcessStartInfo psi = new ProcessStartInfo( "dotnet", Path.Combine( AppContext.BaseDirectory, "Scripts.dll" ) )
+			ProcessStartInfo psi = new ProcessStartInfo( Path.Combine( AppContext.BaseDirectory, "Scripts" ) )
 			{
 				WorkingDirectory = dir, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
 			};
+			if ( database != null )
+				psi.Environment["SHARD_DB"] = database;
 			using ( Process p = Process.Start( psi ) )
 			{
 				Task<string> err = p.StandardError.ReadToEndAsync();
