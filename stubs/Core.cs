@@ -1,5 +1,5 @@
 // Stand-in for the host game server: its core (Core, Expansion, AccessLevel, Serial, points,
-// maps), not the real server. See README.
+// regions, maps, Utility), not the real server. See README.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -55,6 +55,57 @@ namespace Server
 		public int Y { get { return m_Y; } }
 		public int Z { get { return m_Z; } }
 		public override string ToString() { return String.Format( "({0}, {1}, {2})", m_X, m_Y, m_Z ); }
+	}
+
+	public struct Rectangle2D
+	{
+		public int X, Y, Width, Height;
+		public Rectangle2D( int x, int y, int width, int height ) { X = x; Y = y; Width = width; Height = height; }
+		public bool Contains( IPoint3D p ) { return p.X >= X && p.Y >= Y && p.X < X + Width && p.Y < Y + Height; }
+	}
+
+	/// <summary>A named area of a map, made of rectangles; a region may sit inside a parent.</summary>
+	public class Region
+	{
+		public static readonly List<Region> Regions = new List<Region>();
+		public string Name;
+		public Map Map;
+		public Region Parent;
+		public Rectangle2D[] Area;
+		/// <summary>The shard's switch: whether artifacts may drop here.</summary>
+		public bool CanSpawnArtifacts = true;
+
+		public Region( string name, Map map, Region parent, params Rectangle2D[] area ) { Name = name; Map = map; Parent = parent; Area = area; }
+
+		public void Register() { Regions.Add( this ); }
+		public void Unregister() { Regions.Remove( this ); }
+
+		public bool Contains( IPoint3D p ) { return Array.Exists( Area, r => r.Contains( p ) ); }
+
+		public bool IsPartOf( string name )
+		{
+			for ( Region r = this; r != null; r = r.Parent )
+				if ( r.Name == name )
+					return true;
+			return false;
+		}
+
+		/// <summary>The innermost registered region at the spot; null outside every region.</summary>
+		public static Region Find( IPoint3D p, Map map )
+		{
+			Region found = null;
+			foreach ( Region r in Regions )
+				if ( r.Map == map && r.Contains( p ) && ( found == null || r.Parent == found ) )
+					found = r;
+			return found;
+		}
+	}
+
+	public static class Utility
+	{
+		private static readonly Random m_Random = new Random();
+		public static int Random( int count ) { return count <= 0 ? 0 : m_Random.Next( count ); }
+		public static double RandomDouble() { return m_Random.NextDouble(); }
 	}
 
 	public class Map

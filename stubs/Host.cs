@@ -63,8 +63,10 @@ namespace Server
 		{
 			try
 			{
-				if ( !CommandSystem.Handle( Current, line ) )
-					foreach ( NetState ns in NetState.Instances.ToArray() )
+				if ( CommandSystem.Handle( Current, line ) )
+					return;
+				EventSink.InvokeSpeech( new SpeechEventArgs( Current, line ) );
+				foreach ( NetState ns in NetState.Instances.ToArray() )
 						if ( ns.Mobile.Map == Current.Map && InRange( ns.Mobile, Current.Location, 18 ) )
 							ns.Mobile.Send( Current.Name + ": " + line );
 			}
@@ -89,9 +91,12 @@ namespace Server
 			}
 			if ( level != null )
 				m.AccessLevel = level.Value;
-			if ( m.NetState == null )
-				new NetState( m );
 			Current = m;
+			if ( m.NetState == null )
+			{
+				new NetState( m );
+				EventSink.InvokeLogin( new LoginEventArgs( m ) );
+			}
 			m.Send( "logged in, " + m.AccessLevel );
 			ServerListEventArgs e = new ServerListEventArgs( m.NetState, account );
 			EventSink.InvokeServerList( e );

@@ -1,6 +1,6 @@
 // Stand-in for the host game server's network side: a NetState is a logged-in console character
 // (no sockets), packets print what a client would show, and EventSink carries the login's server
-// list request to the scripts.
+// list request, the login and speech to the scripts.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -70,10 +70,30 @@ namespace Server
 		public void AddServer( string name, IPEndPoint address ) { Servers.Add( new ServerInfo { Name = name, Address = address } ); }
 	}
 
+	public delegate void LoginEventHandler( LoginEventArgs e );
+	public delegate void SpeechEventHandler( SpeechEventArgs e );
+
+	public class LoginEventArgs : EventArgs
+	{
+		public Mobile Mobile { get; private set; }
+		public LoginEventArgs( Mobile m ) { Mobile = m; }
+	}
+
+	public class SpeechEventArgs : EventArgs
+	{
+		public Mobile Mobile { get; private set; }
+		public string Speech { get; private set; }
+		public SpeechEventArgs( Mobile m, string speech ) { Mobile = m; Speech = speech; }
+	}
+
 	public static class EventSink
 	{
 		public static event ServerListEventHandler ServerList;
+		public static event LoginEventHandler Login;
+		public static event SpeechEventHandler Speech;
 
 		public static void InvokeServerList( ServerListEventArgs e ) { if ( ServerList != null ) ServerList( e ); }
+		public static void InvokeLogin( LoginEventArgs e ) { if ( Login != null ) Login( e ); }
+		public static void InvokeSpeech( SpeechEventArgs e ) { if ( Speech != null ) Speech( e ); }
 	}
 }
