@@ -7,30 +7,59 @@ namespace Server.Accounting
 	public interface IAccount
 	{
 		string Username { get; }
+		int Id { get; }
 	}
 
 	public class Account : IAccount
 	{
+		private static int m_NextId = 1;
+
 		public string Username { get; private set; }
+		public int Id { get; private set; }
 		/// <summary>The shard's donation points.</summary>
 		public int DonationPoints { get; set; }
+		public bool Banned { get; set; }
+		public string BannedBy { get; private set; }
+		public DateTime BanTime { get; private set; }
+		public TimeSpan BanDuration { get; private set; }
 		public readonly List<Mobile> Mobiles = new List<Mobile>();
 
-		public Account( string username )
+		public Account( string username ) : this( username, m_NextId ) { }
+
+		private Account( string username, int id )
 		{
 			Username = username;
+			Id = id;
+			m_NextId = Math.Max( m_NextId, id + 1 );
 			Accounts.All[username] = this;
 		}
 
-		public Account( GenericReader reader ) : this( reader.ReadString() )
+		public Account( GenericReader reader ) : this( reader.ReadString(), reader.ReadInt() )
 		{
 			DonationPoints = reader.ReadInt();
+			Banned = reader.ReadBool();
+			BannedBy = reader.ReadString();
+			BanTime = reader.ReadDateTime();
+			BanDuration = reader.ReadTimeSpan();
 		}
 
 		public void Serialize( GenericWriter writer )
 		{
 			writer.Write( Username );
+			writer.Write( Id );
 			writer.Write( DonationPoints );
+			writer.Write( Banned );
+			writer.Write( BannedBy );
+			writer.Write( BanTime );
+			writer.Write( BanDuration );
+		}
+
+		/// <summary>Records who banned the account, when, and for how long.</summary>
+		public void SetBanTags( Mobile from, DateTime banTime, TimeSpan banDuration )
+		{
+			BannedBy = from == null ? null : from.Name;
+			BanTime = banTime;
+			BanDuration = banDuration;
 		}
 
 		public void AddMobile( Mobile m )

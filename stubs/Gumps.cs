@@ -1,5 +1,5 @@
-// Stand-in for the host game server's gumps and targets: a gump prints its pages, texts, buttons
-// and switches for [reply; a target waits for [target.
+// Stand-in for the host game server's gumps, targets, prompts, context menus and TextDefinition: a
+// gump prints its pages, texts, buttons and switches for [reply; a target waits for [target.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -32,11 +32,13 @@ namespace Server.Gumps
 
 		public void AddPage( int page ) { Line( "-- page {0} --", page ); }
 		public void AddImage( int x, int y, int gumpID ) { }
+		public void AddBackground( int x, int y, int width, int height, int gumpID ) { }
 		public void AddImageTiled( int x, int y, int width, int height, int gumpID ) { }
 		public void AddAlphaRegion( int x, int y, int width, int height ) { }
 		public void AddHtml( int x, int y, int width, int height, string text, bool background, bool scrollbar ) { Line( "{0}", text ); }
 		public void AddHtmlLocalized( int x, int y, int width, int height, int number, int color, bool background, bool scrollbar ) { Line( "#{0}", number ); }
 		public void AddLabel( int x, int y, int hue, string text ) { Line( "{0}", text ); }
+		public void AddItem( int x, int y, int itemID ) { AddItem( x, y, itemID, 0 ); }
 		public void AddItem( int x, int y, int itemID, int hue ) { Line( "(item 0x{0:X})", itemID ); }
 
 		public void AddButton( int x, int y, int normalID, int pressedID, int buttonID, GumpButtonType type, int param )
@@ -65,6 +67,8 @@ namespace Server.Targeting
 	[Flags]
 	public enum TargetFlags { None = 0, Harmful = 1, Beneficial = 2 }
 
+	public enum TargetCancelType { Canceled }
+
 	public class Target
 	{
 		public int Range;
@@ -73,16 +77,78 @@ namespace Server.Targeting
 
 		public Target( int range, bool allowGround, TargetFlags flags ) { Range = range; AllowGround = allowGround; Flags = flags; }
 
-		/// <summary>The client's pick: a mobile, an item, or a spot on the ground.</summary>
+		/// <summary>The client's pick: a mobile, an item, or a spot on the ground; null cancels.</summary>
 		public void Invoke( Mobile from, object targeted )
 		{
+			if ( targeted == null )
+			{
+				Cancel( from, TargetCancelType.Canceled );
+				return;
+			}
 			from.Target = null;
-			if ( targeted != null )
-				OnTarget( from, targeted );
+			OnTarget( from, targeted );
 			OnTargetFinish( from );
 		}
 
+		/// <summary>Withdraws the target request; the cancel and finish handlers run.</summary>
+		public void Cancel( Mobile from, TargetCancelType type )
+		{
+			if ( from.Target == this )
+				from.Target = null;
+			OnTargetCancel( from, type );
+			OnTargetFinish( from );
+		}
+
+		public static void Cancel( Mobile m )
+		{
+			if ( m.Target != null )
+				m.Target.Cancel( m, TargetCancelType.Canceled );
+		}
+
 		protected virtual void OnTarget( Mobile from, object targeted ) { }
+		protected virtual void OnTargetCancel( Mobile from, TargetCancelType cancelType ) { }
 		protected virtual void OnTargetFinish( Mobile from ) { }
+	}
+}
+
+namespace Server.Prompts
+{
+	/// <summary>A request for a line of text; the mobile's Prompt holds it until answered.</summary>
+	public class Prompt
+	{
+		public virtual void OnResponse( Mobile from, string text ) { }
+		public virtual void OnCancel( Mobile from ) { }
+	}
+}
+
+namespace Server.ContextMenus
+{
+	/// <summary>One line of a context menu: a cliloc number, the range it works in, and what a pick does.</summary>
+	public class ContextMenuEntry
+	{
+		public int Number { get; private set; }
+		public int Range { get; private set; }
+
+		public ContextMenuEntry( int number, int range ) { Number = number; Range = range; }
+
+		public virtual void OnClick() { }
+	}
+}
+
+namespace Server
+{
+	/// <summary>A text given either as a cliloc number or as a string.</summary>
+	public class TextDefinition
+	{
+		public int Number { get; private set; }
+		public string String { get; private set; }
+
+		public TextDefinition( int number ) { Number = number; }
+		public TextDefinition( string text ) { String = text; }
+
+		public static implicit operator TextDefinition( int number ) { return new TextDefinition( number ); }
+		public static implicit operator TextDefinition( string text ) { return new TextDefinition( text ); }
+
+		public override string ToString() { return String ?? "#" + Number; }
 	}
 }

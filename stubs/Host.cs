@@ -142,7 +142,7 @@ namespace Server
 				e.Mobile.SendMessage( "No constructable type with that name and argument count." );
 				return;
 			}
-			object[] args = ctor.GetParameters().Select( ( p, i ) => Convert.ChangeType( e.GetString( i + 1 ), p.ParameterType, CultureInfo.InvariantCulture ) ).ToArray();
+			object[] args = ctor.GetParameters().Select( ( p, i ) => p.ParameterType.IsEnum ? Enum.Parse( p.ParameterType, e.GetString( i + 1 ), true ) : Convert.ChangeType( e.GetString( i + 1 ), p.ParameterType, CultureInfo.InvariantCulture ) ).ToArray();
 			object o = ctor.Invoke( args );
 			if ( o is Item && ( (Item)o ).Movable && e.Mobile.Backpack != null )
 				e.Mobile.Backpack.DropItem( (Item)o );

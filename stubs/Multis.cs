@@ -1,5 +1,6 @@
-// Stand-in for the host game server's houses: a house with its sign, the custom house
-// (HouseFoundation) and its copy, and decay down to collapse.
+// Stand-in for the host game server's houses: a house with its sign and owner, the custom house
+// (HouseFoundation) and its copy, and decay down to collapse. A house covers the 15x15 tiles
+// around its spot.
 using System;
 using Server.Items;
 
@@ -9,8 +10,34 @@ namespace Server.Multis
 
 	public class BaseHouse : Item
 	{
+		public const int Extent = 7;
+
 		public HouseSign Sign { get; private set; }
 		public DecayLevel DecayLevel { get; set; }
+		public Mobile Owner { get; set; }
+
+		public bool IsOwner( Mobile m ) { return m != null && m == Owner; }
+
+		public bool Contains( Point3D p ) { return Math.Abs( p.X - X ) <= Extent && Math.Abs( p.Y - Y ) <= Extent; }
+
+		/// <summary>The house that covers the spot, or null.</summary>
+		public static BaseHouse FindHouseAt( Point3D p, Map map )
+		{
+			foreach ( Item item in World.Items.Values )
+				if ( item is BaseHouse && item.Parent == null && item.Map == map && ( (BaseHouse)item ).Contains( p ) )
+					return (BaseHouse)item;
+			return null;
+		}
+
+		public static BaseHouse FindHouseAt( Item item )
+		{
+			if ( item == null || item.Deleted )
+				return null;
+			object root = item;
+			while ( root is Item && ( (Item)root ).Parent != null )
+				root = ( (Item)root ).Parent;
+			return root is Item ? FindHouseAt( ( (Item)root ).Location, item.Map ) : FindHouseAt( ( (Mobile)root ).Location, ( (Mobile)root ).Map );
+		}
 
 		[Constructable]
 		public BaseHouse() : this( 0x64 ) { }
@@ -46,7 +73,8 @@ namespace Server.Multis
 		public override void Serialize( GenericWriter writer )
 		{
 			base.Serialize( writer );
-			writer.Write( 0 );
+			writer.Write( 1 );
+			writer.Write( Owner );
 			writer.Write( Sign );
 			writer.Write( (int)DecayLevel );
 		}
@@ -54,7 +82,9 @@ namespace Server.Multis
 		public override void Deserialize( GenericReader reader )
 		{
 			base.Deserialize( reader );
-			reader.ReadInt();
+			int version = reader.ReadInt();
+			if ( version >= 1 )
+				Owner = reader.ReadMobile();
 			Sign = reader.ReadItem() as HouseSign;
 			DecayLevel = (DecayLevel)reader.ReadInt();
 		}

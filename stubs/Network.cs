@@ -10,11 +10,14 @@ using Server.Gumps;
 
 namespace Server.Network
 {
+	public enum MessageType { Regular = 0, System = 1, Emote = 2, Label = 6, Focus = 7, Whisper = 8, Yell = 9, Spell = 10, Guild = 13, Alliance = 14, Command = 15, Encoded = 0xC0 }
+
 	public class NetState
 	{
 		public static readonly List<NetState> Instances = new List<NetState>();
 
 		public Mobile Mobile { get; private set; }
+		public IAccount Account { get { return Mobile.Account; } }
 		public Socket Socket { get { return null; } }
 		public readonly List<Gump> Gumps = new List<Gump>();
 
@@ -76,12 +79,14 @@ namespace Server
 	public class LoginEventArgs : EventArgs
 	{
 		public Mobile Mobile { get; private set; }
+		public IAccount Account { get { return Mobile.Account; } }
 		public LoginEventArgs( Mobile m ) { Mobile = m; }
 	}
 
 	public class SpeechEventArgs : EventArgs
 	{
 		public Mobile Mobile { get; private set; }
+		public IAccount Account { get { return Mobile.Account; } }
 		public string Speech { get; private set; }
 		public SpeechEventArgs( Mobile m, string speech ) { Mobile = m; Speech = speech; }
 	}

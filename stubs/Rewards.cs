@@ -7,7 +7,10 @@ namespace Server.Items
 		public int Worth { get; set; }
 
 		[Constructable]
-		public BankCheck() : base( 0x14F0 ) { Name = "bank check"; Hue = 0x34; }
+		public BankCheck() : this( 0 ) { }
+
+		[Constructable]
+		public BankCheck( int worth ) : base( 0x14F0 ) { Name = "bank check"; Hue = 0x34; Worth = worth; }
 		public BankCheck( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); writer.Write( Worth ); }
@@ -19,7 +22,10 @@ namespace Server.Items
 		public int UsesRemaining { get; set; }
 
 		[Constructable]
-		public GargoylesPickaxe() : base( 0xE86 ) { Name = "gargoyle's pickaxe"; Hue = 0x973; UsesRemaining = 50; }
+		public GargoylesPickaxe() : this( 50 ) { }
+
+		[Constructable]
+		public GargoylesPickaxe( int uses ) : base( 0xE86 ) { Name = "gargoyle's pickaxe"; Hue = 0x973; UsesRemaining = uses; }
 		public GargoylesPickaxe( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); writer.Write( UsesRemaining ); }

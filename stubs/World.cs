@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Server.Accounting;
 using Server.Network;
@@ -86,9 +87,14 @@ namespace Server
 					int length = r.ReadInt();
 					byte[] data = new byte[length];
 					fs.ReadExactly( data );
-					GenericReader er = new GenericReader( new MemoryStream( data ) );
+					MemoryStream ms = new MemoryStream( data );
+					GenericReader er = new GenericReader( ms );
 					if ( e is Item ) ( (Item)e ).Deserialize( er ); else ( (Mobile)e ).Deserialize( er );
+					if ( ms.Position != length )
+						Console.WriteLine( "World: bad load of {0} ({1}): read {2} of {3} bytes", e, e.GetType().Name, ms.Position, length );
 				}
+				foreach ( Item item in all.OfType<Item>().ToList() )
+					item.OnAfterLoad();
 			}
 			Console.WriteLine( "World: loaded {0} items, {1} mobiles", Items.Count, Mobiles.Count );
 		}

@@ -4,7 +4,6 @@ using Server.Mobiles;
 using Server.Accounting;
 using Server.Items;
 using Server.Network;
-using Server.Engines.XmlSpawner2;
 
 namespace Server.EventSystem
 {

@@ -1,7 +1,6 @@
 using Server;
 using Server.Mobiles;
 using Server.Regions;
-using Server.Engines.XmlSpawner2;
 using Server.Items;
 using CPA = Server.CommandPropertyAttribute;
 

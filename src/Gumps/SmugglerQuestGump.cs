@@ -1,6 +1,7 @@
 using Server;
 using Server.Network;
 using Server.Accounting;
+using Server.Commands;
 using Server.Gumps;
 using Server.Mobiles;
 

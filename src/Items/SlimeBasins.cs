@@ -5,7 +5,6 @@ using Server.Regions;
 using Server.Accounting;
 using Server.Items;
 using Server.Mobiles;
-using Server.Engines.XmlSpawner2;
 
 namespace Server.Items
 {

@@ -3,7 +3,6 @@ using Server.Targeting;
 using Server.Items;
 using Server.Targets;
 using Server.Mobiles;
-using Server.Scripts.Commands;
 
 namespace Server.Items
 {

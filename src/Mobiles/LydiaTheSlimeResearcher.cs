@@ -1,6 +1,5 @@
 using System;
 using Server.Items;
-using Server.Achievements;
 using Server.ContextMenus;
 using Server.Gumps;
 using Server.Network;
@@ -9,7 +8,6 @@ using Server.Prompts;
 using System.Collections.Generic;
 using Server.Mobiles;
 using Server.Regions;
-using Server.Engines.XmlSpawner2;
 using Server.Spells;
 using Server.Misc;
 using Server.Accounting;

@@ -6,8 +6,6 @@ using Server.ContextMenus;
 using System.Collections; 
 using Server.Misc; 
 using Server.Network; 
-using Server.Items.GranSchism; 
-using Server.Items.IntegatedAtropals;
 
 namespace Server.Mobiles 
 {

@@ -1,7 +1,6 @@
 using System;
 using Server;
 using Server.Items;
-using Server.Achievements;
 using Server.ContextMenus;
 using Server.Gumps;
 using Server.Network;

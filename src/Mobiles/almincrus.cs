@@ -1,9 +1,6 @@
 using System; 
 using Server.Items; 
-using Server.Service;
 using Server.Gumps; 
-using Server.Nuke; 
-using Server.Items.Misc;
 using Server.Network;
 using Server.ContextMenus;
 using Server;

@@ -1,7 +1,6 @@
 using System; 
 using Server.Items; 
 using Server.Gumps; 
-using Server.Nuke; 
 using Server.ContextMenus;
 using Server.Network;
 using Server.Mobiles; 

@@ -1,6 +1,5 @@
 using System;
 using Server.Items;
-using Server.Target;
 
 namespace Server.Mobiles
 {

@@ -1,4 +1,5 @@
 using Server.Accounting;
+using Server.Gumps;
 using Server.Items;
 using Server.Network;
 using m = Server.Mobiles;
