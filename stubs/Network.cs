@@ -75,6 +75,16 @@ namespace Server
 
 	public delegate void LoginEventHandler( LoginEventArgs e );
 	public delegate void SpeechEventHandler( SpeechEventArgs e );
+	public delegate void CreatureDeathEventHandler( CreatureDeathEventArgs e );
+
+	/// <summary>A creature's death, after its corpse is made: the killer is its last player damager.</summary>
+	public class CreatureDeathEventArgs : EventArgs
+	{
+		public Mobile Creature { get; private set; }
+		public Mobile Killer { get; private set; }
+		public Items.Container Corpse { get; private set; }
+		public CreatureDeathEventArgs( Mobile creature, Mobile killer, Items.Container corpse ) { Creature = creature; Killer = killer; Corpse = corpse; }
+	}
 
 	public class LoginEventArgs : EventArgs
 	{
@@ -96,9 +106,11 @@ namespace Server
 		public static event ServerListEventHandler ServerList;
 		public static event LoginEventHandler Login;
 		public static event SpeechEventHandler Speech;
+		public static event CreatureDeathEventHandler CreatureDeath;
 
 		public static void InvokeServerList( ServerListEventArgs e ) { if ( ServerList != null ) ServerList( e ); }
 		public static void InvokeLogin( LoginEventArgs e ) { if ( Login != null ) Login( e ); }
 		public static void InvokeSpeech( SpeechEventArgs e ) { if ( Speech != null ) Speech( e ); }
+		public static void InvokeCreatureDeath( CreatureDeathEventArgs e ) { if ( CreatureDeath != null ) CreatureDeath( e ); }
 	}
 }

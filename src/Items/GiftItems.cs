@@ -916,25 +916,8 @@ namespace Server.Items
 		}
 	}
 
-	public class RunicSaw : Item
+	public class RunicSaw : BaseRunicTool
 	{
-		private CraftResource m_Resource;
-		private int m_UsesRemaining;
-
-		[CommandProperty( AccessLevel.GameMaster )]
-		public CraftResource Resource
-		{
-			get{ return m_Resource; }
-			set{ m_Resource = value; }
-		}
-
-		[CommandProperty( AccessLevel.GameMaster )]
-		public int UsesRemaining
-		{
-			get{ return m_UsesRemaining; }
-			set{ m_UsesRemaining = value; }
-		}
-
 		[Constructable]
 		public RunicSaw() : this( CraftResource.Oakwood )
 		{
@@ -946,12 +929,10 @@ namespace Server.Items
 		}
 
 		[Constructable]
-		public RunicSaw( CraftResource resource, int uses ) : base( 0x1034 )
+		public RunicSaw( CraftResource resource, int uses ) : base( resource, uses, 0x1034 )
 		{
 			Name = "a runic saw";
 			Weight = 2.0;
-			m_Resource = resource;
-			m_UsesRemaining = uses;
 		}
 
 		public RunicSaw( Serial serial ) : base( serial )
@@ -962,38 +943,17 @@ namespace Server.Items
 		{
 			base.Serialize( writer );
 			writer.Write( (int) 0 );
-			writer.Write( (int) m_Resource );
-			writer.Write( m_UsesRemaining );
 		}
 
 		public override void Deserialize( GenericReader reader )
 		{
 			base.Deserialize( reader );
 			int version = reader.ReadInt();
-			m_Resource = (CraftResource)reader.ReadInt();
-			m_UsesRemaining = reader.ReadInt();
 		}
 	}
 
-	public class RunicTinkerKit : Item
+	public class RunicTinkerKit : BaseRunicTool
 	{
-		private CraftResource m_Resource;
-		private int m_UsesRemaining;
-
-		[CommandProperty( AccessLevel.GameMaster )]
-		public CraftResource Resource
-		{
-			get{ return m_Resource; }
-			set{ m_Resource = value; }
-		}
-
-		[CommandProperty( AccessLevel.GameMaster )]
-		public int UsesRemaining
-		{
-			get{ return m_UsesRemaining; }
-			set{ m_UsesRemaining = value; }
-		}
-
 		[Constructable]
 		public RunicTinkerKit() : this( CraftResource.DullCopper )
 		{
@@ -1005,12 +965,10 @@ namespace Server.Items
 		}
 
 		[Constructable]
-		public RunicTinkerKit( CraftResource resource, int uses ) : base( 0x1EB8 )
+		public RunicTinkerKit( CraftResource resource, int uses ) : base( resource, uses, 0x1EB8 )
 		{
 			Name = "a runic tinker kit";
 			Weight = 2.0;
-			m_Resource = resource;
-			m_UsesRemaining = uses;
 		}
 
 		public RunicTinkerKit( Serial serial ) : base( serial )
@@ -1021,16 +979,12 @@ namespace Server.Items
 		{
 			base.Serialize( writer );
 			writer.Write( (int) 0 );
-			writer.Write( (int) m_Resource );
-			writer.Write( m_UsesRemaining );
 		}
 
 		public override void Deserialize( GenericReader reader )
 		{
 			base.Deserialize( reader );
 			int version = reader.ReadInt();
-			m_Resource = (CraftResource)reader.ReadInt();
-			m_UsesRemaining = reader.ReadInt();
 		}
 	}
 
