@@ -62,6 +62,14 @@ namespace Server.Accounting
 			BanDuration = banDuration;
 		}
 
+		/// <summary>Whether the ban still holds; a ban whose tagged duration has passed is lifted.</summary>
+		public bool CheckBanned()
+		{
+			if ( Banned && BanDuration != TimeSpan.Zero && BanDuration != TimeSpan.MaxValue && DateTime.Now >= BanTime + BanDuration )
+				Banned = false;
+			return Banned;
+		}
+
 		public void AddMobile( Mobile m )
 		{
 			m.Account = this;

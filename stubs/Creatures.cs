@@ -96,7 +96,27 @@ namespace Server.Mobiles
 		public double MinTameSkill { get; set; }
 		public int ControlSlots { get; set; }
 		public bool Controlled { get; set; }
-		public Mobile ControlMaster { get; set; }
+		private Mobile m_ControlMaster;
+
+		/// <summary>The owner: the pet's control slots count in its Followers, and a new pet follows it.</summary>
+		public Mobile ControlMaster
+		{
+			get { return m_ControlMaster; }
+			set
+			{
+				if ( m_ControlMaster == value )
+					return;
+				if ( m_ControlMaster != null )
+					m_ControlMaster.Followers -= ControlSlots;
+				m_ControlMaster = value;
+				if ( value != null )
+				{
+					value.Followers += ControlSlots;
+					if ( ControlOrder == OrderType.None )
+						ControlOrder = OrderType.Follow;
+				}
+			}
+		}
 		public OrderType ControlOrder { get; set; }
 		public bool Summoned { get; set; }
 		public Mobile SummonMaster { get; set; }
@@ -131,9 +151,82 @@ namespace Server.Mobiles
 			CurrentSpeed = dPassiveSpeed;
 			RangeHome = 10;
 			ControlSlots = 1;
+			GenerateLoot( true );
+			StartThinking();
 		}
 
 		public BaseCreature( Serial serial ) : base( serial ) { }
+
+		public override void OnAfterDelete()
+		{
+			ControlMaster = null;
+			base.OnAfterDelete();
+		}
+
+		private Timer m_AITimer;
+
+		/// <summary>The creature thinks at its active speed while a player is within its perception range.</summary>
+		private void StartThinking()
+		{
+			TimeSpan speed = TimeSpan.FromSeconds( Math.Max( 0.1, ActiveSpeed ) );
+			m_AITimer = Timer.DelayCall( speed, speed, Think );
+		}
+
+		/// <summary>Drops a dead or gone combatant; a creature of an aggressive fight mode takes the closest
+		/// player it can see and harm; then OnThink runs.</summary>
+		private void Think()
+		{
+			if ( Deleted )
+			{
+				m_AITimer.Stop();
+				return;
+			}
+			if ( !Alive || Map == null || Map == Map.Internal )
+				return;
+			Mobile master = Controlled ? ControlMaster : null;
+			if ( master != null && ( ControlOrder == OrderType.Follow || ControlOrder == OrderType.Come ) && master.Map == Map && !InRange( master.Location, 1 ) )
+				Location = new Point3D( master.X + 1, master.Y, master.Z );
+			Mobile closest = null;
+			bool players = false;
+			foreach ( Mobile m in GetMobilesInRange( RangePerception ) )
+			{
+				players |= m.Player;
+				if ( m.Player && m.Alive && CanSee( m ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
+					closest = m;
+			}
+			if ( !players )
+				return;
+			if ( Combatant != null && ( Combatant.Deleted || !Combatant.Alive || Combatant.Map != Map ) )
+				Combatant = null;
+			if ( Combatant == null && closest != null && !Controlled && FightMode != FightMode.None && FightMode != FightMode.Aggressor && closest.AccessLevel == AccessLevel.Player && CanBeHarmful( closest, false ) )
+				Combatant = closest;
+			CheckBreath();
+			if ( Combatant != null && SwitchWeaponChance > Utility.RandomDouble() )
+				SwapWeapon( 0 );
+			OnThink();
+		}
+
+		private DateTime m_NextBreath;
+
+		/// <summary>A creature with breath breathes on its combatant within 10 tiles and on foes beside it, up to breathtargets,
+		/// every BreathMinDelay to BreathMaxDelay seconds: its hits times BreathDamageScalar, by the breath's damage kinds.</summary>
+		private void CheckBreath()
+		{
+			Mobile c = Combatant;
+			if ( !HasBreath || c == null || !c.Alive || c.Map != Map || DateTime.UtcNow < m_NextBreath || !InRange( c.Location, 10 ) )
+				return;
+			m_NextBreath = DateTime.UtcNow + TimeSpan.FromSeconds( BreathMinDelay + Utility.RandomDouble() * ( BreathMaxDelay - BreathMinDelay ) );
+			List<Mobile> targets = new List<Mobile> { c };
+			foreach ( Mobile m in c.GetMobilesInRange( 1 ) )
+				if ( targets.Count < breathtargets && m != c && m != this && m.Player && CanBeHarmful( m, false ) )
+					targets.Add( m );
+			int damage = Math.Max( 1, (int)( Hits * BreathDamageScalar ) );
+			foreach ( Mobile m in targets )
+			{
+				m.SendMessage( "{0} breathes on you.", Name );
+				AOS.Damage( m, this, damage, BreathPhysicalDamage, BreathFireDamage, BreathColdDamage, BreathPoisonDamage, BreathEnergyDamage );
+			}
+		}
 
 		public virtual void SetStr( int val ) { Str = val; Hits = HitsMax; }
 		public virtual void SetStr( int min, int max ) { SetStr( Utility.RandomMinMax( min, max ) ); }
@@ -225,13 +318,79 @@ namespace Server.Mobiles
 		public void PackNecroReg( int min, int max ) { PackNecroReg( Utility.RandomMinMax( min, max ) ); }
 
 		public virtual void AddLoot( LootPack pack ) { AddLoot( pack, 1 ); }
-		public virtual void AddLoot( LootPack pack, int amount ) { }
+		private bool m_Spawning;
+
+		public virtual void AddLoot( LootPack pack, int amount )
+		{
+			if ( Summoned )
+				return;
+			Container backpack = Backpack;
+			if ( backpack == null )
+				AddItem( backpack = new Backpack() );
+			for ( int i = 0; i < amount; ++i )
+				pack.Generate( backpack, m_Spawning );
+		}
+
 		public virtual void GenerateLoot() { }
 
-		/// <summary>Every mobile whose damage has not expired, most damage first; each has the right to loot.</summary>
+		/// <summary>Runs GenerateLoot at creation (spawning) and at death.</summary>
+		public void GenerateLoot( bool spawning )
+		{
+			m_Spawning = spawning;
+			GenerateLoot();
+			m_Spawning = false;
+		}
+
+		/// <summary>A creature hurt while it fights no one turns on the damager.</summary>
+		public override void Damage( int amount, Mobile from )
+		{
+			base.Damage( amount, from );
+			if ( from != null && from != this && Alive && Combatant == null )
+				Combatant = from;
+		}
+
+		public override bool OnBeforeDeath()
+		{
+			if ( !Summoned )
+				GenerateLoot( false );
+			return base.OnBeforeDeath();
+		}
+
+		/// <summary>The last player who hurt this creature within the damage entries' time.</summary>
+		public Mobile LastPlayerDamager
+		{
+			get
+			{
+				DamageEntry last = null;
+				foreach ( DamageEntry de in DamageEntries )
+					if ( de.Damager != null && de.Damager.Player && !de.HasExpired && ( last == null || de.LastDamage >= last.LastDamage ) )
+						last = de;
+				return last == null ? null : last.Damager;
+			}
+		}
+
+		/// <summary>The host's hand-ons after a creature's death: the artifact rolls and the creature-death
+		/// event with the last player damager as killer; then a corpse the kind does not keep is deleted.</summary>
+		protected override void OnAfterDeath( Container c )
+		{
+			Mobile killer = LastPlayerDamager;
+			if ( killer != null && !Summoned )
+			{
+				Server.Misc.MlMartys.HandleKill( this, killer );
+				Server.Misc.OSI10Anniversary.HandleKill( this, killer );
+				Server.Misc.TreasuresOfFelucca.HandleKill( this, killer );
+			}
+			EventSink.InvokeCreatureDeath( new CreatureDeathEventArgs( this, killer, c ) );
+			if ( DeleteCorpseOnDeath && c != null )
+				c.Delete();
+		}
+
+		/// <summary>Every mobile whose damage has not expired with its share, most damage first; the right to loot
+		/// goes to those who did at least a tenth of the greater of the total damage and the hits maximum.</summary>
 		public static List<DamageStore> GetLootingRights( List<DamageEntry> damageEntries, int hitsMax )
 		{
 			List<DamageStore> rights = new List<DamageStore>();
+			long total = 0;
 			foreach ( DamageEntry de in damageEntries )
 			{
 				if ( de.HasExpired || de.Damager == null || de.Damager.Deleted || de.DamageGiven <= 0 )
@@ -240,8 +399,10 @@ namespace Server.Mobiles
 				if ( ds == null )
 					rights.Add( ds = new DamageStore( de.Damager, 0 ) );
 				ds.m_Damage += de.DamageGiven;
-				ds.m_HasRight = true;
+				total += de.DamageGiven;
 			}
+			foreach ( DamageStore ds in rights )
+				ds.m_HasRight = ds.m_Damage * 10L >= Math.Max( total, hitsMax );
 			rights.Sort( ( a, b ) => b.m_Damage - a.m_Damage );
 			return rights;
 		}
@@ -258,7 +419,22 @@ namespace Server.Mobiles
 		}
 
 		// Shard's additions whose behaviour comes with the combat and loot work.
-		public void SwapWeapon( int index ) { }
+		/// <summary>The held weapon goes into the pack and a weapon from the pack is held: the index-th from 1, or a random one for 0.</summary>
+		public void SwapWeapon( int index )
+		{
+			Container pack = Backpack;
+			List<Item> weapons = pack == null ? new List<Item>() : pack.Items.FindAll( i => i is BaseWeapon );
+			if ( weapons.Count == 0 )
+				return;
+			Item next = index > 0 && index <= weapons.Count ? weapons[index - 1] : weapons[Utility.Random( weapons.Count )];
+			Item held = Weapon;
+			if ( held != null )
+				pack.DropItem( held );
+			Item worn = FindItemOnLayer( next.Layer );
+			if ( worn != null )
+				pack.DropItem( worn );
+			EquipItem( next );
+		}
 		public void PackSWScroll( int amount ) { }
 
 		public virtual bool IsInvulnerable { get { return false; } }
@@ -305,6 +481,12 @@ namespace Server.Mobiles
 		public virtual WeaponAbility GetWeaponAbility() { return null; }
 
 		public virtual Poison PoisonImmune { get { return null; } }
+
+		public override void ApplyPoison( Mobile from, Poison poison )
+		{
+			if ( poison != null && ( PoisonImmune == null || PoisonImmune.Level < poison.Level ) )
+				base.ApplyPoison( from, poison );
+		}
 		public virtual Poison HitPoison { get { return null; } }
 		public virtual double HitPoisonChance { get { return 0.5; } }
 
@@ -442,7 +624,7 @@ namespace Server.Mobiles
 			MinTameSkill = reader.ReadDouble();
 			ControlSlots = reader.ReadInt();
 			Controlled = reader.ReadBool();
-			ControlMaster = reader.ReadMobile();
+			m_ControlMaster = reader.ReadMobile();
 			ControlOrder = (OrderType)reader.ReadInt();
 			Summoned = reader.ReadBool();
 			SummonMaster = reader.ReadMobile();
@@ -457,6 +639,7 @@ namespace Server.Mobiles
 				if ( m != null )
 					Owners.Add( m );
 			}
+			StartThinking();
 		}
 	}
 }

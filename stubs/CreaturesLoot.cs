@@ -6,25 +6,57 @@ using Server.Items;
 
 namespace Server
 {
-	/// <summary>A named loot pack; what it drops comes with the death work.</summary>
+	/// <summary>A named loot pack of a grade: at spawning it packs gold, at death random items of its grade.</summary>
 	public class LootPack
 	{
-		public static readonly LootPack Poor = new LootPack( "Poor" );
-		public static readonly LootPack Meager = new LootPack( "Meager" );
-		public static readonly LootPack Average = new LootPack( "Average" );
-		public static readonly LootPack Rich = new LootPack( "Rich" );
-		public static readonly LootPack FilthyRich = new LootPack( "FilthyRich" );
-		public static readonly LootPack UltraRich = new LootPack( "UltraRich" );
-		public static readonly LootPack SuperBoss = new LootPack( "SuperBoss" );
-		public static readonly LootPack AosUltraRich = new LootPack( "AosUltraRich" );
-		public static readonly LootPack AosSuperBoss = new LootPack( "AosSuperBoss" );
-		public static readonly LootPack Gems = new LootPack( "Gems" );
-		public static readonly LootPack Potions = new LootPack( "Potions" );
-		public static readonly LootPack MedScrolls = new LootPack( "MedScrolls" );
-		public static readonly LootPack HighScrolls = new LootPack( "HighScrolls" );
+		public static readonly LootPack Poor = new LootPack( "Poor", 1 );
+		public static readonly LootPack Meager = new LootPack( "Meager", 2 );
+		public static readonly LootPack Average = new LootPack( "Average", 3 );
+		public static readonly LootPack Rich = new LootPack( "Rich", 4 );
+		public static readonly LootPack FilthyRich = new LootPack( "FilthyRich", 5 );
+		public static readonly LootPack UltraRich = new LootPack( "UltraRich", 6 );
+		public static readonly LootPack SuperBoss = new LootPack( "SuperBoss", 7 );
+		public static readonly LootPack AosUltraRich = new LootPack( "AosUltraRich", 6 );
+		public static readonly LootPack AosSuperBoss = new LootPack( "AosSuperBoss", 7 );
+		public static readonly LootPack Gems = new LootPack( "Gems", 0, typeof( Ruby ) );
+		public static readonly LootPack Potions = new LootPack( "Potions", 0, typeof( GreaterPoisonPotion ), typeof( DeadlyPoisonPotion ) );
+		public static readonly LootPack MedScrolls = new LootPack( "MedScrolls", 0 );
+		public static readonly LootPack HighScrolls = new LootPack( "HighScrolls", 0 );
 
 		private string m_Name;
-		public LootPack( string name ) { m_Name = name; }
+		private int m_Grade;
+		private Type[] m_Items;
+
+		public LootPack( string name ) : this( name, 0 ) { }
+
+		public LootPack( string name, int grade, params Type[] items )
+		{
+			m_Name = name;
+			m_Grade = grade;
+			m_Items = items;
+		}
+
+		/// <summary>Gold (grade squared times 25 to 50) at spawning; at death one random weapon, armour or
+		/// jewel for each grade above 2, or one of the pack's own items.</summary>
+		public void Generate( Container cont, bool spawning )
+		{
+			if ( spawning )
+			{
+				if ( m_Grade > 0 )
+					cont.DropItem( new Gold( m_Grade * m_Grade * Utility.RandomMinMax( 25, 50 ) ) );
+				return;
+			}
+			if ( m_Items.Length > 0 )
+				Drop( cont, Loot.Construct( m_Items ) );
+			for ( int i = 2; i < m_Grade; ++i )
+				Drop( cont, Utility.RandomBool() ? Loot.RandomMPWeapon( m_Grade, m_Grade, 0 ) : Loot.RandomArmorOrShieldOrJewelry( m_Grade ) );
+		}
+
+		private static void Drop( Container cont, Item item )
+		{
+			if ( item != null )
+				cont.DropItem( item );
+		}
 
 		public override string ToString() { return m_Name; }
 	}
@@ -71,8 +103,16 @@ namespace Server
 
 		private static Item RandomWeapon() { return Construct( m_WeaponTypes ); }
 
-		/// <summary>The shard's random weapon of a loot-intensity band; its magic properties come with the loot work.</summary>
-		public static Item RandomMPWeapon( int minIntensity, int maxIntensity, int kind ) { return RandomWeapon(); }
+		/// <summary>The shard's random masterpiece weapon: KIND 0 a melee weapon, 1 a ranged one, else any; its
+		/// masterpiece points are drawn from the band MIN..MAX.</summary>
+		public static Item RandomMPWeapon( int minIntensity, int maxIntensity, int kind )
+		{
+			Type[] types = Array.FindAll( m_WeaponTypes, t => kind > 1 || typeof( BaseRanged ).IsAssignableFrom( t ) == ( kind == 1 ) );
+			BaseWeapon weapon = Construct( types ) as BaseWeapon;
+			if ( weapon != null )
+				weapon.MasterPiecePoints = Utility.RandomMinMax( minIntensity, maxIntensity );
+			return weapon;
+		}
 	}
 
 	public static class NameList

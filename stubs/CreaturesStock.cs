@@ -651,6 +651,186 @@ namespace Server.Mobiles
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
 	}
 
+	public class Hiryu : BaseCreature
+	{
+		[Constructable]
+		public Hiryu() : base( AIType.AI_Melee, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "a hiryu";
+			Body = 243;
+			SetStr( 1201, 1410 );
+			SetHits( 900, 1100 );
+			SetDamage( 20, 30 );
+		}
+
+		public Hiryu( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class Dragon : BaseCreature
+	{
+		[Constructable]
+		public Dragon() : base( AIType.AI_Mage, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "a dragon";
+			Body = 59;
+			SetStr( 796, 825 );
+			SetHits( 478, 495 );
+			SetDamage( 16, 22 );
+		}
+
+		public Dragon( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class WinterReaper : BaseCreature
+	{
+		[Constructable]
+		public WinterReaper() : base( AIType.AI_Mage, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "a winter reaper";
+			Body = 47;
+			SetStr( 471, 500 );
+			SetHits( 300, 320 );
+			SetDamage( 13, 17 );
+		}
+
+		public WinterReaper( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class HordeMinion : BaseCreature
+	{
+		[Constructable]
+		public HordeMinion() : base( AIType.AI_Melee, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "a horde minion";
+			Body = 776;
+			SetStr( 16, 40 );
+			SetHits( 15, 30 );
+			SetDamage( 5, 10 );
+		}
+
+		public HordeMinion( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class Orc : BaseCreature
+	{
+		[Constructable]
+		public Orc() : base( AIType.AI_Melee, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "an orc";
+			Body = 17;
+			SetStr( 96, 120 );
+			SetHits( 58, 72 );
+			SetDamage( 5, 7 );
+		}
+
+		public Orc( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class OrcishMage : BaseCreature
+	{
+		[Constructable]
+		public OrcishMage() : base( AIType.AI_Mage, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "an orcish mage";
+			Body = 140;
+			SetStr( 116, 150 );
+			SetHits( 70, 90 );
+			SetDamage( 4, 14 );
+		}
+
+		public OrcishMage( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class OrcScout : BaseCreature
+	{
+		[Constructable]
+		public OrcScout() : base( AIType.AI_Archer, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "an orc scout";
+			Body = 181;
+			SetStr( 96, 120 );
+			SetHits( 58, 72 );
+			SetDamage( 5, 7 );
+		}
+
+		public OrcScout( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class OrcBrute : BaseCreature
+	{
+		[Constructable]
+		public OrcBrute() : base( AIType.AI_Melee, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "an orc brute";
+			Body = 189;
+			SetStr( 767, 945 );
+			SetHits( 476, 552 );
+			SetDamage( 20, 25 );
+		}
+
+		public OrcBrute( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class RuneBeetle : BaseCreature
+	{
+		[Constructable]
+		public RuneBeetle() : base( AIType.AI_Mage, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "a rune beetle";
+			Body = 244;
+			SetStr( 401, 460 );
+			SetHits( 261, 291 );
+			SetDamage( 15, 22 );
+		}
+
+		public RuneBeetle( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class EvilMage : BaseCreature
+	{
+		[Constructable]
+		public EvilMage() : base( AIType.AI_Mage, FightMode.Closest, 10, 1, 0.2, 0.4 )
+		{
+			Name = "an evil mage";
+			Body = 124;
+			SetStr( 81, 105 );
+			SetHits( 49, 63 );
+			SetDamage( 5, 10 );
+		}
+
+		public EvilMage( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
 	public class SavageRidgeback : BaseMount
 	{
 		[Constructable]

@@ -1,5 +1,6 @@
 // Stand-in for the host game server's equipment attributes and resources: the AOS attribute
-// sets (values held and saved), skill bonuses, slayers, craft resources and quality kinds.
+// sets (values held, saved and shown by [props), skill bonuses, slayers, craft resources and
+// quality kinds.
 using System;
 
 namespace Server
@@ -27,8 +28,18 @@ namespace Server
 	public abstract class BaseAttributes
 	{
 		private int[] m_Values;
+		private string[] m_Names;
 
-		protected BaseAttributes( int count ) { m_Values = new int[count]; }
+		protected BaseAttributes( Type names ) { m_Names = Enum.GetNames( names ); m_Values = new int[m_Names.Length]; }
+
+		public override string ToString()
+		{
+			System.Collections.Generic.List<string> set = new System.Collections.Generic.List<string>();
+			for ( int i = 0; i < m_Values.Length; ++i )
+				if ( m_Values[i] != 0 )
+					set.Add( m_Names[i] + " " + m_Values[i] );
+			return set.Count == 0 ? "(none)" : string.Join( ", ", set );
+		}
 
 		public bool IsEmpty { get { foreach ( int v in m_Values ) { if ( v != 0 ) return false; } return true; } }
 
@@ -56,7 +67,7 @@ namespace Server
 
 	public class AosAttributes : BaseAttributes
 	{
-		public AosAttributes() : base( 25 ) { }
+		public AosAttributes() : base( typeof( AosAttribute ) ) { }
 
 		public int this[AosAttribute attribute] { get { return GetValue( (int)attribute ); } set { SetValue( (int)attribute, value ); } }
 
@@ -89,7 +100,7 @@ namespace Server
 
 	public class AosWeaponAttributes : BaseAttributes
 	{
-		public AosWeaponAttributes() : base( 27 ) { }
+		public AosWeaponAttributes() : base( typeof( AosWeaponAttribute ) ) { }
 
 		public int this[AosWeaponAttribute attribute] { get { return GetValue( (int)attribute ); } set { SetValue( (int)attribute, value ); } }
 
@@ -124,7 +135,7 @@ namespace Server
 
 	public class AosArmorAttributes : BaseAttributes
 	{
-		public AosArmorAttributes() : base( 4 ) { }
+		public AosArmorAttributes() : base( typeof( AosArmorAttribute ) ) { }
 
 		public int this[AosArmorAttribute attribute] { get { return GetValue( (int)attribute ); } set { SetValue( (int)attribute, value ); } }
 
@@ -136,7 +147,7 @@ namespace Server
 
 	public class AosElementAttributes : BaseAttributes
 	{
-		public AosElementAttributes() : base( 7 ) { }
+		public AosElementAttributes() : base( typeof( AosElementAttribute ) ) { }
 
 		public int this[AosElementAttribute attribute] { get { return GetValue( (int)attribute ); } set { SetValue( (int)attribute, value ); } }
 
@@ -169,6 +180,15 @@ namespace Server
 		}
 
 		public double GetBonus( int index ) { return m_Values[index]; }
+
+		public override string ToString()
+		{
+			System.Collections.Generic.List<string> set = new System.Collections.Generic.List<string>();
+			for ( int i = 0; i < 5; ++i )
+				if ( m_Values[i] != 0.0 )
+					set.Add( m_Skills[i] + " +" + m_Values[i] );
+			return set.Count == 0 ? "(none)" : string.Join( ", ", set );
+		}
 		public SkillName GetSkill( int index ) { return m_Skills[index]; }
 
 		public void Serialize( GenericWriter writer )

@@ -81,6 +81,11 @@ namespace Server
 		public static Mobile Login( string name, AccessLevel? level )
 		{
 			Account account = Accounts.GetAccount( name ) as Account ?? new Account( name );
+			if ( account.CheckBanned() )
+			{
+				Console.WriteLine( "Login refused: the account {0} is banned.", name );
+				return null;
+			}
 			Mobile m = account.Mobiles.FirstOrDefault( c => !c.Deleted );
 			if ( m == null )
 			{
@@ -104,7 +109,7 @@ namespace Server
 			return m;
 		}
 
-		private static IEntity Find( string text )
+		public static IEntity Find( string text )
 		{
 			int value;
 			if ( text.StartsWith( "0x" ) ? int.TryParse( text.Substring( 2 ), NumberStyles.HexNumber, null, out value ) : int.TryParse( text, out value ) )
@@ -118,8 +123,9 @@ namespace Server
 			CommandSystem.Register( "add", AccessLevel.GameMaster, Add );
 			CommandSystem.Register( "use", AccessLevel.Player, e =>
 			{
-				Item item = Find( e.GetString( 0 ) ) as Item;
-				if ( item == null ) e.Mobile.SendMessage( "Nothing to use there." ); else item.OnDoubleClick( e.Mobile );
+				IEntity o = Find( e.GetString( 0 ) );
+				if ( o != null && e.Mobile.Region != null && !e.Mobile.Region.OnDoubleClick( e.Mobile, o ) ) return;
+				if ( o is Item ) ( (Item)o ).OnDoubleClick( e.Mobile ); else if ( o is Mobile ) ( (Mobile)o ).OnDoubleClick( e.Mobile ); else e.Mobile.SendMessage( "Nothing to use there." );
 			} );
 			CommandSystem.Register( "target", AccessLevel.Player, TargetCommand );
 			CommandSystem.Register( "reply", AccessLevel.Player, Reply );
@@ -142,7 +148,7 @@ namespace Server
 				e.Mobile.SendMessage( "No constructable type with that name and argument count." );
 				return;
 			}
-			object[] args = ctor.GetParameters().Select( ( p, i ) => p.ParameterType.IsEnum ? Enum.Parse( p.ParameterType, e.GetString( i + 1 ), true ) : Convert.ChangeType( e.GetString( i + 1 ), p.ParameterType, CultureInfo.InvariantCulture ) ).ToArray();
+			object[] args = ctor.GetParameters().Select( ( p, i ) => ParseValue( p.ParameterType, e.GetString( i + 1 ) ) ).ToArray();
 			object o = ctor.Invoke( args );
 			if ( o is Item && ( (Item)o ).Movable && e.Mobile.Backpack != null )
 				e.Mobile.Backpack.DropItem( (Item)o );
@@ -186,10 +192,36 @@ namespace Server
 			foreach ( Mobile m in World.Mobiles.Values.Where( m => m.Map == from.Map && InRange( m, from.Location, 18 ) ).ToList() )
 				from.SendMessage( "{0} at {1}", m, m.Location );
 			foreach ( Item i in World.Items.Values.Where( i => i.Parent == null && i.Map == from.Map && Math.Abs( i.X - from.X ) <= 18 && Math.Abs( i.Y - from.Y ) <= 18 ).ToList() )
+			{
 				from.SendMessage( "{0} at {1}", i, i.Location );
+				if ( i is Corpse )
+					foreach ( Item c in i.Items )
+						from.SendMessage( "  {0} x{1} in {2}", c, c.Amount, i );
+			}
 			if ( from.Backpack != null )
 				foreach ( Item i in from.Backpack.Items )
 					from.SendMessage( "{0} in backpack", i );
+		}
+
+		/// <summary>A typed property value: numbers for a point or a box (x y x2 y2, or with z), a map's name, a serial for an entity.</summary>
+		private static object ParseValue( Type t, string text )
+		{
+			if ( t.IsEnum )
+				return Enum.Parse( t, text, true );
+			int[] n = System.Text.RegularExpressions.Regex.Matches( text, "-?\\d+" ).Select( m => int.Parse( m.Value ) ).ToArray();
+			if ( t == typeof( Point3D ) )
+				return new Point3D( n[0], n[1], n.Length > 2 ? n[2] : 0 );
+			if ( t == typeof( Rectangle3D ) )
+				return n.Length == 4 ? new Rectangle3D( new Point3D( n[0], n[1], -128 ), new Point3D( n[2], n[3], 128 ) ) : new Rectangle3D( new Point3D( n[0], n[1], n[2] ), new Point3D( n[3], n[4], n[5] ) );
+			if ( t == typeof( Map ) )
+				return Map.Parse( text );
+			if ( t == typeof( TimeSpan ) )
+				return TimeSpan.Parse( text, CultureInfo.InvariantCulture );
+			if ( t == typeof( Body ) )
+				return (Body)n[0];
+			if ( typeof( IEntity ).IsAssignableFrom( t ) )
+				return Find( text );
+			return Convert.ChangeType( text, t, CultureInfo.InvariantCulture );
 		}
 
 		private static void Props( CommandEventArgs e )
@@ -204,12 +236,19 @@ namespace Server
 			{
 				PropertyInfo p = o.GetType().GetProperty( e.GetString( 1 ), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase );
 				Type pt = p == null ? null : Nullable.GetUnderlyingType( p.PropertyType ) ?? p.PropertyType;
-				p.SetValue( o, pt.IsEnum ? Enum.Parse( pt, e.GetString( 2 ), true ) : Convert.ChangeType( e.GetString( 2 ), pt, CultureInfo.InvariantCulture ) );
+				p.SetValue( o, ParseValue( pt, string.Join( " ", e.Arguments.Skip( 2 ) ) ) );
 			}
 			foreach ( PropertyInfo p in o.GetType().GetProperties( BindingFlags.Public | BindingFlags.Instance ).Where( p => p.GetIndexParameters().Length == 0 ) )
 				e.Mobile.SendMessage( "  {0} = {1}", p.Name, p.GetValue( o ) );
 			foreach ( FieldInfo f in o.GetType().GetFields( BindingFlags.Public | BindingFlags.Instance ) )
 				e.Mobile.SendMessage( "  {0} = {1}", f.Name, f.GetValue( o ) );
+			if ( o is Item )
+			{
+				ObjectPropertyList list = new ObjectPropertyList();
+				( (Item)o ).GetProperties( list );
+				foreach ( string line in list.Lines )
+					e.Mobile.SendMessage( "  | {0}", line );
+			}
 		}
 	}
 }

@@ -36,7 +36,29 @@ namespace Server
 		public Layer Layer { get; set; }
 		/// <summary>The shard's engraved text on an item.</summary>
 		public string Engraving { get; set; }
-		public bool IsLockedDown { get; set; }
+		private bool m_LockedDown;
+
+		/// <summary>Locking down takes the item out of a pack onto the spot and fixes it there; only inside a house.</summary>
+		public bool IsLockedDown
+		{
+			get { return m_LockedDown; }
+			set
+			{
+				if ( value && !m_LockedDown )
+				{
+					Point3D p = GetWorldLocation();
+					Map map = RootParentEntity is Mobile ? ( (Mobile)RootParentEntity ).Map : Map;
+					if ( Server.Multis.BaseHouse.FindHouseAt( p, map ) == null )
+						return;
+					if ( Parent != null )
+						MoveToWorld( p, map );
+					Movable = false;
+				}
+				else if ( !value && m_LockedDown )
+					Movable = true;
+				m_LockedDown = value;
+			}
+		}
 
 		public virtual bool DisplayWeight { get { return true; } }
 		public virtual int LabelNumber { get { return 1020000 + ( ItemID & 0x3FFF ); } }
@@ -98,7 +120,7 @@ namespace Server
 		public virtual void OnSingleClick( Mobile from ) { }
 		public virtual void OnMovement( Mobile m, Point3D oldLocation ) { }
 		public virtual bool OnMoveOver( Mobile m ) { return true; }
-		public virtual bool OnDragDrop( Mobile from, Item dropped ) { return false; }
+		public virtual bool OnDragDrop( Mobile from, Item dropped ) { return Server.Engines.Quests.Bods.BodQuestCrafting.OnDragDrop( from, this, dropped ); }
 		public virtual bool OnDroppedInto( Mobile from, Container target, Point3D p ) { return true; }
 		public virtual bool OnDroppedOnto( Mobile from, Item target ) { return true; }
 		public virtual bool OnDroppedToMobile( Mobile from, Mobile target ) { return true; }
@@ -304,7 +326,7 @@ namespace Server
 			Visible = reader.ReadBool();
 			Layer = (Layer)reader.ReadInt();
 			Engraving = reader.ReadString();
-			IsLockedDown = reader.ReadBool();
+			m_LockedDown = reader.ReadBool();
 		}
 
 		public override string ToString() { return String.Format( "{0} \"{1}\"", m_Serial, Name ?? DefaultName ?? GetType().Name ); }
@@ -321,6 +343,23 @@ namespace Server.Items
 
 		public Container( int itemID ) : base( itemID ) { MaxItems = 125; }
 		public Container( Serial serial ) : base( serial ) { }
+
+		/// <summary>Opening a container within 2 tiles (or carried) shows what it holds.</summary>
+		public override void OnDoubleClick( Mobile from )
+		{
+			object root = RootParent ?? this;
+			if ( root != from && ( !( root is IEntity ) || !from.InRange( ( (IEntity)root ).Location, 2 ) ) )
+				from.SendMessage( "That is too far away." );
+			else
+				DisplayTo( from );
+		}
+
+		public virtual void DisplayTo( Mobile from )
+		{
+			from.SendMessage( "{0} holds {1} items:", this, Items.Count );
+			foreach ( Item i in Items )
+				from.SendMessage( "  {0}{1}", i, i.Amount > 1 ? " x" + i.Amount : "" );
+		}
 
 		/// <summary>Every item inside, at any depth.</summary>
 		public int TotalItems

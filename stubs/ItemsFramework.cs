@@ -1,6 +1,7 @@
 // Stand-in for the host game server's item frameworks: addons, lights, doors, moongates, statics,
 // statuettes, collection boxes, traps, spellbooks, potions and kegs, beverages, food, scrolls,
-// tools and gold. State lives in fields and is saved; effects and packets do nothing.
+// tools (a runic tool's random magic properties) and gold. State lives in fields and is saved;
+// effects and packets do nothing.
 using System;
 using System.Collections.Generic;
 
@@ -138,10 +139,21 @@ namespace Server.Items
 
 		public override bool OnMoveOver( Mobile m ) { UseGate( m ); return true; }
 
+		/// <summary>Moves m to the target unless something m carries refuses to travel.</summary>
 		public virtual void UseGate( Mobile m )
 		{
-			if ( TargetMap != null && TargetMap != Map.Internal )
-				m.MoveToWorld( Target, TargetMap );
+			if ( TargetMap == null || TargetMap == Map.Internal )
+				return;
+			if ( m.Region != null && !m.Region.AllowTravel() )
+			{
+				m.SendMessage( "You cannot travel from here." );
+				return;
+			}
+			if ( m.Backpack != null )
+				foreach ( Item item in m.Backpack.FindItemsByType( typeof( Item ) ) )
+					if ( !item.OnTravelWith( m ) )
+						return;
+			m.MoveToWorld( Target, TargetMap );
 		}
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); writer.Write( Target ); writer.Write( TargetMap ); writer.Write( Dispellable ); }
@@ -166,7 +178,11 @@ namespace Server.Items
 		public BaseStatuette( int itemID ) : base( itemID ) { }
 		public BaseStatuette( Serial serial ) : base( serial ) { }
 
-		public override void OnDoubleClick( Mobile from ) { TurnedOn = !TurnedOn; }
+		public override void OnDoubleClick( Mobile from )
+		{
+			TurnedOn = !TurnedOn;
+			from.SendMessage( TurnedOn ? "You turn the statuette on." : "You turn the statuette off." );
+		}
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); writer.Write( TurnedOn ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); TurnedOn = reader.ReadBool(); }
@@ -245,6 +261,79 @@ namespace Server.Items
 				Tier++;
 		}
 
+		private Dictionary<Mobile, long> m_Donors = new Dictionary<Mobile, long>();
+
+		/// <summary>The points a player has donated and not yet spent on rewards.</summary>
+		public long GetPoints( Mobile m )
+		{
+			long points;
+			return m_Donors.TryGetValue( m, out points ) ? points : 0;
+		}
+
+		public CollectionItem FindDonation( Type type )
+		{
+			return Donations.Find( c => c.Type == type );
+		}
+
+		/// <summary>Takes the item for its listed points, credits the donor, and raises the tiers the total reaches.</summary>
+		public bool Donate( Mobile from, Item item )
+		{
+			CollectionItem entry = FindDonation( item.GetType() );
+			if ( entry == null )
+			{
+				from.SendMessage( "The collection does not accept that item." );
+				return false;
+			}
+			long points = (long)( entry.Points * item.Amount );
+			item.Delete();
+			Points += points;
+			m_Donors[from] = GetPoints( from ) + points;
+			from.SendMessage( "You donate {0} points to the collection; you have {1} points.", points, GetPoints( from ) );
+			while ( Tier < MaxTier && Points >= StartTier + NextTier * Tier )
+			{
+				int tier = Tier;
+				IncreaseTier();
+				if ( Tier == tier )
+					break;
+				from.SendMessage( "The collection has reached tier {0}!", Tier );
+			}
+			return true;
+		}
+
+		/// <summary>Gives the reward for its listed points out of the player's donated points.</summary>
+		public void Reward( Mobile from, CollectionItem entry )
+		{
+			if ( GetPoints( from ) < entry.Points )
+			{
+				from.SendMessage( "You do not have enough points for that reward." );
+				return;
+			}
+			Item item = Activator.CreateInstance( entry.Type ) as Item;
+			if ( item == null )
+				return;
+			m_Donors[from] = GetPoints( from ) - (long)entry.Points;
+			from.AddToBackpack( item );
+			from.SendMessage( "You receive {0}; you have {1} points left.", entry.Name, GetPoints( from ) );
+		}
+
+		public override void OnDoubleClick( Mobile from )
+		{
+			if ( !from.InRange( GetWorldLocation(), 2 ) )
+				from.SendLocalizedMessage( 500446 ); // That is too far away.
+			else
+				from.SendGump( new Server.Gumps.CommunityCollectionGump( from, this ) );
+		}
+
+		public override bool OnDragDrop( Mobile from, Item dropped )
+		{
+			if ( !from.InRange( GetWorldLocation(), 2 ) )
+			{
+				from.SendLocalizedMessage( 500446 ); // That is too far away.
+				return false;
+			}
+			return Donate( from, dropped );
+		}
+
 		public override void OnAfterDelete()
 		{
 			foreach ( List<object> list in Tiers )
@@ -269,6 +358,12 @@ namespace Server.Items
 				foreach ( object o in list )
 					writer.Write( o as Item );
 			}
+			writer.Write( m_Donors.Count );
+			foreach ( KeyValuePair<Mobile, long> kv in m_Donors )
+			{
+				writer.Write( kv.Key );
+				writer.Write( kv.Value );
+			}
 		}
 
 		public override void Deserialize( GenericReader reader )
@@ -290,6 +385,13 @@ namespace Server.Items
 						list.Add( item );
 				}
 				Tiers.Add( list );
+			}
+			for ( int i = reader.ReadInt(); i > 0; --i )
+			{
+				Mobile m = reader.ReadMobile();
+				long points = reader.ReadLong();
+				if ( m != null )
+					m_Donors[m] = points;
 			}
 			Init();
 		}
@@ -323,7 +425,11 @@ namespace Server.Items
 
 		public override void OnMovement( Mobile m, Point3D oldLocation )
 		{
-			if ( PassivelyTriggered && m.Map == Map && InRange( m.Location, PassiveTriggerRange ) && !InRange( oldLocation, PassiveTriggerRange ) )
+			if ( !PassivelyTriggered || m.Map != Map || !InRange( m.Location, PassiveTriggerRange ) || InRange( oldLocation, PassiveTriggerRange ) )
+				return;
+			if ( PassiveTriggerDelay > TimeSpan.Zero )
+				Timer.DelayCall( PassiveTriggerDelay, () => { if ( !Deleted && m.Map == Map && InRange( m.Location, PassiveTriggerRange ) ) TryTrigger( m ); } );
+			else
 				TryTrigger( m );
 		}
 
@@ -434,9 +540,73 @@ namespace Server.Items
 	{
 		public virtual int MinDamage { get { return 0; } }
 		public virtual int MaxDamage { get { return 0; } }
+		public virtual int ExplosionRange { get { return 2; } }
+		public override bool CanBeTriggered { get { return true; } }
 
 		public BaseExplosionPotion( PotionEffect effect ) : base( 0xF0D, effect ) { }
 		public BaseExplosionPotion( Serial serial ) : base( serial ) { }
+
+		/// <summary>Drinking one means throwing it: the pick of a spot, an item or a mobile sets it off there.</summary>
+		public override void OnDoubleClick( Mobile from )
+		{
+			if ( !IsChildOf( from.Backpack ) )
+				from.SendLocalizedMessage( 1060640 ); // The item must be in your backpack to use it.
+			else
+				from.Target = new ThrowTarget( this );
+		}
+
+		/// <summary>A blast or a weapon's hit on the potion where it lies sets it off.</summary>
+		public override bool OnTrigger( Mobile from, Item itemfrom, TriggerType type )
+		{
+			if ( type != TriggerType.Imbibed && type != TriggerType.WeaponDamage )
+				return false;
+			Explode( from, GetWorldLocation(), Map );
+			return true;
+		}
+
+		/// <summary>One potion of the stack bursts at the spot: the mobiles within range are burnt, the items within range are set off.</summary>
+		public void Explode( Mobile from, Point3D loc, Map map )
+		{
+			if ( Deleted || map == null )
+				return;
+			Consume();
+			List<Mobile> mobiles = new List<Mobile>( map.GetMobilesInRange( loc, ExplosionRange ) );
+			List<Item> items = new List<Item>( map.GetItemsInRange( loc, ExplosionRange ) );
+			if ( from != null )
+				from.SendMessage( "The potion explodes!" );
+			foreach ( Mobile m in mobiles )
+				AOS.Damage( m, from, Utility.RandomMinMax( MinDamage, MaxDamage ), 0, 100, 0, 0, 0 );
+			foreach ( Item i in items )
+				if ( i != this && !i.Deleted )
+					i.Trigger( from, this, TriggerType.Imbibed );
+		}
+
+		private class ThrowTarget : Server.Targeting.Target
+		{
+			private BaseExplosionPotion m_Potion;
+
+			public ThrowTarget( BaseExplosionPotion potion ) : base( 12, true, Server.Targeting.TargetFlags.Harmful ) { m_Potion = potion; }
+
+			protected override void OnTarget( Mobile from, object targeted )
+			{
+				IPoint3D p = targeted as IPoint3D;
+				if ( p != null && m_Potion.IsChildOf( from.Backpack ) )
+					m_Potion.Explode( from, new Point3D( p.X, p.Y, p.Z ), from.Map );
+			}
+		}
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class ExplosionPotion : BaseExplosionPotion
+	{
+		public override int MinDamage { get { return 10; } }
+		public override int MaxDamage { get { return 20; } }
+
+		[Constructable]
+		public ExplosionPotion() : base( PotionEffect.Explosion ) { }
+		public ExplosionPotion( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -554,10 +724,72 @@ namespace Server.Items
 		public BaseRunicTool( CraftResource resource, int uses, int itemID ) : base( uses, itemID ) { Resource = resource; }
 		public BaseRunicTool( Serial serial ) : base( serial ) { }
 
-		/// <summary>The host's random magic properties for loot; not worked out by the stand-in.</summary>
-		public static void ApplyAttributesTo( BaseWeapon weapon, bool isRunicTool, int luckChance, int attributeCount, int min, int max ) { }
-		public static void ApplyAttributesTo( BaseArmor armor, bool isRunicTool, int luckChance, int attributeCount, int min, int max ) { }
-		public static void ApplyAttributesTo( BaseJewel jewelry, bool isRunicTool, int luckChance, int attributeCount, int min, int max ) { }
+		/// <summary>The host's random magic properties: COUNT different properties of the item's kind, each at
+		/// a random intensity from MIN to MAX percent of its greatest value (at least 1).</summary>
+		public static void ApplyAttributesTo( BaseWeapon weapon, bool isRunicTool, int luckChance, int attributeCount, int min, int max )
+		{
+			AosAttributes a = weapon.Attributes;
+			AosWeaponAttributes w = weapon.WeaponAttributes;
+			Apply( attributeCount, min, max, new Prop[]
+			{
+				new Prop( v => a.WeaponDamage = v, 50 ), new Prop( v => a.WeaponSpeed = v, 30 ), new Prop( v => a.AttackChance = v, 15 ),
+				new Prop( v => a.DefendChance = v, 15 ), new Prop( v => a.Luck = v, 100 ), new Prop( v => a.SpellChanneling = v, 1 ),
+				new Prop( v => w.HitLeechHits = v, 50 ), new Prop( v => w.HitLeechStam = v, 50 ), new Prop( v => w.HitLeechMana = v, 50 ),
+				new Prop( v => w.HitLowerAttack = v, 50 ), new Prop( v => w.HitLowerDefend = v, 50 ), new Prop( v => w.HitHarm = v, 50 ),
+				new Prop( v => w.HitFireball = v, 50 ), new Prop( v => w.HitLightning = v, 50 ), new Prop( v => w.SelfRepair = v, 5 ),
+				new Prop( v => w.DurabilityBonus = v, 100 ), new Prop( v => w.LowerStatReq = v, 100 )
+			} );
+		}
+
+		public static void ApplyAttributesTo( BaseArmor armor, bool isRunicTool, int luckChance, int attributeCount, int min, int max )
+		{
+			AosAttributes a = armor.Attributes;
+			AosArmorAttributes r = armor.ArmorAttributes;
+			Apply( attributeCount, min, max, new Prop[]
+			{
+				new Prop( v => a.BonusHits = v, 5 ), new Prop( v => a.BonusStam = v, 8 ), new Prop( v => a.BonusMana = v, 8 ),
+				new Prop( v => a.RegenHits = v, 2 ), new Prop( v => a.RegenStam = v, 3 ), new Prop( v => a.RegenMana = v, 2 ),
+				new Prop( v => a.LowerManaCost = v, 8 ), new Prop( v => a.LowerRegCost = v, 20 ), new Prop( v => a.ReflectPhysical = v, 15 ),
+				new Prop( v => a.Luck = v, 100 ), new Prop( v => a.NightSight = v, 1 ), new Prop( v => r.SelfRepair = v, 5 ),
+				new Prop( v => r.DurabilityBonus = v, 100 ), new Prop( v => r.LowerStatReq = v, 100 ),
+				new Prop( v => armor.PhysicalBonus = v, 15 ), new Prop( v => armor.FireBonus = v, 15 ), new Prop( v => armor.ColdBonus = v, 15 ),
+				new Prop( v => armor.PoisonBonus = v, 15 ), new Prop( v => armor.EnergyBonus = v, 15 )
+			} );
+		}
+
+		public static void ApplyAttributesTo( BaseJewel jewelry, bool isRunicTool, int luckChance, int attributeCount, int min, int max )
+		{
+			AosAttributes a = jewelry.Attributes;
+			AosElementAttributes r = jewelry.Resistances;
+			Apply( attributeCount, min, max, new Prop[]
+			{
+				new Prop( v => a.BonusStr = v, 8 ), new Prop( v => a.BonusDex = v, 8 ), new Prop( v => a.BonusInt = v, 8 ),
+				new Prop( v => a.AttackChance = v, 15 ), new Prop( v => a.DefendChance = v, 15 ), new Prop( v => a.WeaponDamage = v, 25 ),
+				new Prop( v => a.SpellDamage = v, 12 ), new Prop( v => a.CastSpeed = v, 1 ), new Prop( v => a.CastRecovery = v, 3 ),
+				new Prop( v => a.LowerManaCost = v, 8 ), new Prop( v => a.LowerRegCost = v, 20 ), new Prop( v => a.EnhancePotions = v, 25 ),
+				new Prop( v => a.Luck = v, 100 ), new Prop( v => a.NightSight = v, 1 ), new Prop( v => r.Physical = v, 15 ),
+				new Prop( v => r.Fire = v, 15 ), new Prop( v => r.Cold = v, 15 ), new Prop( v => r.Poison = v, 15 ), new Prop( v => r.Energy = v, 15 )
+			} );
+		}
+
+		private class Prop
+		{
+			public Action<int> Set;
+			public int Max;
+			public Prop( Action<int> set, int max ) { Set = set; Max = max; }
+		}
+
+		private static void Apply( int count, int min, int max, Prop[] props )
+		{
+			List<Prop> left = new List<Prop>( props );
+			for ( int i = 0; i < count && left.Count > 0; ++i )
+			{
+				Prop p = left[Utility.Random( left.Count )];
+				left.Remove( p );
+				int percent = Math.Min( 100, Utility.RandomMinMax( Math.Min( min, max ), Math.Max( min, max ) ) );
+				p.Set( Math.Max( 1, p.Max * percent / 100 ) );
+			}
+		}
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); writer.Write( (int)Resource ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); Resource = (CraftResource)reader.ReadInt(); }

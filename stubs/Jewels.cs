@@ -89,6 +89,8 @@ namespace Server.Items
 			Name = name;
 		}
 
+		public override string ToString() { return Type == null ? "(none)" : Amount + " " + Type.Name; }
+
 		public void Serialize( GenericWriter writer )
 		{
 			writer.Write( Type == null ? null : Type.FullName );

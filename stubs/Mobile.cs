@@ -166,7 +166,7 @@ namespace Server
 		public Point3D Location
 		{
 			get { return m_Location; }
-			set { Point3D old = m_Location; m_Location = value; if ( old != value ) OnLocationChange( old ); }
+			set { Point3D old = m_Location; m_Location = value; if ( old != value ) OnLocationChange( old ); UpdateRegion(); }
 		}
 
 		public Point3D LogoutLocation { get; set; }
@@ -249,12 +249,31 @@ namespace Server
 		public Mobile LastKiller { get; set; }
 		public Poison Poison { get; set; }
 		public ISpell Spell { get; set; }
-		public Prompt Prompt { get; set; }
+		private Prompt m_Prompt;
+		public Prompt Prompt
+		{
+			get { return m_Prompt; }
+			set { m_Prompt = value; if ( value != null ) Send( "prompt request: type a line ([prompt TEXT | [prompt cancel)" ); }
+		}
 		public Container Corpse { get; set; }
 		public IMount Mount { get; set; }
 		public bool Mounted { get { return Mount != null; } }
 
 		public Region Region { get { return Map == null ? null : Map.GetRegion( Location ); } }
+
+		private Region m_LastRegion;
+		/// <summary>Tells the region left and the region entered when a move changes the mobile's region.</summary>
+		private void UpdateRegion()
+		{
+			Region old = m_LastRegion, r = Region;
+			if ( r == old )
+				return;
+			m_LastRegion = r;
+			if ( old != null )
+				old.OnExit( this );
+			if ( r != null )
+				r.OnEnter( this );
+		}
 
 		public Container Backpack { get { return EquippedItems.Find( i => i is Backpack ) as Container; } }
 
@@ -558,10 +577,25 @@ namespace Server
 			return value;
 		}
 
+		/// <summary>A stronger poison takes hold and deals (level + 1) * 3 damage every 2 seconds, ten times, until cured.</summary>
 		public virtual void ApplyPoison( Mobile from, Poison poison )
 		{
-			if ( poison != null && Alive && ( Poison == null || Poison.Level < poison.Level ) )
-				Poison = poison;
+			if ( poison == null || !Alive || ( Poison != null && Poison.Level >= poison.Level ) )
+				return;
+			Poison = poison;
+			int ticks = 0;
+			Timer timer = null;
+			timer = Timer.DelayCall( TimeSpan.FromSeconds( 2.0 ), TimeSpan.FromSeconds( 2.0 ), () =>
+			{
+				if ( Poison != poison || !Alive || ++ticks > 10 )
+				{
+					timer.Stop();
+					if ( Poison == poison && Alive )
+						Poison = null;
+					return;
+				}
+				Damage( ( poison.Level + 1 ) * 3, from );
+			} );
 		}
 
 		public virtual bool CurePoison( Mobile from )
@@ -586,44 +620,69 @@ namespace Server
 				return;
 			bool willKill = amount >= m_Hits;
 			OnDamage( amount, from, willKill );
-			if ( from != null )
-			{
-				DamageEntry entry = DamageEntries.Find( e => e.Damager == from );
-				if ( entry == null )
-					DamageEntries.Add( entry = new DamageEntry( from ) );
-				entry.DamageGiven += amount;
-				entry.LastDamage = DateTime.UtcNow;
-				LastKiller = from;
-			}
+			RegisterDamage( amount, from );
 			Hits = m_Hits - amount;
 			if ( m_Hits <= 0 )
 				Kill();
+		}
+
+		/// <summary>Adds the amount to the damager's entry (made on its first damage).</summary>
+		public void RegisterDamage( int amount, Mobile from )
+		{
+			if ( from == null )
+				return;
+			DamageEntry entry = DamageEntries.Find( e => e.Damager == from );
+			if ( entry == null )
+				DamageEntries.Add( entry = new DamageEntry( from ) );
+			entry.DamageGiven += amount;
+			entry.LastDamage = DateTime.UtcNow;
+			LastKiller = from;
 		}
 
 		public virtual void Heal( int amount ) { Heal( amount, null ); }
 		public virtual void Heal( int amount, Mobile from )
 		{
 			Region r = Region;
-			if ( Alive && ( r == null || r.OnHeal( this, ref amount ) ) )
+			if ( Alive && !MortalStrike.IsWounded( this ) && ( r == null || r.OnHeal( this, ref amount ) ) )
 				Hits += amount;
 		}
 
-		/// <summary>The plain death: Hits go to 0; a player is left dead, any other mobile leaves the world.</summary>
+		/// <summary>The death: the region and OnBeforeDeath may refuse it or make it a fake death (IsFakeDead:
+		/// the mobile lives on); else Hits go to 0, a corpse takes
+		/// the backpack's items, OnDeath runs, and a player is left dead while any other mobile leaves the world.</summary>
 		public virtual void Kill()
 		{
-			if ( !Alive || !OnBeforeDeath() )
-				return;
 			Region r = Region;
-			if ( r != null && !r.OnBeforeDeath( this ) )
+			if ( !Alive || IsFakeDead || ( r != null && !r.OnBeforeDeath( this ) ) || !OnBeforeDeath() || IsFakeDead )
 				return;
 			m_Hits = 0;
 			Poison = null;
 			Combatant = null;
 			if ( Player )
 				m_Dead = true;
-			else
+			Container c = Corpse = CreateCorpse();
+			if ( r != null )
+				r.OnDeath( this );
+			OnDeath( c );
+			OnAfterDeath( c );
+			if ( !Player )
 				Delete();
 		}
+
+		/// <summary>A corpse at the spot holding what was in the backpack.</summary>
+		protected virtual Container CreateCorpse()
+		{
+			Corpse c = new Corpse( this );
+			Container pack = Backpack;
+			if ( pack != null )
+				foreach ( Item i in pack.Items.ToArray() )
+					c.DropItem( i );
+			c.MoveToWorld( Location, Map );
+			return c;
+		}
+
+		/// <summary>The host's own work after OnDeath (a creature's kill hand-ons).</summary>
+		protected virtual void OnAfterDeath( Container c ) { }
 
 		public virtual void Resurrect()
 		{
@@ -720,7 +779,7 @@ namespace Server
 				mount.Rider = null;
 		}
 
-		public void MoveToWorld( Point3D location, Map map ) { Map = map; Location = location; }
+		public void MoveToWorld( Point3D location, Map map ) { Map = map; Location = location; UpdateRegion(); }
 
 		public virtual void Delete()
 		{
@@ -861,7 +920,7 @@ namespace Server
 
 namespace Server.Mobiles
 {
-	public class PlayerMobile : Mobile
+	public partial class PlayerMobile : Mobile
 	{
 		/// <summary>The shard's settings: world chat on, and the artifact chance shown at a kill.</summary>
 		public bool WorldChatEnabled = true;
@@ -876,7 +935,16 @@ namespace Server.Mobiles
 		public int Luck { get; set; }
 
 		public QuestSystem Quest { get; set; }
-		public TimeSpan NextBulkOrder { get; set; }
+		/// <summary>The classic quests done or cancelled, and when each may be offered again.</summary>
+		public readonly Dictionary<Type, DateTime> DoneQuests = new Dictionary<Type, DateTime>();
+		private DateTime m_NextBulkOrder;
+
+		/// <summary>The time left until a vendor offers the next bulk order; setting it starts that wait.</summary>
+		public TimeSpan NextBulkOrder
+		{
+			get { TimeSpan left = m_NextBulkOrder - DateTime.UtcNow; return left > TimeSpan.Zero ? left : TimeSpan.Zero; }
+			set { m_NextBulkOrder = DateTime.UtcNow + value; }
+		}
 		/// <summary>The house being customised; no house design is open in this stand-in.</summary>
 		public object DesignContext { get { return null; } }
 
@@ -886,10 +954,18 @@ namespace Server.Mobiles
 		/// <summary>The shard's call that puts every pet of the player into its stables; no pets are followed here.</summary>
 		public void StableAllPets( bool message ) { }
 
+		public override void GetContextMenuEntries( Mobile from, List<ContextMenuEntry> list )
+		{
+			base.GetContextMenuEntries( from, list );
+
+			if ( from == this && Quest != null )
+				Quest.GetContextMenuEntries( list );
+		}
+
 		public override void Serialize( GenericWriter writer )
 		{
 			base.Serialize( writer );
-			writer.Write( 1 ); // version
+			writer.Write( 3 ); // version
 			writer.Write( WorldChatEnabled );
 			writer.Write( showartychance );
 			writer.Write( AoA_lastspot );
@@ -899,6 +975,14 @@ namespace Server.Mobiles
 			writer.Write( TAATotalMonsterFame );
 			writer.Write( Luck );
 			writer.Write( NextBulkOrder );
+			QuestSystem.WriteQuest( writer, Quest );
+			writer.Write( DoneQuests.Count );
+			foreach ( KeyValuePair<Type, DateTime> done in DoneQuests )
+			{
+				writer.Write( done.Key.FullName );
+				writer.Write( done.Value );
+			}
+			SerializeQuests( writer );
 		}
 
 		public override void Deserialize( GenericReader reader )
@@ -916,6 +1000,13 @@ namespace Server.Mobiles
 			TAATotalMonsterFame = reader.ReadInt();
 			Luck = reader.ReadInt();
 			NextBulkOrder = reader.ReadTimeSpan();
+			if ( version < 2 )
+				return;
+			Quest = QuestSystem.ReadQuest( reader, this );
+			for ( int i = reader.ReadInt(); i > 0; --i )
+				DoneQuests[typeof( QuestSystem ).Assembly.GetType( reader.ReadString(), true )] = reader.ReadDateTime();
+			if ( version >= 3 )
+				DeserializeQuests( reader );
 		}
 	}
 }

@@ -1,6 +1,7 @@
-// Stand-in for the host game server's stock quests and quest-side content: the collector quest
-// and its sheet-music objective, the Hag/Haven/Necro quest namespaces, the bulk order deeds and
-// the tailor reward calculator (Server.Engines.BulkOrders), the champion skulls (Server.Engines.CannedEvil).
+// Stand-in for the host game server's stock quests and quest-side content: the collector quest,
+// its sheet-music objective and its two questers, the craft hand-on of the bulk-order quests, the
+// Hag/Haven/Necro quest namespaces, the bulk order deeds and the tailor reward calculator
+// (Server.Engines.BulkOrders), the champion skulls (Server.Engines.CannedEvil).
 using System;
 using Server.Items;
 using Server.Mobiles;
@@ -18,6 +19,12 @@ namespace Server.Engines.Quests.Collector
 
 		public CollectorQuest( PlayerMobile from ) : base( from ) { }
 		public CollectorQuest() { }
+
+		public override void Accept()
+		{
+			base.Accept();
+			AddObjective( new FindSheetMusicObjective() );
+		}
 	}
 
 	public class FindSheetMusicObjective : QuestObjective
@@ -25,6 +32,72 @@ namespace Server.Engines.Quests.Collector
 		public override object Message { get { return "Find the sheet music."; } }
 
 		public FindSheetMusicObjective() { }
+	}
+
+	/// <summary>The collector: offers the collector's quest.</summary>
+	public class ElwoodMcCarrin : BaseQuester
+	{
+		[Constructable]
+		public ElwoodMcCarrin() : base( "the well-known collector" ) { Name = "Elwood McCarrin"; Body = 400; }
+		public ElwoodMcCarrin( Serial serial ) : base( serial ) { }
+
+		public override void OnTalk( PlayerMobile player, bool contextMenu )
+		{
+			if ( player.Quest == null && QuestSystem.CanOfferQuest( player, typeof( CollectorQuest ) ) )
+				new CollectorQuest( player ).SendOffer();
+		}
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	/// <summary>The bard who sells the collector his sheet music: offers it for gold from the bank.</summary>
+	public class GabrielPiete : BaseQuester
+	{
+		[Constructable]
+		public GabrielPiete() : base( "the renowned minstrel" ) { Name = "Gabriel Piete"; Body = 400; }
+		public GabrielPiete( Serial serial ) : base( serial ) { }
+
+		public override void OnTalk( PlayerMobile player, bool contextMenu )
+		{
+			QuestObjective obj = player.Quest is CollectorQuest ? player.Quest.FindObjective( typeof( FindSheetMusicObjective ) ) : null;
+
+			if ( obj != null && !obj.Completed )
+				player.SendGump( new SheetMusicOfferGump() );
+		}
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+}
+
+namespace Server.Engines.Quests.Bods
+{
+	/// <summary>The host's craft hand-on in its plainest form: a weapon or armour put on the bulk-order quest's bag.</summary>
+	public static class BodQuestCrafting
+	{
+		public const int BlueHue = 0x59;
+
+		public static bool OnDragDrop( Mobile from, Item target, Item dropped )
+		{
+			PlayerMobile pm = from as PlayerMobile;
+			BodQuest bq = pm == null ? null : pm.Quest as BodQuest;
+			QuestObjective obj = bq == null ? null : bq.FindObjective( typeof( CraftItemObjective ) );
+
+			if ( !( target is BodQuestBag ) || obj == null || obj.Completed )
+				return false;
+
+			if ( !bq.ValidateCraftedItem( dropped ) )
+			{
+				from.SendMessage( "Only a weapon or armour made of {0} passes the test.", bq.ResourceName );
+				return false;
+			}
+
+			dropped.Delete();
+			target.Hue = BlueHue;
+			obj.Complete();
+			return true;
+		}
 	}
 }
 

@@ -1,8 +1,10 @@
 // Stand-in for the host game server's regions: named areas of a map, registered to be found at a
-// spot; the rule hooks (harm, spells, skills, travel, death, ...) allow everything by default.
+// spot; the rule hooks (harm, spells, skills, travel, death, ...) allow everything by default. Also
+// the region add-on's CustomRegion with its RegionControl item, and the client's skill use ([useskill).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Server.EventSystem;
 using Server.Spells;
 
 namespace Server
@@ -144,11 +146,112 @@ namespace Server.Regions
 		public DungeonRegion( string name, Map map, int priority, params Rectangle3D[] area ) : base( name, map, priority, area ) { }
 	}
 
-	/// <summary>A region add-on's region: an area that an event controller stone takes over.</summary>
+	/// <summary>A region add-on's region: an area staff draw with a RegionControl; while an event controller
+	/// is set on it, its rules are that controller's.</summary>
 	public class CustomRegion : GuardedRegion
 	{
-		public Item CurEventControlStone;
+		public BaseEventController CurEventControlStone;
 		public CustomRegion( string name, Map map, int priority, params Rectangle2D[] area ) : base( name, map, priority, area ) { }
 		public CustomRegion( string name, Map map, int priority, params Rectangle3D[] area ) : base( name, map, priority, area ) { }
+
+		public override bool OnDamage( Mobile m, ref int damage ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnDamage( m, ref damage ) : base.OnDamage( m, ref damage ); }
+		public override bool OnResurrect( Mobile m ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnResurrect( m ) : base.OnResurrect( m ); }
+		public override bool OnBeforeDeath( Mobile m ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnBeforeDeath( m ) : base.OnBeforeDeath( m ); }
+		public override bool AllowBeneficial( Mobile from, Mobile target ) { return CurEventControlStone != null ? CurEventControlStone.RegionAllowBeneficial( from, target ) : base.AllowBeneficial( from, target ); }
+		public override bool AllowHarmful( Mobile from, Mobile target ) { return CurEventControlStone != null ? CurEventControlStone.RegionAllowHarmful( from, target ) : base.AllowHarmful( from, target ); }
+		public override bool OnDoubleClick( Mobile m, object o ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnDoubleClick( m, o ) : base.OnDoubleClick( m, o ); }
+		public override bool OnSkillUse( Mobile m, int skill ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnSkillUse( m, skill ) : base.OnSkillUse( m, skill ); }
+		public override bool OnBeginSpellCast( Mobile m, ISpell s ) { return CurEventControlStone != null ? CurEventControlStone.RegionOnBeginSpellCast( m, s ) : base.OnBeginSpellCast( m, s ); }
+	}
+
+	/// <summary>The console's stand-in for the client's skill button: [useskill NAME.</summary>
+	public static class UseSkillCommand
+	{
+		public static void Initialize()
+		{
+			Server.Commands.CommandSystem.Register( "useskill", AccessLevel.Player, e =>
+			{
+				SkillName name;
+				if ( !Enum.TryParse( e.GetString( 0 ), true, out name ) )
+					e.Mobile.SendMessage( "No skill with that name." );
+				else
+					Skills.UseSkill( e.Mobile, name );
+			} );
+		}
+	}
+
+	/// <summary>The region add-on's control item: its area, name, priority and event controller make and
+	/// register a CustomRegion on the item's map while the area is not empty.</summary>
+	public class RegionControl : Item
+	{
+		private Rectangle3D m_Area;
+		private string m_RegionName = "Custom Region";
+		private int m_RegionPriority = Server.Region.DefaultPriority;
+		private BaseEventController m_Stone;
+		private CustomRegion m_Region;
+
+		[CommandProperty( AccessLevel.GameMaster )]
+		public Rectangle3D Area { get { return m_Area; } set { m_Area = value; UpdateRegion(); } }
+		[CommandProperty( AccessLevel.GameMaster )]
+		public string RegionName { get { return m_RegionName; } set { m_RegionName = value; UpdateRegion(); } }
+		[CommandProperty( AccessLevel.GameMaster )]
+		public int RegionPriority { get { return m_RegionPriority; } set { m_RegionPriority = value; UpdateRegion(); } }
+		[CommandProperty( AccessLevel.GameMaster )]
+		public BaseEventController CurEventControlStone { get { return m_Stone; } set { m_Stone = value; UpdateRegion(); } }
+		public CustomRegion Region { get { return m_Region; } }
+
+		[Constructable]
+		public RegionControl() : base( 0x1F13 )
+		{
+			Name = "Region Controller";
+			Movable = false;
+			Visible = false;
+		}
+
+		public RegionControl( Serial serial ) : base( serial ) { }
+
+		public void UpdateRegion()
+		{
+			if ( m_Region != null )
+				m_Region.Unregister();
+			m_Region = null;
+			if ( !Deleted && Map != null && Map != Map.Internal && m_Area.Width > 0 && m_Area.Height > 0 )
+			{
+				m_Region = new CustomRegion( m_RegionName, Map, m_RegionPriority, m_Area );
+				m_Region.CurEventControlStone = m_Stone;
+				m_Region.Register();
+			}
+			if ( !Deleted )
+				Modify();
+		}
+
+		public override void OnLocationChange( Point3D oldLocation ) { UpdateRegion(); }
+		public override void OnAfterLoad() { UpdateRegion(); }
+
+		public override void Delete()
+		{
+			base.Delete();
+			UpdateRegion();
+		}
+
+		public override void Serialize( GenericWriter writer )
+		{
+			base.Serialize( writer );
+			writer.Write( 0 );
+			writer.Write( m_Area );
+			writer.Write( m_RegionName );
+			writer.Write( m_RegionPriority );
+			writer.Write( m_Stone );
+		}
+
+		public override void Deserialize( GenericReader reader )
+		{
+			base.Deserialize( reader );
+			reader.ReadInt();
+			m_Area = reader.ReadRect3D();
+			m_RegionName = reader.ReadString();
+			m_RegionPriority = reader.ReadInt();
+			m_Stone = reader.ReadItem() as BaseEventController;
+		}
 	}
 }

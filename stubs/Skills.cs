@@ -1,6 +1,7 @@
 // Stand-in for the host game server's skills: each mobile holds a base value and cap per skill;
 // skill mods add to (relative) or set (fixed) the value while they are on the mobile.
 using System;
+using System.Linq;
 using System.Collections.Generic;
 
 namespace Server
@@ -83,6 +84,18 @@ namespace Server
 		public Skill this[int index] { get { return index >= 0 && index < m_Skills.Length ? m_Skills[index] : null; } }
 
 		public Skill Chivalry { get { return this[SkillName.Chivalry]; } }
+
+		/// <summary>A skill used from the client's skill list: the region may refuse it; no skill has an action here yet.</summary>
+		public static bool UseSkill( Mobile from, SkillName name )
+		{
+			if ( !from.Alive || ( from.Region != null && !from.Region.OnSkillUse( from, (int)name ) ) )
+				return false;
+			if ( name == SkillName.Stealing )
+				from.Target = new StealTarget();
+			return true;
+		}
+
+		public override string ToString() { return String.Join( ", ", Array.FindAll( m_Skills, s => s.Base != 0.0 ).Select( s => s.ToString() ) ); }
 
 		public void Serialize( GenericWriter writer )
 		{

@@ -29,7 +29,7 @@ namespace Server
 
 		public Timer( TimeSpan delay ) : this( delay, TimeSpan.Zero, 1 ) { }
 		public Timer( TimeSpan delay, TimeSpan interval ) : this( delay, interval, 0 ) { }
-		/// <summary>A timer that ticks count times (0: until stopped; a zero interval ticks once).</summary>
+		/// <summary>A timer that ticks count times (0: until stopped, every slice when the interval is zero).</summary>
 		public Timer( TimeSpan delay, TimeSpan interval, int count ) { m_Delay = delay; m_Interval = interval; m_Count = count; }
 
 		/// <summary>How often the host checks a timer with the given interval.</summary>
@@ -44,7 +44,12 @@ namespace Server
 			return TimerPriority.EveryTick;
 		}
 
-		public static Timer DelayCall( TimeSpan delay, TimerCallback callback ) { return DelayCall( delay, TimeSpan.Zero, callback ); }
+		public static Timer DelayCall( TimeSpan delay, TimerCallback callback )
+		{
+			Timer t = new Timer( delay ) { m_Callback = callback };
+			t.Start();
+			return t;
+		}
 
 		public static Timer DelayCall( TimeSpan delay, TimeSpan interval, TimerCallback callback )
 		{
@@ -53,7 +58,12 @@ namespace Server
 			return t;
 		}
 
-		public static Timer DelayCall( TimeSpan delay, TimerStateCallback callback, object state ) { return DelayCall( delay, TimeSpan.Zero, callback, state ); }
+		public static Timer DelayCall( TimeSpan delay, TimerStateCallback callback, object state )
+		{
+			Timer t = new Timer( delay ) { m_StateCallback = callback, m_State = state };
+			t.Start();
+			return t;
+		}
 
 		public static Timer DelayCall( TimeSpan delay, TimeSpan interval, TimerStateCallback callback, object state )
 		{
@@ -89,7 +99,7 @@ namespace Server
 			{
 				if ( t.m_Next > now || !t.Running )
 					continue;
-				if ( t.m_Interval > TimeSpan.Zero && ( t.m_Count == 0 || ++t.m_Index < t.m_Count ) )
+				if ( t.m_Count == 0 || ++t.m_Index < t.m_Count )
 					t.m_Next = now + t.m_Interval;
 				else
 					t.Stop();

@@ -2,6 +2,7 @@
 // durability and the shard's MasterPiecePoints held and saved), the weapon kinds, weapon
 // abilities, and the stock weapons and weapon artifacts the scripts name.
 using System;
+using System.Collections.Generic;
 
 namespace Server.Items
 {
@@ -27,12 +28,50 @@ namespace Server.Items
 
 	public class BleedAttack : WeaponAbility
 	{
-		public static void BeginBleed( Mobile m, Mobile from ) { }
+		private static readonly Dictionary<Mobile, Timer> m_Bleeding = new Dictionary<Mobile, Timer>();
+
+		public static bool IsBleeding( Mobile m ) { return m_Bleeding.ContainsKey( m ); }
+
+		/// <summary>The wound bleeds every 2 seconds, five times, for 1 to 10 each, credited to FROM.</summary>
+		public static void BeginBleed( Mobile m, Mobile from )
+		{
+			Timer old;
+			if ( m_Bleeding.TryGetValue( m, out old ) )
+				old.Stop();
+			int count = 0;
+			Timer t = null;
+			t = Timer.DelayCall( TimeSpan.FromSeconds( 2.0 ), TimeSpan.FromSeconds( 2.0 ), () =>
+			{
+				if ( m.Alive && !m.Deleted )
+					m.Damage( Utility.RandomMinMax( 1, 10 ), from );
+				if ( ++count >= 5 || !m.Alive || m.Deleted )
+				{
+					t.Stop();
+					m_Bleeding.Remove( m );
+					m.SendMessage( "You are no longer bleeding." );
+				}
+			} );
+			m_Bleeding[m] = t;
+			m.SendMessage( "You are bleeding!" );
+		}
 	}
 
 	public class MortalStrike : WeaponAbility
 	{
-		public static void BeginWound( Mobile m, TimeSpan duration ) { }
+		private static readonly Dictionary<Mobile, DateTime> m_Wounded = new Dictionary<Mobile, DateTime>();
+
+		/// <summary>A wounded mobile cannot be healed until its wound closes.</summary>
+		public static bool IsWounded( Mobile m )
+		{
+			DateTime end;
+			return m_Wounded.TryGetValue( m, out end ) && DateTime.UtcNow < end;
+		}
+
+		public static void BeginWound( Mobile m, TimeSpan duration )
+		{
+			m_Wounded[m] = DateTime.UtcNow + duration;
+			m.SendMessage( "You have been mortally wounded!" );
+		}
 	}
 
 	public abstract class BaseWeapon : Item
@@ -90,8 +129,12 @@ namespace Server.Items
 
 		public virtual void OnHit( Mobile attacker, Mobile defender, double damageBonus ) { }
 
-		/// <summary>The shard's weapon mute on a mobile (its swings slowed for a time).</summary>
-		public static void Mute( Mobile m, int amount, double duration ) { }
+		private static readonly Dictionary<Mobile, DateTime> m_Muted = new Dictionary<Mobile, DateTime>();
+
+		/// <summary>The shard's weapon mute: the mobile cannot swing for the given seconds.</summary>
+		public static void Mute( Mobile m, int amount, double duration ) { m_Muted[m] = DateTime.UtcNow.AddSeconds( amount ); }
+
+		public static bool IsMuted( Mobile m ) { DateTime end; return m_Muted.TryGetValue( m, out end ) && DateTime.UtcNow < end; }
 
 		public override void Serialize( GenericWriter writer )
 		{

@@ -856,7 +856,7 @@ namespace Server.EventSystem
          
          protected override void OnTick()
          {
-            Debugger.Write("event", "{0} EventTimer tick status (1)", owner, owner.EventStatus);
+            Debugger.Write("event", "{0} EventTimer tick status {1}", owner, owner.EventStatus);
             if (owner.EventStatus == 1){
                owner.OnRegistrationTick();
             }else if (owner.EventStatus == 2){

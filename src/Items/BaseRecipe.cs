@@ -131,6 +131,7 @@ namespace Server.Items
 		{
 			if( Prototype != null )
 				Prototype.Delete();
+			Prototype = null;
 		}
 
 		#endregion
@@ -319,8 +320,8 @@ namespace Server.Items
 			{
 				CheckResources( from, true, true ); //consume stuff
 				
-				// Prototype is null after the gump deletes it, unless something regenerated it, so
-				// this branch decides whether the item is given.
+				// The prototype is made again here, so this branch checks the item can be made.
+				GenPrototype();
 				if( Prototype != null )
 				{
 					Item item = GenArty( this );

@@ -150,10 +150,23 @@ namespace Server.Items
 
 		public override void Serialize( GenericWriter writer )
 		{
+			base.Serialize( writer );
+			writer.Write( (int) 0 ); // version
+			writer.Write( m_Duration );
+			writer.Write( m_MinDamage );
+			writer.Write( m_MaxDamage );
+			writer.Write( m_Created );
 		}
 
 		public override void Deserialize( GenericReader reader )
 		{
+			base.Deserialize( reader );
+			int version = reader.ReadInt();
+			m_Duration = reader.ReadTimeSpan();
+			m_MinDamage = reader.ReadInt();
+			m_MaxDamage = reader.ReadInt();
+			m_Created = reader.ReadDateTime();
+			m_Timer = Timer.DelayCall( TimeSpan.Zero, TimeSpan.FromSeconds( 5 * 60 ), new TimerCallback( OnTick ) );
 		}
 	}
 }

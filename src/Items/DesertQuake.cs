@@ -74,9 +74,8 @@ namespace Server.Items
 
 					if (weapon.IsChildOf(from.Backpack) && m_DesertQuake.IsChildOf(from.Backpack) && weapon.MasterPiecePoints >= 15)
 					{
-                        // Refused if any one of the three values already equals its target,
-                        // because all three comparisons must be true to proceed.
-                        if (weapon.WeaponAttributes.HitPhysicalArea !=100 && weapon.WeaponAttributes.HitFireArea != 60 && weapon.WeaponAttributes.HitEnergyArea != 20)
+                        // Refused only when all three values are already applied.
+                        if (weapon.WeaponAttributes.HitPhysicalArea !=100 || weapon.WeaponAttributes.HitFireArea != 60 || weapon.WeaponAttributes.HitEnergyArea != 20)
                         {
                             from.FixedParticles(0x37C4, 1, 8, 0x26BC, 90, 3, 0);
                             from.FixedParticles(0x37C4, 1, 8, 0x251E, 90, 4, 0);

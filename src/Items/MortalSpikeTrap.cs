@@ -117,18 +117,17 @@ namespace Server.Items
 				return;
 		  Effects.SendLocationEffect( Location, Map, GetBaseID( Type ) + 1, 18, 3, GetEffectHue(), 0 );
 		  Effects.PlaySound( Location, Map, 0x22C );
-          // Every living mobile on the trap's own tile takes 3 to 18 damage, in steps of 3. The
-          // wound, the sound and the message go to the mobile that triggered the trap, once for
-          // each mobile hit.
+          // Every living mobile on the trap's own tile takes 3 to 18 damage, in steps of 3, and is
+          // wounded.
           foreach ( Mobile m in GetMobilesInRange( 0 ) )
           {
               if ( m.Alive && !m.IsDeadBondedPet )
               { 
 		       SpellHelper.Damage( TimeSpan.FromTicks(1), m, null, (Utility.RandomMinMax( 1, 6 ) * 3 ) );
-               MortalStrike.BeginWound( from, TimeSpan.FromSeconds( 6 ) );
-		       from.PlaySound( 0x1E1 );
-               from.FixedParticles( 0x37B9, 244, 25, 9944, 31, 0, EffectLayer.Waist );
-               from.Say( "* Stepping on the spikes has mortally wounded you * " );
+               MortalStrike.BeginWound( m, TimeSpan.FromSeconds( 6 ) );
+		       m.PlaySound( 0x1E1 );
+               m.FixedParticles( 0x37B9, 244, 25, 9944, 31, 0, EffectLayer.Waist );
+               m.Say( "* Stepping on the spikes has mortally wounded you * " );
               }
           }
           // After 1 second the spike shows as extended, and 5 seconds after that it retracts. That

@@ -55,7 +55,10 @@ namespace Server.Items
 		public override bool TryDropItem( Mobile from, Item dropped, bool sendFullMessage )
 		{
 			if (dropped is basepeerlesskey)
+			{
+				DropItem(dropped);
 				return true;
+			}
 			else
 			{
 				from.SendMessage("This bag is meant to temporarly hold peerless keys and cannot have items put into it");

@@ -23,8 +23,7 @@ namespace Server.Mobiles
 
 		#region Reward
 		/// <summary>
-		/// Rolls one seasonal gift for every damager that GetLootingRights returns, whether or not
-		/// that entry has looting rights.
+		/// Rolls one seasonal gift for every damager with looting rights.
 		/// </summary>
 		public static void GiveReward( Mobile boss )
 		{
@@ -44,9 +43,9 @@ namespace Server.Mobiles
 			if( list.Count == 0 )
 				return;
 
-			for( int i = 0; i < list.Count; ++i )
+			for( int i = 0; i < toGive.Count; ++i )
 			{
-				Mobile m = list[i].m_Mobile;
+				Mobile m = (Mobile)toGive[i];
 
 				// Default gift. If none of the three inner rolls below succeeds, this black
 				// toadstool is still given, but no message is sent.

@@ -565,25 +565,25 @@ namespace Server.Mobiles
 
                         double res;
 
-                        // Based on the attacker's resistance, not the target's. Example: attacker
-                        // physical 70 gives −50 to every target, while attacker 15 gives +5.
-                        res = -(attacker.PhysicalResistance - 20);
+                        // Based on the target's own resistance. Example: a target with physical 70
+                        // gets −50, one with 15 gets +5.
+                        res = -(m.PhysicalResistance - 20);
 
                         mods.Add(new ResistanceMod(ResistanceType.Physical, (int)res));
 
-                        res = -(attacker.FireResistance - 20);
+                        res = -(m.FireResistance - 20);
 
                         mods.Add(new ResistanceMod(ResistanceType.Fire, (int)res));
 
-                        res = -(attacker.ColdResistance - 20);
+                        res = -(m.ColdResistance - 20);
 
                         mods.Add(new ResistanceMod(ResistanceType.Cold, (int)res));
 
-                        res = -(attacker.PoisonResistance - 20);
+                        res = -(m.PoisonResistance - 20);
 
                         mods.Add(new ResistanceMod(ResistanceType.Poison, (int)res));
 
-                        res = -(attacker.EnergyResistance - 20);
+                        res = -(m.EnergyResistance - 20);
 
                         mods.Add(new ResistanceMod(ResistanceType.Energy, (int)res));
 

@@ -28,7 +28,7 @@ namespace Server.Mobiles
 		{
 			ArrayList toGive = new ArrayList();
 
-			// toGive is built but never used. The gifts go to every entry in rights.
+			// The gifts go to those in toGive, the entries in rights with m_HasRight set.
 			List<DamageStore> rights = GetLootingRights( boss.DamageEntries, boss.HitsMax );
 
 			for ( int i = rights.Count - 1; i >= 0; --i )
@@ -44,9 +44,9 @@ namespace Server.Mobiles
 			if ( rights.Count == 0 )
 				return;
 
-			for ( int i = 0; i < rights.Count; ++i )
+			for ( int i = 0; i < toGive.Count; ++i )
 			{
-				Mobile m = rights[ i ].m_Mobile;
+				Mobile m = (Mobile)toGive[ i ];
 				// This placeholder toadstool is always replaced before GiveItem is called.
 				Item drop = new BlackToadstool(); //Prevents compile errors if bad luck
 				// There is a 90% chance of a token and a 10% chance of a Horn. Inside the token

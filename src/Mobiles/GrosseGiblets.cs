@@ -35,8 +35,7 @@ namespace Server.Mobiles
 
 		public static void GiveReward( Mobile boss ) //Used to give random rewards
 		{
-			// toGive is filled but not read again. The loop below goes over every entry in rights,
-			// whether m_HasRight is set or not.
+			// toGive holds the entries in rights with m_HasRight set; the loop below goes over them.
 			ArrayList toGive = new ArrayList();
 
 			List<DamageStore> rights = GetLootingRights( boss.DamageEntries, boss.HitsMax );
@@ -58,9 +57,9 @@ namespace Server.Mobiles
 			// The checks run in order and each only runs if the one before failed. This gives a
 			// Horn 70%, a Wishbone about 3%, a Tuft about 2.7%, a Platinum token about 2.4%, and a
 			// Gravy Boat in the remaining cases.
-			for ( int i = 0; i < rights.Count; ++i )
+			for ( int i = 0; i < toGive.Count; ++i )
 			{
-				Mobile m = rights[ i ].m_Mobile;
+				Mobile m = (Mobile)toGive[ i ];
 				// This Horn is replaced in every branch below, so it is never the one handed out.
 				Item drop = new HornOfPlenty(); //Prevents compile errors if bad luck
 				if ( 0.7 >= Utility.RandomDouble() )

@@ -93,8 +93,8 @@ namespace Server.Mobiles
 			if ((this.Hits < 5000) && (Utility.Random( 20 ) == 10 ))
 			{
 			BaseCreature minion = new humusminion();
-			// Uses the attacker's map with no null check, so a null attacker here throws.
-			Map map = attacker.Map;
+			// On the boss's own map, so a null attacker (poison, a field) spawns it too.
+			Map map = this.Map;
 			Point3D loc = new Point3D( X, Y, Z );
 			minion.MoveToWorld(loc,map);
 			}

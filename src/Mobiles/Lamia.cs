@@ -267,8 +267,7 @@ namespace Server.Mobiles
 
         public override void OnGotMeleeAttack(Mobile attacker)
         {
-            // This calls the base OnGaveMeleeAttack, not OnGotMeleeAttack.
-            base.OnGaveMeleeAttack(attacker);
+            base.OnGotMeleeAttack(attacker);
 
             // InRange(this, 5) fails beyond 5 tiles, so the first two branches only fire on
             // attackers at range. The last two need the attacker to be more than 1 tile away.

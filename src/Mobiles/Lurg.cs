@@ -133,13 +133,9 @@ namespace Server.Mobiles
             : base(serial)
         {
         }
-        /// <summary>
-        /// This calls OnGaveMeleeAttack rather than OnGotMeleeAttack on the base, so the base's
-        /// reaction to being hit is not run here.
-        /// </summary>
         public override void OnGotMeleeAttack(Mobile attacker)
         {
-            base.OnGaveMeleeAttack(attacker);
+            base.OnGotMeleeAttack(attacker);
             // Troglodytes within 30 tiles are sent after the attacker only when it is more than 2
             // tiles away.
             if ( !attacker.InRange(this, 2) )

@@ -378,7 +378,7 @@ namespace Server.Mobiles
 
 		/// <summary>
 		/// Summons 3 to 5 LesserMadTurkey on the boss's team. It does nothing if the boss has no
-		/// map, or if 16 or more Ratman, RatmanArcher or RatmanMage are within 10 tiles.
+		/// map, or if 16 or more LesserMadTurkey are within 10 tiles.
 		/// </summary>
 		public void SpawnRatmen( Mobile target )
 		{
@@ -391,7 +391,7 @@ namespace Server.Mobiles
 
 			foreach( Mobile m in GetMobilesInRange( 10 ) )
 			{
-				if( m is Ratman || m is RatmanArcher || m is RatmanMage )
+				if( m is LesserMadTurkey )
 				{
 					inPlayerArea++;
 				}
@@ -552,7 +552,7 @@ namespace Server.Mobiles
 
 		public override void OnDamagedBySpell( Mobile caster )
 		{
-			base.OnGotMeleeAttack( caster );
+			base.OnDamagedBySpell( caster );
 
 			if( Utility.RandomDouble() < 0.05 && !caster.InRange( this, 1 ) )
 				DoSpecialAbility( caster );

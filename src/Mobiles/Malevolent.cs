@@ -43,9 +43,9 @@ namespace Server.Mobiles
 			if ( rights.Count == 0 )
 				return;
 
-			for ( int i = 0; i < rights.Count; ++i )
+			for ( int i = 0; i < list.Count; ++i )
 			{
-				Mobile m = rights[i].m_Mobile;
+				Mobile m = (Mobile)list[i];
 				Item gift = new BlackToadstool();
 				
 				if ( 0.6 >= Utility.RandomDouble() )

@@ -43,9 +43,9 @@ namespace Server.Mobiles
 			if( list.Count == 0 )
 				return;
 
-			for( int i = 0; i < list.Count; ++i )
+			for( int i = 0; i < toGive.Count; ++i )
 			{
-				Mobile m = list[i].m_Mobile;
+				Mobile m = (Mobile)toGive[i];
 
 				Item gift = new BlackToadstool();
 

@@ -29,7 +29,7 @@ namespace Server.Mobiles
 			#region Halloween
 			ArrayList list = new ArrayList();
 
-			// Every entry in rights gets a gift below, whether or not its m_HasRight is set.
+			// Only the entries whose m_HasRight is set get a gift below.
 			List<DamageStore> rights = GetLootingRights( boss.DamageEntries, boss.HitsMax );
 
 			for ( int i = rights.Count - 1; i >= 0; --i )
@@ -43,9 +43,9 @@ namespace Server.Mobiles
 			if ( rights.Count == 0 )
 				return;
 
-			for ( int i = 0; i < rights.Count; ++i )
+			for ( int i = 0; i < list.Count; ++i )
 			{
-				Mobile m = rights[i].m_Mobile;
+				Mobile m = (Mobile)list[i];
 				// Starting value: if all three toadstool rolls in the first branch fail, this
 				// black toadstool is still given, with no message.
 				Item gift = new BlackToadstool();

@@ -37,12 +37,12 @@ namespace Server.Mobiles
 					toContribute.Add( ds.m_Mobile );
 			}
 			
-			// No damage entries means nobody to reward.
-			if ( rights.Count == 0 )
+			// Nobody with looting rights means nobody to reward.
+			if ( toContribute.Count == 0 )
 				return;
 
-			// The recipient is picked at random from every entry in rights.
-			Mobile killer = rights[Utility.Random( rights.Count )].m_Mobile;
+			// The recipient is picked at random among those with looting rights.
+			Mobile killer = (Mobile)toContribute[Utility.Random( toContribute.Count )];
 			// Each of the two types has an equal chance.
 			Item arty = Loot.Construct( artylist[Utility.Random( artylist.Length )]);
 

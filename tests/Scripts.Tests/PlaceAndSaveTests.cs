@@ -7,10 +7,10 @@ namespace Scripts.Tests
 	public class PlaceAndSaveTests
 	{
 		// Their Deserialize or OnAfterLoad deletes them (fields, columns, heroes, whirlwinds, expired
-		// keys, ...); BloodBeastIdol's Serialize writes nothing, so it comes back nowhere.
+		// keys, ...).
 		private static readonly string[] GoneAtLoad =
 		{
-			"AntiJormundgandWhirlwind", "BloodBeastIdol", "BouncingSquirrel", "BurningOil", "ClaininFighter", "CurseColumn",
+			"AntiJormundgandWhirlwind", "BouncingSquirrel", "BurningOil", "ClaininFighter", "CurseColumn",
 			"DeathColumn", "DeathFields", "DupreFighter", "ElfAssassinGate", "ExpiringTurkeyMinion", "ExpiringWispOfMagic",
 			"FlameColumn", "GeoffreyFighter", "GrizzleAcid", "HelWhirlwind", "InsaneDryad", "IoloFighter", "JaanaFighter",
 			"JormundgandWhirlwind", "LordBritishFighter", "naturalrevenant", "NystulFighter", "PainColumn", "PoisonColumn",
@@ -27,7 +27,8 @@ namespace Scripts.Tests
 			Assert.Contains( "DreadHorn", types );
 
 			string dir = Directory.CreateTempSubdirectory( "shard-all" ).FullName;
-			string first = Shard.Program( dir, types.Select( t => "[add " + t ).Append( "[add skilldeed 500" ).Append( "[save" ).ToArray() );
+			// Blessed, so that no field or creature among them kills the character and its backpack goes to a corpse.
+			string first = Shard.Program( dir, types.Select( t => "[add " + t ).Prepend( "[props 0x1 Blessed true" ).Append( "[add skilldeed 500" ).Append( "[save" ).ToArray() );
 			Assert.DoesNotContain( "Error", first );
 			string[] serials = first.Split( "added " ).Skip( 1 ).Select( s => s.Split( ' ' )[0] ).ToArray();
 			Assert.Equal( types.Count + 1, serials.Length );

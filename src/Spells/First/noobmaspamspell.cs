@@ -97,7 +97,7 @@ namespace Server.Spells.First
 				if (!Caster.InRange(m.Location, 15))
 				{
 					Caster.Location = m.Location;
-					Caster.Map = Caster.Map;
+					Caster.Map = m.Map;
 				}
 				
 				if ((m_Count = m_Count + 1) == 100 || !m.Alive)

@@ -110,7 +110,7 @@ namespace Server.Engines.Quests.Bods
 			new RewardEntry(new PowerScrollReward(07, 120), 80, 105),
 
 			//recipes
-			new RewardEntry(new RecipeReward(1, 1), 70, 60),
+			new RewardEntry(new RecipeReward(1, 1), 60, 70),
 			new RewardEntry(new RecipeReward(2, 1), 80, 110),
 			new RewardEntry(new RecipeReward(3, 1), 110, 150),
 
@@ -148,7 +148,7 @@ namespace Server.Engines.Quests.Bods
 			new RewardEntry(new PowerScrollReward(34, 120), 80, 105),
 
 			//tailor recipes
-			new RewardEntry(new RecipeReward(1, 2), 70, 60),
+			new RewardEntry(new RecipeReward(1, 2), 60, 70),
 			new RewardEntry(new RecipeReward(2, 2), 80, 110),
 			new RewardEntry(new RecipeReward(3, 2), 110, 150),
 
@@ -214,7 +214,7 @@ namespace Server.Engines.Quests.Bods
 			new RewardEntry(new PowerScrollReward(11, 120), 80, 105),
 
 			//carpentry recipes
-			new RewardEntry(new RecipeReward(1, 5), 70, 60),
+			new RewardEntry(new RecipeReward(1, 5), 60, 70),
 			new RewardEntry(new RecipeReward(2, 5), 80, 110),
 			new RewardEntry(new RecipeReward(3, 5), 110, 150),
 
@@ -269,7 +269,7 @@ namespace Server.Engines.Quests.Bods
 			new RewardEntry(new PowerScrollReward(8, 120), 80, 105),
 
 			//fletcherry recipies
-			new RewardEntry(new RecipeReward(1, 3), 70, 60),
+			new RewardEntry(new RecipeReward(1, 3), 60, 70),
 			new RewardEntry(new RecipeReward(2, 3), 80, 110),
 			new RewardEntry(new RecipeReward(3, 3), 110, 150),
 
@@ -350,7 +350,7 @@ namespace Server.Engines.Quests.Bods
 			new RewardEntry(new PowerScrollReward(37, 120), 80, 105),
 
 			//tinker recipes
-			new RewardEntry(new RecipeReward(1, 4), 70, 60),
+			new RewardEntry(new RecipeReward(1, 4), 60, 70),
 			new RewardEntry(new RecipeReward(2, 4), 80, 110),
 			new RewardEntry(new RecipeReward(3, 4), 110, 150),
 		};
