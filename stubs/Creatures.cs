@@ -191,7 +191,7 @@ namespace Server.Mobiles
 			foreach ( Mobile m in GetMobilesInRange( RangePerception ) )
 			{
 				players |= m.Player;
-				if ( m.Player && m.Alive && CanSee( m ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
+				if ( m.Player && m.Alive && CanSee( m ) && ( FightMode != FightMode.Evil || m.Karma < 0 ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
 					closest = m;
 			}
 			if ( !players )
