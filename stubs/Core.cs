@@ -95,6 +95,8 @@ namespace Server
 		public static readonly Serial Zero = new Serial( 0 ), MinusOne = new Serial( -1 );
 		public readonly int Value;
 		public Serial( int value ) { Value = value; }
+		/// <summary>A loaded serial: new ones are given after the highest loaded, never a deleted one's.</summary>
+		public static void Loaded( Serial s ) { if ( s.IsItem ) m_LastItem = Math.Max( m_LastItem, s.Value ); else m_LastMobile = Math.Max( m_LastMobile, s.Value ); }
 		public static Serial NewMobile { get { while ( World.FindMobile( new Serial( ++m_LastMobile ) ) != null ) { } return new Serial( m_LastMobile ); } }
 		public static Serial NewItem { get { while ( World.FindItem( new Serial( ++m_LastItem ) ) != null ) { } return new Serial( m_LastItem ); } }
 		public bool IsItem { get { return Value >= 0x40000000; } }

@@ -1,5 +1,6 @@
 // Stand-in for the host game server: BaseCreature (the scripted creature's stats, skills, resistances,
-// damage, taming and loot state) and the creature enums; combat, death and AI hooks do nothing yet.
+// damage, taming and loot state, its thinking, combatants, pets, breath, loot and death hand-ons) and
+// the creature enums.
 using System;
 using System.Collections.Generic;
 using Server.Items;
@@ -173,7 +174,8 @@ namespace Server.Mobiles
 		}
 
 		/// <summary>Drops a dead or gone combatant; a creature of an aggressive fight mode takes the closest
-		/// player it can see and harm; then OnThink runs.</summary>
+		/// player it can see and harm, else any fighting creature its closest enemy creature; it steps toward
+		/// its combatant and swings at a creature combatant every 2 s; then OnThink runs.</summary>
 		private void Think()
 		{
 			if ( Deleted )
@@ -186,13 +188,15 @@ namespace Server.Mobiles
 			Mobile master = Controlled ? ControlMaster : null;
 			if ( master != null && ( ControlOrder == OrderType.Follow || ControlOrder == OrderType.Come ) && master.Map == Map && !InRange( master.Location, 1 ) )
 				Location = new Point3D( master.X + 1, master.Y, master.Z );
-			Mobile closest = null;
+			Mobile closest = null, foe = null;
 			bool players = false;
 			foreach ( Mobile m in GetMobilesInRange( RangePerception ) )
 			{
 				players |= m.Player;
 				if ( m.Player && m.Alive && CanSee( m ) && ( FightMode != FightMode.Evil || m.Karma < 0 ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
 					closest = m;
+				if ( !m.Player && m.Alive && CanSee( m ) && IsEnemy( m ) && ( foe == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( foe ) ) )
+					foe = m;
 			}
 			if ( !players )
 				return;
@@ -200,13 +204,41 @@ namespace Server.Mobiles
 				Combatant = null;
 			if ( Combatant == null && closest != null && !Controlled && FightMode != FightMode.None && FightMode != FightMode.Aggressor && closest.AccessLevel == AccessLevel.Player && CanBeHarmful( closest, false ) )
 				Combatant = closest;
+			if ( Combatant == null && foe != null && !Controlled && FightMode != FightMode.None && CanBeHarmful( foe, false ) )
+			{
+				Combatant = foe;
+				m_NextSwing = m_NextBreath = DateTime.UtcNow + TimeSpan.FromSeconds( 2.0 );
+			}
+			Mobile c = Combatant;
+			if ( c != null && !Controlled && !Frozen && !Paralyzed && InRange( c.Location, RangePerception ) && !InRange( c.Location, Combat.GetRange( this ) ) )
+				Step( c.Location );
+			if ( c != null && !c.Player && DateTime.UtcNow >= m_NextSwing && Combat.Swing( this, c ) )
+				m_NextSwing = DateTime.UtcNow + TimeSpan.FromSeconds( 2.0 );
 			CheckBreath();
 			if ( Combatant != null && SwitchWeaponChance > Utility.RandomDouble() )
 				SwapWeapon( 0 );
 			OnThink();
 		}
 
-		private DateTime m_NextBreath;
+		/// <summary>A free creature is the enemy of another free creature on the other side of good and evil:
+		/// one's karma above zero, the other's below.</summary>
+		public virtual bool IsEnemy( Mobile m )
+		{
+			BaseCreature bc = m as BaseCreature;
+			return bc != null && !Controlled && !Summoned && !bc.Controlled && !bc.Summoned && ( Karma > 0 ? bc.Karma < 0 : Karma < 0 && bc.Karma > 0 );
+		}
+
+		/// <summary>One step toward the spot; the items on the new spot get OnMoveOver, as a walking player's do.</summary>
+		private void Step( Point3D p )
+		{
+			Point3D to = new Point3D( X + Math.Sign( p.X - X ), Y + Math.Sign( p.Y - Y ), Z );
+			Location = to;
+			foreach ( Item i in new List<Item>( Map.GetItemsInRange( to, 0 ) ) )
+				if ( !i.Deleted && Location == to )
+					i.OnMoveOver( this );
+		}
+
+		private DateTime m_NextSwing, m_NextBreath;
 
 		/// <summary>A creature with breath breathes on its combatant within 10 tiles and on foes beside it, up to breathtargets,
 		/// every BreathMinDelay to BreathMaxDelay seconds: its hits times BreathDamageScalar, by the breath's damage kinds.</summary>

@@ -79,6 +79,7 @@ namespace Server
 				for ( int i = r.ReadInt(); i > 0; --i )
 				{
 					Serial s = new Serial( r.ReadInt() );
+					Serial.Loaded( s );
 					Type t = typeof( World ).Assembly.GetType( r.ReadString() );
 					all.Add( (IEntity)Activator.CreateInstance( t, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { s }, null ) );
 				}

@@ -946,7 +946,7 @@ namespace Server.Items
 			Hue = Utility.RandomDyedHue();
 
 			for ( int i = Utility.RandomMinMax( 3, 7 ); i > 0; i-- )
-				DropItem( Utility.RandomBool() ? (Item)new RockCandy() : new CandiedApple() );
+				DropItem( Utility.RandomBool() ? (Item)new RockCandy() : new NougatSwirl() );
 		}
 
 		public CandyBagD( Serial serial ) : base( serial )
@@ -975,7 +975,7 @@ namespace Server.Items
 			Hue = Utility.RandomDyedHue();
 
 			for ( int i = Utility.RandomMinMax( 3, 7 ); i > 0; i-- )
-				DropItem( Utility.RandomBool() ? (Item)new RockCandy() : new OrangeLolipop() );
+				DropItem( Loot.Construct( new Type[] { typeof( Jellybeans ), typeof( Taffy ), typeof( WrappedCandy ) } ) );
 		}
 
 		public CandyBagE( Serial serial ) : base( serial )

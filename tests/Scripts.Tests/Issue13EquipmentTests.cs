@@ -244,7 +244,7 @@ namespace Scripts.Tests
 			Shard.Type( "[login " + name + " GameMaster", "[go " + x + " 200" );
 			string wheel = Serial( Shard.Type( "[add artyroulette" ) );
 			Assert.Contains( "This is too far away", Shard.Type( "[use " + wheel ) );
-			Shard.Type( "[place " + wheel );
+			Shard.Type( "[drop " + wheel + " " + x + " 200" );
 			return wheel;
 		}
 

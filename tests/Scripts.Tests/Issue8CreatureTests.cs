@@ -136,5 +136,34 @@ namespace Scripts.Tests
 			Shard.Type( "[wait 5.2" );
 			Assert.True( dupre.Deleted );
 		}
+
+		[Fact]
+		public void AHeroFightsAnEvilCreatureNearHim()
+		{
+			Mobile hero = (Mobile)Setup( "s2hero", 900, "LordBritishFighter" );
+			Shard.Type( "[go 900 4803" );
+			Mobile bat = (Mobile)Added( Shard.Type( "[add BlackBat" ) );
+			Shard.Type( "[wait 3" );
+			Assert.Equal( bat, hero.Combatant );
+			Assert.True( hero.InRange( bat.Location, 1 ) );
+			Assert.True( bat.Hits < bat.HitsMax );
+		}
+
+		[Fact]
+		public void OnlyAFootballPlayerPicksUpTheBallAndPassesItToATeammate()
+		{
+			Mobile a = (Mobile)Setup( "s2coach", 1000, "FootballPlayer true" );
+			Shard.Type( "[go 1000 4802" );
+			Mobile b = (Mobile)Added( Shard.Type( "[add FootballPlayer true" ) );
+			b.Backpack.FindItemByType( typeof( FootBall ) )?.Delete();
+			Shard.Type( "[props " + b.Serial + " Hits 50" );
+			Item ball = (Item)Added( Shard.Type( "[add FootBall" ) );
+			Shard.Type( "[drop " + ball.Serial + " 1002 4802", "[go 1002 4802" );
+			Assert.Null( ball.Parent );
+
+			// b walks over the ball and passes it to a, the teammate with at least its hits; a's path misses the spot.
+			Shard.Type( "[go 1000 4780", "[login s2kicker", "[go 1008 4802", "[wait 0.5" );
+			Assert.True( ball.IsChildOf( a.Backpack ) );
+		}
 	}
 }

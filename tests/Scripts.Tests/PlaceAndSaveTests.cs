@@ -27,16 +27,18 @@ namespace Scripts.Tests
 			Assert.Contains( "DreadHorn", types );
 
 			string dir = Directory.CreateTempSubdirectory( "shard-all" ).FullName;
-			// Blessed, so that no field or creature among them kills the character and its backpack goes to a corpse.
-			string first = Shard.Program( dir, types.Select( t => "[add " + t ).Prepend( "[props 0x1 Blessed true" ).Append( "[add skilldeed 500" ).Append( "[save" ).ToArray() );
+			// Each on a spot of its own, so that none fights or burns another; the character blessed, so
+			// that no field kills it and its backpack goes to a corpse.
+			IEnumerable<string> lines = types.SelectMany( ( t, i ) => new[] { "[go " + ( 100 + i % 100 * 40 ) + " " + ( 100 + i / 100 * 40 ), "[add " + t } );
+			string first = Shard.Program( dir, lines.Prepend( "[props 0x1 Blessed true" ).Append( "[add skilldeed 500" ).Append( "[save" ).ToArray() );
 			Assert.DoesNotContain( "Error", first );
 			string[] serials = first.Split( "added " ).Skip( 1 ).Select( s => s.Split( ' ' )[0] ).ToArray();
 			Assert.Equal( types.Count + 1, serials.Length );
 			Assert.Contains( "\"a skill gain deed (+500 points)\"", first );
 
-			string second = Shard.Program( dir, "[look" );
+			string second = Shard.Program( dir, serials.Select( s => "[props " + s ).ToArray() );
 			Assert.DoesNotContain( "bad load", second );
-			List<string> lost = types.Where( ( t, i ) => !second.Contains( "[admin] " + serials[i] + " " ) ).ToList();
+			List<string> lost = types.Where( ( t, i ) => !second.Contains( "[admin]   Serial = " + serials[i] ) ).ToList();
 			Assert.Equal( GoneAtLoad.OrderBy( t => t ), lost.OrderBy( t => t ) );
 		}
 	}
