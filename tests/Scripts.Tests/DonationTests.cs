@@ -79,12 +79,15 @@ namespace Scripts.Tests
 		[Fact]
 		public void PaidRowsAreCreditedThenMarked()
 		{
-			// Runs a poll that came due while no timer ran, so the next one is ten seconds away.
-			Shard.Type( "[login donor", "[wait 0.1" );
+			Shard.Type( "[login donor" );
 			Sql( "DELETE FROM donate" );
 			Sql( "INSERT INTO donate (d_uoaccount, d_amount, d_canbeprocessed) VALUES (@p0, 5, 1), (@p1, 2, 1), (@p2, 9, 0)", "donor", "nosuchaccount", "unpaid" );
 
-			string output = Shard.Type( "[wait 10.5" );
+			// Earlier tests' waits left the poll at any point of its ten seconds: wait for it in short steps,
+			// so the next poll is ten seconds after the credit.
+			string output = "";
+			for ( int i = 0; i < 105 && !output.Contains( "donation points" ); ++i )
+				output += Shard.Type( "[wait 0.1" );
 			Assert.Contains( "[donor] As a thank you for your recent monetary donation to help support the server, you have been rewarded 500 donation points", output );
 			Assert.Equal( 500, ( (Account)Accounts.GetAccount( "donor" ) ).DonationPoints );
 			Assert.True( DonationHandler.PendingDonations );

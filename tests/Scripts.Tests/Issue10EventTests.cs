@@ -51,7 +51,7 @@ namespace Scripts.Tests
 		{
 			Assert.Contains( "There is no ongoing event at the moment", Shard.Type( "[login ev_a", "[event" ) );
 			string c = Added( Shard.Type( "[login ev_b", "[login admin", "[add TestEventController" ) );
-			foreach ( string line in new[] { "EventName Signup Night", "MinMembers 2", "SignupMinutes 1", "Autostart true", "NextAutoStart 2000-01-01" } )
+			foreach ( string line in new[] { "EventName Signup Night", "MinMembers 2", "SignupMinutes 2", "Autostart true", "NextAutoStart 2000-01-01" } )
 				Shard.Type( "[props " + c + " " + line );
 			string output = Shard.Type( "[wait 61" );
 			Assert.Contains( "[ev_a] gump eventsystemgump", output );

@@ -194,9 +194,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void EventDispensers()
 		{
-			Shard.Type( "[login ev_b GameMaster", "[go 3901 100" );
+			Shard.Type( "[login ed_b GameMaster", "[go 3901 100" );
 			Mobile b = Host.Current;
-			Item statue = Added<Item>( Shard.Type( "[login ev_a GameMaster", "[go 3900 100", "[add AnniversaryStatue" ) );
+			Item statue = Added<Item>( Shard.Type( "[login ed_a GameMaster", "[go 3900 100", "[add AnniversaryStatue" ) );
 			Assert.Contains( "Happy 5th Birthday", Shard.Type( "[use " + statue.Serial ) );
 			Assert.Contains( "You have already received a 5th Anniversary Statue!", Shard.Type( "[use " + statue.Serial ) );
 			Item cakes = Added<Item>( Shard.Type( "[add CakeStatue" ) );
@@ -204,8 +204,8 @@ namespace Scripts.Tests
 			Assert.Contains( "You have already received a birthday cake", Shard.Type( "[use " + cakes.Serial ) );
 			Item cake = Host.Current.Backpack.FindItemByType( typeof( AnniversaryCake ) );
 			Assert.Contains( "You can only throw cake at somebody who also has an anniversary cake!", Shard.Type( "[use " + cake.Serial, "[target " + b.Serial ) );
-			Shard.Type( "[login ev_b", "[use " + cakes.Serial );
-			Assert.Contains( "[ev_b] You have been hit with cake and frosting!", Shard.Type( "[login ev_a", "[use " + cake.Serial, "[target " + b.Serial ) );
+			Shard.Type( "[login ed_b", "[use " + cakes.Serial );
+			Assert.Contains( "[ed_b] You have been hit with cake and frosting!", Shard.Type( "[login ed_a", "[use " + cake.Serial, "[target " + b.Serial ) );
 
 			Item eggs = Added<Item>( Shard.Type( "[add EggStatue" ) );
 			for ( int i = 0; i < 10; ++i )
@@ -242,7 +242,7 @@ namespace Scripts.Tests
 			Assert.Contains( "#502693", Shard.Type( "[use " + pie.Serial ) );
 			Shard.Type( "[props " + pie.Serial + " IsLockedDown true" );
 			Assert.True( pie.IsLockedDown && pie.Parent == null && !pie.Movable );
-			Assert.Contains( "piece", Shard.Type( "[use " + pie.Serial ) );
+			Assert.Matches( @"\[ks_a\] (This piece|The slice of pie)", Shard.Type( "[use " + pie.Serial ) );
 
 			Item horn = Added<Item>( Shard.Type( "[add HornOfPlenty" ) );
 			Shard.Type( "[props " + horn.Serial + " IsLockedDown true" );

@@ -122,7 +122,11 @@ namespace Scripts.Tests
 			Shard.Type( "[artychance", "[props " + Host.Current.Serial + " Fame 20000" );
 			string output = Shard.Type( "[kill " + boss.Serial );
 			Assert.Contains( "ML Minor artifact chance: 10%", output );
-			Assert.Contains( "AoA chance:", output );
+			// The 10% roll comes first; when it wins, the AoA roll is refused at the same spot.
+			if ( output.Contains( "a special artifact has been bestowed on you" ) )
+				Assert.DoesNotContain( "AoA chance:", output );
+			else
+				Assert.Contains( "AoA chance:", output );
 
 			Mobile second = Added( Shard.Type( "[go 650 4500", "[add Lich" ) );
 			( (BaseCreature)second ).ArtyChance = 1.0;
