@@ -233,10 +233,6 @@ namespace Server.Items
 	public enum ArmorQuality { Low, Regular, Exceptional }
 	public enum ClothingQuality { Low, Regular, Exceptional }
 
-	public enum ArmorMaterialType { Cloth, Leather, Studded, Bone, Spined, Horned, Barbed, Ringmail, Chainmail, Plate, Dragon, Wood, Stone }
-
-	public enum ArmorMeditationAllowance { All, Half, None }
-
 	public static class CraftResources
 	{
 		/// <summary>The resource a resource item (ingot, ore, granite, leather, hides, board, log) stands for, by its type's name.</summary>

@@ -21,11 +21,17 @@ namespace Server.Mobiles
 		/// </summary>
 		public void GiveArtifact( Type[] artylist )
 		{
+			GiveArtifact( this, artylist, String.Format( "As reward for defeating {0}, a special artifact has been bestowed upon you.", Name ) );
+		}
+
+		/// <summary>The same for any dead creature, with the message the receiver is sent.</summary>
+		public static void GiveArtifact( Mobile creature, Type[] artylist, string message )
+		{
 			if ( artylist == null || artylist.Length == 0 )
 				return;
 
 			List<Mobile> list = new List<Mobile>();
-			List<DamageStore> rights = BaseCreature.GetLootingRights( this.DamageEntries, this.HitsMax );
+			List<DamageStore> rights = BaseCreature.GetLootingRights( creature.DamageEntries, creature.HitsMax );
 
 			for ( int i = rights.Count - 1; i >= 0; --i )
 			{
@@ -44,7 +50,7 @@ namespace Server.Mobiles
 			if ( item == null )
 				return;
 
-			m.SendMessage( 0xC8, String.Format( "As reward for defeating {0}, a special artifact has been bestowed upon you.", Name ) );
+			m.SendMessage( 0xC8, message );
 
 			Container pack = m.Backpack;
 

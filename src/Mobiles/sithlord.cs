@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Server;
 using Server.Items;
 
@@ -79,32 +78,7 @@ namespace Server.Mobiles
 			if ( creature == null || chance <= Utility.RandomDouble() )
 				return;
 
-			List<Mobile> list = new List<Mobile>();
-			List<DamageStore> rights = BaseCreature.GetLootingRights( creature.DamageEntries, creature.HitsMax );
-
-			for ( int i = rights.Count - 1; i >= 0; --i )
-			{
-				DamageStore ds = rights[i];
-
-				if ( ds.m_HasRight && ds.m_Mobile != null )
-					list.Add( ds.m_Mobile );
-			}
-
-			if ( list.Count == 0 )
-				return;
-
-			Mobile m = list[Utility.Random( list.Count )];
-			Item item = Loot.Construct( m_Artifacts[Utility.Random( m_Artifacts.Length )] );
-
-			if ( item == null )
-				return;
-
-			m.SendMessage( 0xC8, "For slaying a servant of the sith, a special artifact has been bestowed upon you." );
-
-			Container pack = m.Backpack;
-
-			if ( pack == null || !pack.TryDropItem( m, item, false ) )
-				m.BankBox.DropItem( item );
+			basedemitel.GiveArtifact( creature, m_Artifacts, "For slaying a servant of the sith, a special artifact has been bestowed upon you." );
 		}
 
 		public override void OnDeath( Container c )
