@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue14ItemTests
+	public class ItemTests
 	{
 		private static T Added<T>( string output ) where T : class
 		{

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue12QuesterTests
+	public class QuesterTests
 	{
 		/// <summary>Logs in a fresh player at its own spot and adds the quester (or quest item); returns its serial.</summary>
 		private static string Setup( string name, int x, string giver, out PlayerMobile pm )

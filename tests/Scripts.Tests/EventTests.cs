@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue10EventTests
+	public class EventTests
 	{
 		private static string Added( string output ) { return output.Split( "added " )[1].Split( ' ' )[0]; }
 

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue15HazardTests
+	public class HazardTests
 	{
 		private static string SerialOf( string output, int index = 0 ) { return output.Split( "added " )[index + 1].Split( ' ' )[0]; }
 

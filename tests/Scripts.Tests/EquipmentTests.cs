@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue13EquipmentTests
+	public class EquipmentTests
 	{
 		private static string Serial( string output ) { return output.Split( "added " )[1].Split( ' ' )[0]; }
 

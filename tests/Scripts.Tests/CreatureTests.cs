@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue8CreatureTests
+	public class CreatureTests
 	{
 		private static IEntity Added( string output ) { return Host.Find( output.Split( "added " )[1].Split( ' ' )[0] ); }
 

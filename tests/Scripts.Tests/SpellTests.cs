@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue9SpellTests
+	public class SpellTests
 	{
 		private static Mobile Added( string output ) { return World.FindMobile( new Serial( Convert.ToInt32( output.Split( "added " )[1].Split( ' ' )[0], 16 ) ) ); }
 

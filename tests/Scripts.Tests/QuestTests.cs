@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Scripts.Tests
 {
-	public class Issue11QuestTests
+	public class QuestTests
 	{
 		private static string Serial( string output ) { return output.Split( "added " )[1].Split( ' ' )[0]; }
 
