@@ -24,9 +24,11 @@ namespace Scripts.Tests
 			return output + Shard.Type( "[login admin" );
 		}
 
-		/// <summary>A CTF field at 6000..6020: two bases with their flags and a CustomRegion with the controller.</summary>
+		/// <summary>A CTF field at 6000..6020: two bases with their flags and a CustomRegion with the controller, in place of an earlier test's.</summary>
 		private static CtfEventController CtfField( string name, params string[] players )
 		{
+			foreach ( Item old in World.Items.Values.Where( i => i is Server.Regions.RegionControl && i.X >= 5995 && i.X <= 6020 && i.Y >= 5995 && i.Y <= 6020 ).ToList() )
+				old.Delete();
 			string c = Added( Shard.Type( "[login admin", "[go 6000 6000", "[add CtfEventController" ) );
 			foreach ( string line in new[] { "TeamsAmt 2", "EventName " + name, "MaxPoints 1", "SignupMinutes 0", "TeleportStartMap Felucca",
 				"Team1Start 6001 6001 0", "Team2Start 6009 6009 0", "TimeOutHoldFlag 00:05:00", "TimeOutDropFlag 00:05:00", "TeleportStopLoc 6030 6030 0" } )
