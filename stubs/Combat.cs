@@ -41,7 +41,7 @@ namespace Server
 			}
 			else if ( target == null || target == from )
 				from.SendMessage( "No mobile to attack there." );
-			else if ( !from.CanBeHarmful( target, false ) )
+			else if ( !from.CanSee( target ) || !from.CanBeHarmful( target, false ) )
 				from.SendMessage( "You cannot attack that." );
 			else
 			{
@@ -73,8 +73,8 @@ namespace Server
 			return Utility.RandomMinMax( 1, 4 );
 		}
 
-		/// <summary>One swing that hits: the damage lowered by the defender's physical resistance and
-		/// altered by both sides, dealt through Damage; then the melee hooks and a creature's hit poison.</summary>
+		/// <summary>One swing that hits and reveals the attacker: the damage lowered by the defender's physical resistance
+		/// (at least 1) and altered by both sides, dealt through Damage, the hits lost told; then the melee hooks and a creature's hit poison.</summary>
 		public static bool Swing( Mobile attacker, Mobile defender )
 		{
 			if ( !attacker.Alive || attacker.Frozen || attacker.Paralyzed || BaseWeapon.IsMuted( attacker ) || !attacker.CanBeHarmful( defender, false ) || !attacker.InRange( defender.Location, GetRange( attacker ) ) )
@@ -82,13 +82,15 @@ namespace Server
 			attacker.Combatant = defender;
 			if ( defender.Combatant == null )
 				defender.Combatant = attacker;
-			int damage = GetDamage( attacker ) * ( 100 - Math.Min( 100, defender.PhysicalResistance ) ) / 100;
+			attacker.Hidden = false;
+			int damage = Math.Max( 1, GetDamage( attacker ) * ( 100 - Math.Min( 100, defender.PhysicalResistance ) ) / 100 );
 			defender.AlterMeleeDamageFrom( attacker, ref damage );
 			attacker.AlterMeleeDamageTo( defender, ref damage );
-			damage = Math.Max( 0, damage );
-			attacker.SendMessage( "You hit {0} for {1}.", defender.Name, damage );
-			defender.SendMessage( "{0} hits you for {1}.", attacker.Name, damage );
-			defender.Damage( damage, attacker );
+			int hits = defender.Hits;
+			defender.Damage( Math.Max( 0, damage ), attacker );
+			int lost = defender.Alive && !defender.IsFakeDead ? hits - defender.Hits : hits;
+			attacker.SendMessage( "You hit {0} for {1}.", defender.Name, lost );
+			defender.SendMessage( "{0} hits you for {1}.", attacker.Name, lost );
 			if ( !defender.Alive || defender.Deleted )
 				return true;
 			attacker.SendMessage( "{0}: {1}/{2} hits.", defender.Name, defender.Hits, defender.HitsMax );

@@ -166,16 +166,16 @@ namespace Server.Mobiles
 
 		private Timer m_AITimer;
 
-		/// <summary>The creature thinks at its active speed while a player is within its perception range.</summary>
+		/// <summary>The creature thinks at its active speed while a player is within its perception range or it has a combatant.</summary>
 		private void StartThinking()
 		{
 			TimeSpan speed = TimeSpan.FromSeconds( Math.Max( 0.1, ActiveSpeed ) );
 			m_AITimer = Timer.DelayCall( speed, speed, Think );
 		}
 
-		/// <summary>Drops a dead or gone combatant; a creature of an aggressive fight mode takes the closest
+		/// <summary>Drops a dead or gone combatant (out of its perception range); a creature of an aggressive fight mode takes the closest
 		/// player it can see and harm, else any fighting creature its closest enemy creature; it steps toward
-		/// its combatant and swings at a creature combatant every 2 s; then OnThink runs.</summary>
+		/// its combatant and swings at it every 2 s; then OnThink runs.</summary>
 		private void Think()
 		{
 			if ( Deleted )
@@ -198,9 +198,9 @@ namespace Server.Mobiles
 				if ( !m.Player && m.Alive && CanSee( m ) && IsEnemy( m ) && ( foe == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( foe ) ) )
 					foe = m;
 			}
-			if ( !players )
+			if ( !players && Combatant == null )
 				return;
-			if ( Combatant != null && ( Combatant.Deleted || !Combatant.Alive || Combatant.Map != Map ) )
+			if ( Combatant != null && ( Combatant.Deleted || !Combatant.Alive || Combatant.Map != Map || !InRange( Combatant.Location, RangePerception ) ) )
 				Combatant = null;
 			if ( Combatant == null && closest != null && !Controlled && FightMode != FightMode.None && FightMode != FightMode.Aggressor && closest.AccessLevel == AccessLevel.Player && CanBeHarmful( closest, false ) )
 				Combatant = closest;
@@ -212,12 +212,30 @@ namespace Server.Mobiles
 			Mobile c = Combatant;
 			if ( c != null && !Controlled && !Frozen && !Paralyzed && InRange( c.Location, RangePerception ) && !InRange( c.Location, Combat.GetRange( this ) ) )
 				Step( c.Location );
-			if ( c != null && !c.Player && DateTime.UtcNow >= m_NextSwing && Combat.Swing( this, c ) )
+			if ( c != null && DateTime.UtcNow >= m_NextSwing && Combat.Swing( this, c ) )
 				m_NextSwing = DateTime.UtcNow + TimeSpan.FromSeconds( 2.0 );
 			CheckBreath();
 			if ( Combatant != null && SwitchWeaponChance > Utility.RandomDouble() )
 				SwapWeapon( 0 );
 			OnThink();
+		}
+
+		/// <summary>A pet hears its master's orders.</summary>
+		public override bool HandlesOnSpeech( Mobile from ) { return Controlled && from == ControlMaster; }
+
+		/// <summary>The master's "all follow", "all stay", "NAME follow" or "NAME stay": obeyed when a roll falls below
+		/// the control chance, else ignored.</summary>
+		public override void OnSpeech( SpeechEventArgs e )
+		{
+			string said = e.Speech.Trim().ToLower();
+			OrderType order = said.EndsWith( " follow" ) ? OrderType.Follow : said.EndsWith( " stay" ) ? OrderType.Stay : OrderType.None;
+			string who = order == OrderType.None ? null : said.Substring( 0, said.LastIndexOf( ' ' ) );
+			if ( who != "all" && who != ( Name ?? "" ).ToLower() )
+				return;
+			if ( Utility.RandomDouble() < GetControlChance( e.Mobile ) )
+				ControlOrder = order;
+			else
+				e.Mobile.SendMessage( "{0} ignores your order.", Name );
 		}
 
 		/// <summary>A free creature is the enemy of another free creature on the other side of good and evil:
@@ -502,7 +520,8 @@ namespace Server.Mobiles
 		public virtual double MLChestChance { get { return 0.0; } }
 		public virtual int BonusHPR { get { return 0; } }
 		public virtual double BonusPetDamageScalar { get { return 1.0; } }
-		public virtual double GetControlChance( Mobile m ) { return 1.0; }
+		/// <summary>1.0 when the master's Animal Taming reaches MinTameSkill, below it that skill's share of MinTameSkill.</summary>
+		public virtual double GetControlChance( Mobile m ) { double taming = m.Skills[SkillName.AnimalTaming].Value; return taming >= MinTameSkill ? 1.0 : taming / MinTameSkill; }
 		public virtual double WeaponAbilityChance { get { return 0.4; } }
 		public virtual double SwitchWeaponChance { get { return 0.0; } }
 		public virtual double TargetTamerChance { get { return 0.0; } }

@@ -569,6 +569,25 @@ namespace Server.Mobiles
 			}
 		}
 
+		/// <summary>Fighting a player, it takes on the player's name, body, hue and skills; with no combatant it turns back
+		/// into itself, its skills reset.</summary>
+		public override void OnThink()
+		{
+			Mobile c = Combatant;
+			bool morph = c != null && c.Player && ( Name != c.Name || BodyMod != c.Body );
+			if ( morph || ( c == null && IsBodyMod ) )
+			{
+				Name = morph ? c.Name : OriginalName;
+				Hue = morph ? c.Hue : OriginalHue;
+				BodyMod = morph ? c.Body : 0;
+				for ( int i = 0; i < Skills.Length; ++i )
+					Skills[i].Base = morph ? c.Skills[i].Base : 0.0;
+				if ( !morph )
+					ResetSkills( true );
+			}
+			base.OnThink();
+		}
+
 		public Changeling( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
@@ -625,6 +644,7 @@ namespace Server.Mobiles
 			SetInt( 500, 500 );
 			SetHits( 200, 200 );
 			SetDamage( 7, 20 );
+			AddItem( new Backpack() );
 		}
 
 		public Beetle( Serial serial ) : base( serial ) { }

@@ -58,7 +58,7 @@ namespace Server
 			Login( "admin", AccessLevel.Owner );
 		}
 
-		/// <summary>A typed line: a command after the prefix, else speech.</summary>
+		/// <summary>A typed line: a command after the prefix, else speech, heard by the mobiles in range that handle it.</summary>
 		public static void Execute( string line )
 		{
 			try
@@ -69,6 +69,9 @@ namespace Server
 				foreach ( NetState ns in NetState.Instances.ToArray() )
 						if ( ns.Mobile.Map == Current.Map && InRange( ns.Mobile, Current.Location, 18 ) )
 							ns.Mobile.Send( Current.Name + ": " + line );
+				foreach ( Mobile m in Current.GetMobilesInRange( 18 ).ToList() )
+					if ( m != Current && m.HandlesOnSpeech( Current ) )
+						m.OnSpeech( new SpeechEventArgs( Current, line ) );
 			}
 			catch ( Exception e )
 			{
@@ -78,6 +81,8 @@ namespace Server
 
 		public static bool InRange( Mobile m, Point3D p, int range ) { return Math.Abs( m.X - p.X ) <= range && Math.Abs( m.Y - p.Y ) <= range; }
 
+		/// <summary>Connects character NAME (account and character made on first use); one parked on the internal map
+		/// comes back at its logout location.</summary>
 		public static Mobile Login( string name, AccessLevel? level )
 		{
 			Account account = Accounts.GetAccount( name ) as Account ?? new Account( name );
@@ -99,6 +104,8 @@ namespace Server
 			Current = m;
 			if ( m.NetState == null )
 			{
+				if ( m.Map == Map.Internal && m.LogoutMap != null )
+					m.MoveToWorld( m.LogoutLocation, m.LogoutMap );
 				new NetState( m );
 				EventSink.InvokeLogin( new LoginEventArgs( m ) );
 			}
@@ -107,6 +114,15 @@ namespace Server
 			EventSink.InvokeServerList( e );
 			m.Send( e.Rejected ? "server list rejected" : "server list: " + string.Join( ", ", e.Servers.Select( s => s.Name + " " + s.Address ) ) );
 			return m;
+		}
+
+		/// <summary>The client quits: the character's connection closes, it stays in the world, and the console is admin again.</summary>
+		public static void Logout( Mobile m )
+		{
+			if ( m.NetState != null )
+				m.NetState.Dispose();
+			EventSink.InvokeLogout( new LogoutEventArgs( m ) );
+			Login( "admin", null );
 		}
 
 		public static IEntity Find( string text )
@@ -120,6 +136,7 @@ namespace Server
 		private static void Register()
 		{
 			CommandSystem.Register( "login", AccessLevel.Player, e => Login( e.GetString( 0 ), e.Length > 1 ? (AccessLevel?)Enum.Parse<AccessLevel>( e.GetString( 1 ), true ) : null ) );
+			CommandSystem.Register( "logout", AccessLevel.Player, e => Logout( e.Mobile ) );
 			CommandSystem.Register( "add", AccessLevel.GameMaster, Add );
 			CommandSystem.Register( "use", AccessLevel.Player, e =>
 			{

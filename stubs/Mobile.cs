@@ -451,9 +451,12 @@ namespace Server
 		}
 
 		public virtual bool CanBeHarmful( Mobile target ) { return CanBeHarmful( target, true ); }
+		/// <summary>Harm between two living mobiles on one map, as the region allows; a CantPVP creature and a player never harm each other.</summary>
 		public virtual bool CanBeHarmful( Mobile target, bool message )
 		{
 			if ( target == null || target == this || target.Deleted || Deleted || target.Map != Map || !Alive || !target.Alive || target.Blessed )
+				return false;
+			if ( ( Player && target is BaseCreature && ( (BaseCreature)target ).CantPVP ) || ( target.Player && this is BaseCreature && ( (BaseCreature)this ).CantPVP ) )
 				return false;
 			return Region == null || Region.AllowHarmful( this, target );
 		}
@@ -648,7 +651,7 @@ namespace Server
 		}
 
 		/// <summary>The death: the region and OnBeforeDeath may refuse it or make it a fake death (IsFakeDead:
-		/// the mobile lives on); else Hits go to 0, a corpse takes
+		/// the mobile lives on); else Hits go to 0, the mount is set down at the spot, a corpse takes
 		/// the backpack's items, OnDeath runs, and a player is left dead while any other mobile leaves the world.</summary>
 		public virtual void Kill()
 		{
@@ -658,6 +661,7 @@ namespace Server
 			m_Hits = 0;
 			Poison = null;
 			Combatant = null;
+			Dismount();
 			if ( Player )
 				m_Dead = true;
 			Container c = Corpse = CreateCorpse();
@@ -669,13 +673,16 @@ namespace Server
 				Delete();
 		}
 
-		/// <summary>A corpse at the spot holding what was in the backpack.</summary>
+		/// <summary>A corpse at the spot holding what was in the backpack and, for a creature, the movable items it wore.</summary>
 		protected virtual Container CreateCorpse()
 		{
 			Corpse c = new Corpse( this );
 			Container pack = Backpack;
 			if ( pack != null )
 				foreach ( Item i in pack.Items.ToArray() )
+					c.DropItem( i );
+			foreach ( Item i in EquippedItems.ToArray() )
+				if ( !Player && i.Movable )
 					c.DropItem( i );
 			c.MoveToWorld( Location, Map );
 			return c;
@@ -785,6 +792,7 @@ namespace Server
 		{
 			if ( Deleted )
 				return;
+			Dismount();
 			Deleted = true;
 			if ( NetState != null )
 				NetState.Dispose();
@@ -951,8 +959,24 @@ namespace Server.Mobiles
 		public PlayerMobile() { Player = true; Body = 400; }
 		public PlayerMobile( Serial serial ) : base( serial ) { Player = true; }
 
-		/// <summary>The shard's call that puts every pet of the player into its stables; no pets are followed here.</summary>
-		public void StableAllPets( bool message ) { }
+		/// <summary>The pets kept in the player's stables.</summary>
+		public readonly List<Mobile> Stabled = new List<Mobile>();
+
+		/// <summary>The shard's call that puts the player's pets that are not ridden into its stables: out of the world,
+		/// staying, no longer counted in Followers.</summary>
+		public void StableAllPets( bool message )
+		{
+			List<BaseCreature> pets = World.Mobiles.Values.OfType<BaseCreature>().Where( p => p.Controlled && p.ControlMaster == this && p != Mount as Mobile ).ToList();
+			foreach ( BaseCreature pet in pets )
+			{
+				pet.ControlOrder = OrderType.Stay;
+				pet.ControlMaster = null;
+				pet.MoveToWorld( Point3D.Zero, Map.Internal );
+				Stabled.Add( pet );
+			}
+			if ( message && pets.Count > 0 )
+				SendMessage( "Your pets have been stabled." );
+		}
 
 		public override void GetContextMenuEntries( Mobile from, List<ContextMenuEntry> list )
 		{
@@ -965,7 +989,7 @@ namespace Server.Mobiles
 		public override void Serialize( GenericWriter writer )
 		{
 			base.Serialize( writer );
-			writer.Write( 3 ); // version
+			writer.Write( 4 ); // version
 			writer.Write( WorldChatEnabled );
 			writer.Write( showartychance );
 			writer.Write( AoA_lastspot );
@@ -983,6 +1007,9 @@ namespace Server.Mobiles
 				writer.Write( done.Value );
 			}
 			SerializeQuests( writer );
+			writer.Write( Stabled.Count );
+			foreach ( Mobile pet in Stabled )
+				writer.Write( pet );
 		}
 
 		public override void Deserialize( GenericReader reader )
@@ -1007,6 +1034,8 @@ namespace Server.Mobiles
 				DoneQuests[typeof( QuestSystem ).Assembly.GetType( reader.ReadString(), true )] = reader.ReadDateTime();
 			if ( version >= 3 )
 				DeserializeQuests( reader );
+			for ( int i = version >= 4 ? reader.ReadInt() : 0; i > 0; --i )
+				Stabled.Add( reader.ReadMobile() );
 		}
 	}
 }

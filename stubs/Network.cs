@@ -1,6 +1,6 @@
 // Stand-in for the host game server's network side: a NetState is a logged-in console character
 // (no sockets), packets print what a client would show, and EventSink carries the login's server
-// list request, the login and speech to the scripts.
+// list request, the login, the logout and speech to the scripts.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -74,6 +74,7 @@ namespace Server
 	}
 
 	public delegate void LoginEventHandler( LoginEventArgs e );
+	public delegate void LogoutEventHandler( LogoutEventArgs e );
 	public delegate void SpeechEventHandler( SpeechEventArgs e );
 	public delegate void CreatureDeathEventHandler( CreatureDeathEventArgs e );
 
@@ -93,6 +94,12 @@ namespace Server
 		public LoginEventArgs( Mobile m ) { Mobile = m; }
 	}
 
+	public class LogoutEventArgs : EventArgs
+	{
+		public Mobile Mobile { get; private set; }
+		public LogoutEventArgs( Mobile m ) { Mobile = m; }
+	}
+
 	public class SpeechEventArgs : EventArgs
 	{
 		public Mobile Mobile { get; private set; }
@@ -105,11 +112,13 @@ namespace Server
 	{
 		public static event ServerListEventHandler ServerList;
 		public static event LoginEventHandler Login;
+		public static event LogoutEventHandler Logout;
 		public static event SpeechEventHandler Speech;
 		public static event CreatureDeathEventHandler CreatureDeath;
 
 		public static void InvokeServerList( ServerListEventArgs e ) { if ( ServerList != null ) ServerList( e ); }
 		public static void InvokeLogin( LoginEventArgs e ) { if ( Login != null ) Login( e ); }
+		public static void InvokeLogout( LogoutEventArgs e ) { if ( Logout != null ) Logout( e ); }
 		public static void InvokeSpeech( SpeechEventArgs e ) { if ( Speech != null ) Speech( e ); }
 		public static void InvokeCreatureDeath( CreatureDeathEventArgs e ) { if ( CreatureDeath != null ) CreatureDeath( e ); }
 	}

@@ -1,6 +1,6 @@
 // Stand-in for the host game server's weapons: BaseWeapon (attributes, slayers, resource, quality,
 // durability and the shard's MasterPiecePoints held and saved), the weapon kinds, weapon
-// abilities, and the stock weapons and weapon artifacts the scripts name.
+// abilities, and the stock weapons (each with its damage range) and weapon artifacts the scripts name.
 using System;
 using System.Collections.Generic;
 
@@ -278,6 +278,7 @@ namespace Server.Items
 		[Constructable]
 		public Longsword() : base( 0xF61 ) { }
 		public Longsword( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 17; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -288,6 +289,7 @@ namespace Server.Items
 		[Constructable]
 		public Broadsword() : base( 0xF5E ) { }
 		public Broadsword( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 13; } } public override int AosMaxDamage { get { return 16; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -298,6 +300,7 @@ namespace Server.Items
 		[Constructable]
 		public VikingSword() : base( 0x13B9 ) { }
 		public VikingSword( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 15; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -308,6 +311,7 @@ namespace Server.Items
 		[Constructable]
 		public Wakizashi() : base( 0x27A4 ) { }
 		public Wakizashi( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -318,6 +322,7 @@ namespace Server.Items
 		[Constructable]
 		public RadiantScimitar() : base( 0x2D33 ) { }
 		public RadiantScimitar( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 11; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -328,6 +333,7 @@ namespace Server.Items
 		[Constructable]
 		public RuneBlade() : base( 0x2D32 ) { }
 		public RuneBlade( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 17; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -338,6 +344,7 @@ namespace Server.Items
 		[Constructable]
 		public Kryss() : base( 0x1401 ) { }
 		public Kryss( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 9; } } public override int AosMaxDamage { get { return 12; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -348,6 +355,7 @@ namespace Server.Items
 		[Constructable]
 		public Dagger() : base( 0xF52 ) { }
 		public Dagger( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 8; } } public override int AosMaxDamage { get { return 11; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -358,6 +366,7 @@ namespace Server.Items
 		[Constructable]
 		public ButcherKnife() : base( 0x13F6 ) { }
 		public ButcherKnife( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 8; } } public override int AosMaxDamage { get { return 10; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -368,6 +377,7 @@ namespace Server.Items
 		[Constructable]
 		public Cleaver() : base( 0xEC3 ) { }
 		public Cleaver( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -378,6 +388,7 @@ namespace Server.Items
 		[Constructable]
 		public AssassinSpike() : base( 0x2D21 ) { }
 		public AssassinSpike( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 9; } } public override int AosMaxDamage { get { return 12; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -388,6 +399,7 @@ namespace Server.Items
 		[Constructable]
 		public Club() : base( 0x13B4 ) { }
 		public Club( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -398,6 +410,7 @@ namespace Server.Items
 		[Constructable]
 		public Mace() : base( 0xF5C ) { }
 		public Mace( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 11; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -408,6 +421,7 @@ namespace Server.Items
 		[Constructable]
 		public Maul() : base( 0x143B ) { }
 		public Maul( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 13; } } public override int AosMaxDamage { get { return 16; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -418,6 +432,7 @@ namespace Server.Items
 		[Constructable]
 		public WarMace() : base( 0x1407 ) { }
 		public WarMace( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 15; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -428,6 +443,7 @@ namespace Server.Items
 		[Constructable]
 		public ShortSpear() : base( 0x1403 ) { }
 		public ShortSpear( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -438,6 +454,7 @@ namespace Server.Items
 		[Constructable]
 		public TribalSpear() : base( 0xF62 ) { }
 		public TribalSpear( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 12; } } public override int AosMaxDamage { get { return 15; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -448,6 +465,7 @@ namespace Server.Items
 		[Constructable]
 		public WarFork() : base( 0x1405 ) { }
 		public WarFork( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 11; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -458,6 +476,7 @@ namespace Server.Items
 		[Constructable]
 		public Pitchfork() : base( 0xE87 ) { }
 		public Pitchfork( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 12; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -468,6 +487,7 @@ namespace Server.Items
 		[Constructable]
 		public Halberd() : base( 0x143E ) { }
 		public Halberd( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 17; } } public override int AosMaxDamage { get { return 20; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -478,6 +498,7 @@ namespace Server.Items
 		[Constructable]
 		public Scythe() : base( 0x26BA ) { }
 		public Scythe( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 15; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -488,6 +509,7 @@ namespace Server.Items
 		[Constructable]
 		public BlackStaff() : base( 0xDF0 ) { }
 		public BlackStaff( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 13; } } public override int AosMaxDamage { get { return 16; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -498,6 +520,7 @@ namespace Server.Items
 		[Constructable]
 		public GnarledStaff() : base( 0x13F8 ) { }
 		public GnarledStaff( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 17; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -508,6 +531,7 @@ namespace Server.Items
 		[Constructable]
 		public ShepherdsCrook() : base( 0xE81 ) { }
 		public ShepherdsCrook( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 12; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -518,6 +542,7 @@ namespace Server.Items
 		[Constructable]
 		public Bow() : base( 0x13B2 ) { }
 		public Bow( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 15; } } public override int AosMaxDamage { get { return 19; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -528,6 +553,7 @@ namespace Server.Items
 		[Constructable]
 		public CompositeBow() : base( 0x26C2 ) { }
 		public CompositeBow( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -538,6 +564,7 @@ namespace Server.Items
 		[Constructable]
 		public Yumi() : base( 0x27A5 ) { }
 		public Yumi( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 16; } } public override int AosMaxDamage { get { return 19; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -568,6 +595,7 @@ namespace Server.Items
 		[Constructable]
 		public Bonesmasher() : base( 0x2D24 ) { Name = "Bonesmasher"; }
 		public Bonesmasher( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 13; } } public override int AosMaxDamage { get { return 16; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -578,6 +606,7 @@ namespace Server.Items
 		[Constructable]
 		public Boomstick() : base( 0x2D25 ) { Name = "Boomstick"; }
 		public Boomstick( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -618,6 +647,7 @@ namespace Server.Items
 		[Constructable]
 		public GeoffreysAxe() : base( 0xF45 ) { Name = "Geoffrey's Axe"; }
 		public GeoffreysAxe( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 15; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -658,6 +688,7 @@ namespace Server.Items
 		[Constructable]
 		public RaedsGlory() : base( 0x2D23 ) { Name = "Raed's Glory"; }
 		public RaedsGlory( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 9; } } public override int AosMaxDamage { get { return 12; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -668,6 +699,7 @@ namespace Server.Items
 		[Constructable]
 		public RighteousAnger() : base( 0x2D35 ) { Name = "Righteous Anger"; }
 		public RighteousAnger( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 12; } } public override int AosMaxDamage { get { return 15; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -688,6 +720,7 @@ namespace Server.Items
 		[Constructable]
 		public TalonBite() : base( 0x2D28 ) { Name = "Talon Bite"; }
 		public TalonBite( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 16; } } public override int AosMaxDamage { get { return 19; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -698,6 +731,7 @@ namespace Server.Items
 		[Constructable]
 		public WildFireBow() : base( 0x2D1E ) { Name = "Wildfire Bow"; }
 		public WildFireBow( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -708,6 +742,7 @@ namespace Server.Items
 		[Constructable]
 		public Windsong() : base( 0x2D2B ) { Name = "Windsong"; }
 		public Windsong( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 9; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -738,6 +773,7 @@ namespace Server.Items
 		[Constructable]
 		public ColdForgedBlade() : base( 0x2D20 ) { Name = "Cold Forged Blade"; }
 		public ColdForgedBlade( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 11; } } public override int AosMaxDamage { get { return 14; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -758,6 +794,7 @@ namespace Server.Items
 		[Constructable]
 		public MischiefMaker() : base( 0x2D2B ) { Name = "Mischief Maker"; }
 		public MischiefMaker( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 9; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -778,6 +815,7 @@ namespace Server.Items
 		[Constructable]
 		public PhantomStaff() : base( 0x2D25 ) { Name = "Phantom Staff"; }
 		public PhantomStaff( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -798,6 +836,7 @@ namespace Server.Items
 		[Constructable]
 		public ShardThrasher() : base( 0x2D24 ) { Name = "Shard Thrasher"; }
 		public ShardThrasher( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 13; } } public override int AosMaxDamage { get { return 16; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -808,6 +847,7 @@ namespace Server.Items
 		[Constructable]
 		public SilvanisFeywoodBow() : base( 0x2D1E ) { Name = "Silvani's Feywood Bow"; }
 		public SilvanisFeywoodBow( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 14; } } public override int AosMaxDamage { get { return 18; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -818,6 +858,7 @@ namespace Server.Items
 		[Constructable]
 		public TheNightReaper() : base( 0x26C3 ) { Name = "The Night Reaper"; }
 		public TheNightReaper( Serial serial ) : base( serial ) { }
+		public override int AosMinDamage { get { return 10; } } public override int AosMaxDamage { get { return 13; } }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }

@@ -162,5 +162,16 @@ namespace Scripts.Tests
 			lich.MoveToWorld( new Point3D( 5001, 700, 0 ), Map.Trammel );
 			Assert.DoesNotContain( "10th anniversary", Shard.Run( () => OSI10Anniversary.HandleKill( lich, me ) ) );
 		}
+
+		[Fact]
+		public void SummonedBladeAndDemonKnightStayOutOfPlayerFights()
+		{
+			Mobile blade = Setup( "w18blade", 1800, "summoneddeathblade" );
+			Mobile knight = Added( Shard.Type( "[add SummonedDemonKnight" ) );
+			Shard.Type( "[login w18blade Player" );
+			Assert.Contains( "You cannot attack that.", Shard.Type( "[attack " + blade.Serial ) );
+			Assert.Contains( "You cannot attack that.", Shard.Type( "[attack " + knight.Serial, "[wait 2.5" ) );
+			Assert.Equal( Host.Current.HitsMax, Host.Current.Hits );
+		}
 	}
 }

@@ -165,5 +165,48 @@ namespace Scripts.Tests
 			Shard.Type( "[go 1000 4780", "[login s2kicker", "[go 1008 4802", "[wait 0.5" );
 			Assert.True( ball.IsChildOf( a.Backpack ) );
 		}
+
+		[Fact]
+		public void IrkTakesItsFoesFormAndTurnsBackWhenTheFoeIsGone()
+		{
+			Mobile irk = (Mobile)Setup( "w18irk", 1800, "Irk" );
+			Shard.Type( "[setskill Fishing 66", "[attack " + irk.Serial, "[wait 0.5" );
+			Assert.Equal( new object[] { "w18irk", 400, 66.0 }, new object[] { irk.Name, irk.Body.BodyID, irk.Skills[SkillName.Fishing].Base } );
+			Shard.Type( "[go 1850 4800", "[wait 0.5" );
+			Assert.Equal( new object[] { "Irk", 1161, 264, 0.0 }, new object[] { irk.Name, irk.Hue, irk.Body.BodyID, irk.Skills[SkillName.Fishing].Base } );
+			Assert.True( irk.Skills[SkillName.Spellweaving].Base >= 108.9 );
+		}
+
+		[Fact]
+		public void KilledSmugglersBeetleStandsAndItsCorpseHoldsThePapersForSawyer()
+		{
+			Mobile smuggler = (Mobile)Setup( "w18smuggler", 1900, "smugglernpc" );
+			while ( !( (Mobile)smuggler.Mount ).Backpack.Items.Exists( i => i is StolenReleasePapers ) )
+				smuggler = (Mobile)Added( Shard.Type( "[add smugglernpc" ) );
+			Mobile beetle = (Mobile)smuggler.Mount;
+			Shard.Type( "[kill " + smuggler.Serial );
+			Assert.Equal( smuggler.Location, beetle.Location );
+			Shard.Type( "[kill " + beetle.Serial );
+			Item papers = World.Items.Values.OfType<Corpse>().Single( c => c.Owner == beetle ).Items.Single( i => i is StolenReleasePapers );
+			Mobile sawyer = (Mobile)Added( Shard.Type( "[add Sawyer" ) );
+			Assert.Contains( "I thank you kindly", Shard.Type( "[drop " + papers.Serial + " " + sawyer.Serial ) );
+		}
+
+		[Fact]
+		public void PetsObeyOrdersByTheirControlChance()
+		{
+			BaseCreature squirrel = (BaseCreature)Setup( "w18tamer", 2000, "holysquirrel" );
+			Mobile me = Host.Current;
+			Shard.Type( "[setskill Chivalry 80", "[props " + squirrel.Serial + " Controlled true", "[props " + squirrel.Serial + " ControlMaster " + me.Serial );
+			me.Karma = -10000;
+			Assert.Contains( "a holy squirrel ignores your order.", Shard.Type( "all stay" ) );
+			me.Karma = 10000;
+			Shard.Type( "all stay" );
+			Assert.Equal( OrderType.Stay, squirrel.ControlOrder );
+
+			BaseCreature jackal = (BaseCreature)Added( Shard.Type( "[add BlackJackal" ) );
+			Shard.Type( "[setskill AnimalTaming 120", "[props " + jackal.Serial + " Controlled true", "[props " + jackal.Serial + " ControlMaster " + me.Serial, "a black jackal stay" );
+			Assert.Equal( OrderType.Stay, jackal.ControlOrder );
+		}
 	}
 }
