@@ -118,13 +118,19 @@ namespace Server
 				e.Mobile.SendMessage( "{0} is dead{1}.", target.Name, target.Corpse == null || target.Corpse.Deleted ? "" : ", corpse " + target.Corpse.Serial );
 		}
 
-		/// <summary>Drags an item onto a mobile within 2 tiles, into a container, or onto another item; a mobile
-		/// that accepts it and does not place it takes it out of the world.</summary>
+		/// <summary>Drags an item the character may lift (carried, worn, or on the ground within 2 tiles) onto a
+		/// mobile within 2 tiles, into a container, or onto another item; a mobile that accepts it and does not
+		/// place it takes it out of the world.</summary>
 		private static void Drop( CommandEventArgs e )
 		{
 			Mobile from = e.Mobile;
 			Item dropped = Host.Find( e.GetString( 0 ) ) as Item;
 			IEntity onto = e.Length > 1 ? Host.Find( e.GetString( 1 ) ) : null;
+			if ( dropped != null && dropped.Movable && !dropped.IsChildOf( from ) && ( dropped.Parent != null || dropped.Map != from.Map || !from.InRange( dropped.Location, 2 ) ) )
+			{
+				from.SendMessage( "You can not pick that up." );
+				return;
+			}
 			if ( dropped != null && dropped.Movable && e.Length >= 3 )
 			{
 				Point3D p = new Point3D( e.GetInt32( 1 ), e.GetInt32( 2 ), e.Length > 3 ? e.GetInt32( 3 ) : 0 );

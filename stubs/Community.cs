@@ -62,7 +62,7 @@ namespace Server
 			CommandSystem.Register( "unequip", AccessLevel.Player, Unequip );
 		}
 
-		/// <summary>Wears an item from the pack, taking off what was on its layer (OnEquip may refuse), or rides a mount.</summary>
+		/// <summary>Wears an item from the pack, taking off what was on its layer once OnEquip accepts it, or rides a mount.</summary>
 		public static void Equip( CommandEventArgs e )
 		{
 			Mobile from = e.Mobile;
@@ -97,9 +97,10 @@ namespace Server
 				return;
 			}
 			Item worn = from.FindItemOnLayer( item.Layer );
-			if ( worn != null )
+			bool accepted = item.OnEquip( from );
+			if ( accepted && worn != null )
 				from.AddToBackpack( worn );
-			if ( !item.OnEquip( from ) || !from.EquipItem( item ) )
+			if ( !accepted || !from.EquipItem( item ) )
 			{
 				from.SendMessage( "You cannot wear {0}.", item );
 				return;

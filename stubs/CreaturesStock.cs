@@ -4,10 +4,10 @@ using Server.Items;
 
 namespace Server.Mobiles
 {
-	/// <summary>The paragon (champion-grade) creatures' artifacts; the stand-in has none listed.</summary>
+	/// <summary>The paragon (champion-grade) creatures' artifacts that the stand-in holds.</summary>
 	public static class Paragon
 	{
-		public static Type[] Artifacts = new Type[0];
+		public static Type[] Artifacts = new Type[] { typeof( IolosLute ), typeof( ShieldOfInvulnerability ) };
 	}
 
 	public class Skeleton : BaseCreature
@@ -469,8 +469,8 @@ namespace Server.Mobiles
 			SetDamage( 25, 33 );
 		}
 
-		/// <summary>The artifacts a leviathan's fisher may find; the stand-in has none listed.</summary>
-		public static Type[] m_LeviathanArtifacts = new Type[0];
+		/// <summary>The artifacts a leviathan's fisher may find that the stand-in holds.</summary>
+		public static Type[] m_LeviathanArtifacts = new Type[] { typeof( ShipModelOfTheHMSCape ) };
 		public static Type[] Artifacts { get { return m_LeviathanArtifacts; } }
 
 		public Leviathan( Serial serial ) : base( serial ) { }
@@ -493,8 +493,8 @@ namespace Server.Mobiles
 			SetDamage( 17, 21 );
 		}
 
-		/// <summary>The dark father's rarity-11 artifacts; the stand-in has none listed.</summary>
-		public static Type[] ArtifactRarity11 = new Type[0];
+		/// <summary>The dark father's rarity-11 artifacts that the stand-in holds.</summary>
+		public static Type[] ArtifactRarity11 = new Type[] { typeof( Aegis ), typeof( GauntletsOfNobility ), typeof( OrnamentOfTheMagician ) };
 
 		public DemonKnight( Serial serial ) : base( serial ) { }
 

@@ -226,6 +226,7 @@ namespace Server.Items
 		None = 0,
 		Iron = 1, DullCopper, ShadowIron, Copper, Bronze, Gold, Agapite, Verite, Valorite,
 		RegularLeather = 101, SpinedLeather, HornedLeather, BarbedLeather,
+		RedScales = 201, YellowScales, BlackScales, GreenScales, WhiteScales, BlueScales,
 		RegularWood = 301, Oakwood, Ashwood, Yewwood, Heartwood, Bloodwood, Frostwood
 	}
 
@@ -235,7 +236,7 @@ namespace Server.Items
 
 	public static class CraftResources
 	{
-		/// <summary>The resource a resource item (ingot, ore, granite, leather, hides, board, log) stands for, by its type's name.</summary>
+		/// <summary>The resource a resource item (ingot, ore, granite, leather, hides, scales, board, log) stands for, by its type's name.</summary>
 		public static CraftResource GetFromType( Type type )
 		{
 			if ( type == null )
@@ -257,6 +258,9 @@ namespace Server.Items
 					return kind.Length == 0 ? CraftResource.RegularLeather : Parse( kind + "Leather", CraftResource.SpinedLeather, CraftResource.BarbedLeather );
 				}
 			}
+
+			if ( name.EndsWith( "Scales" ) )
+				return Parse( name, CraftResource.RedScales, CraftResource.BlueScales );
 
 			foreach ( string suffix in new string[] { "Board", "Log" } )
 			{

@@ -77,7 +77,8 @@ namespace Server.Targeting
 
 		public Target( int range, bool allowGround, TargetFlags flags ) { Range = range; AllowGround = allowGround; Flags = flags; }
 
-		/// <summary>The client's pick: a mobile, an item, or a spot on the ground; null cancels.</summary>
+		/// <summary>The client's pick: a mobile, an item, or a spot on the ground; null cancels. A pick on
+		/// another map or out of Range (when Range is 0 or more) is refused.</summary>
 		public void Invoke( Mobile from, object targeted )
 		{
 			if ( targeted == null )
@@ -86,7 +87,11 @@ namespace Server.Targeting
 				return;
 			}
 			from.Target = null;
-			OnTarget( from, targeted );
+			IPoint3D p = targeted is Item ? ( (Item)targeted ).GetWorldLocation() : targeted as IPoint3D;
+			if ( targeted is IEntity && ( (IEntity)targeted ).Map != from.Map || Range >= 0 && p != null && !from.InRange( p, Range ) )
+				from.SendLocalizedMessage( 500446 ); // That is too far away.
+			else
+				OnTarget( from, targeted );
 			OnTargetFinish( from );
 		}
 

@@ -124,6 +124,11 @@ namespace Server
 			CommandSystem.Register( "use", AccessLevel.Player, e =>
 			{
 				IEntity o = Find( e.GetString( 0 ) );
+				if ( o != null && ( o.Map != e.Mobile.Map || !InRange( e.Mobile, o is Item ? ( (Item)o ).GetWorldLocation() : o.Location, 18 ) ) )
+				{
+					e.Mobile.SendMessage( "You are too far away." );
+					return;
+				}
 				if ( o != null && e.Mobile.Region != null && !e.Mobile.Region.OnDoubleClick( e.Mobile, o ) ) return;
 				if ( o is Item ) ( (Item)o ).OnDoubleClick( e.Mobile ); else if ( o is Mobile ) ( (Mobile)o ).OnDoubleClick( e.Mobile ); else e.Mobile.SendMessage( "Nothing to use there." );
 			} );
@@ -203,7 +208,7 @@ namespace Server
 					from.SendMessage( "{0} in backpack", i );
 		}
 
-		/// <summary>A typed property value: numbers for a point or a box (x y x2 y2, or with z), a map's name, a serial for an entity.</summary>
+		/// <summary>A typed property value: numbers for a point or a box (x y x2 y2, or with z), a map's or a poison's name, a serial for an entity.</summary>
 		private static object ParseValue( Type t, string text )
 		{
 			if ( t.IsEnum )
@@ -219,6 +224,8 @@ namespace Server
 				return TimeSpan.Parse( text, CultureInfo.InvariantCulture );
 			if ( t == typeof( Body ) )
 				return (Body)n[0];
+			if ( t == typeof( Poison ) )
+				return Poison.Parse( text );
 			if ( typeof( IEntity ).IsAssignableFrom( t ) )
 				return Find( text );
 			return Convert.ChangeType( text, t, CultureInfo.InvariantCulture );
@@ -234,8 +241,14 @@ namespace Server
 			}
 			if ( e.Length >= 3 )
 			{
-				PropertyInfo p = o.GetType().GetProperty( e.GetString( 1 ), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase );
-				Type pt = p == null ? null : Nullable.GetUnderlyingType( p.PropertyType ) ?? p.PropertyType;
+				PropertyInfo[] all = o.GetType().GetProperties( BindingFlags.Public | BindingFlags.Instance );
+				PropertyInfo p = all.FirstOrDefault( q => q.Name == e.GetString( 1 ) ) ?? all.FirstOrDefault( q => q.Name.Equals( e.GetString( 1 ), StringComparison.OrdinalIgnoreCase ) );
+				if ( p == null )
+				{
+					e.Mobile.SendMessage( "No property {0}.", e.GetString( 1 ) );
+					return;
+				}
+				Type pt = Nullable.GetUnderlyingType( p.PropertyType ) ?? p.PropertyType;
 				p.SetValue( o, ParseValue( pt, string.Join( " ", e.Arguments.Skip( 2 ) ) ) );
 			}
 			foreach ( PropertyInfo p in o.GetType().GetProperties( BindingFlags.Public | BindingFlags.Instance ).Where( p => p.GetIndexParameters().Length == 0 ) )

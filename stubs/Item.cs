@@ -25,7 +25,9 @@ namespace Server
 		public string Name { get; set; }
 		public int Amount { get; set; }
 		public bool Movable { get; set; }
-		public Map Map { get; set; }
+		private Map m_Map;
+		/// <summary>The item's map: a held item is on its holder's map (GetWorldLocation gives its spot).</summary>
+		public Map Map { get { IEntity root = RootParentEntity; return root != null ? root.Map : m_Map; } set { m_Map = value; } }
 		public object Parent { get; set; }
 		public bool Deleted { get; private set; }
 		public virtual double Weight { get; set; }

@@ -1,5 +1,5 @@
 // Stand-in for the host game server's stock resources: ores, ingots, granite, boards, leathers,
-// reagents, gems, cloth, bones, arrows, bandages, the peerless ingredients and food. Stackable
+// scales, reagents, gems, cloth, bones, arrows, bandages, the peerless ingredients and food. Stackable
 // ones take an amount.
 using System;
 
@@ -45,6 +45,15 @@ namespace Server.Items
 	{
 		public BaseLeather( int amount, int hue ) : base( 0x1081 ) { Stackable = true; Amount = amount; Hue = hue; Weight = 1.0; }
 		public BaseLeather( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class BaseScales : Item
+	{
+		public BaseScales( int amount, int hue ) : base( 0x26B4 ) { Stackable = true; Amount = amount; Hue = hue; Weight = 0.1; }
+		public BaseScales( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -468,6 +477,90 @@ namespace Server.Items
 		public BarbedLeather( int amount ) : base( amount, 0x1C1 ) { }
 
 		public BarbedLeather( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class RedScales : BaseScales
+	{
+		[Constructable]
+		public RedScales() : this( 1 ) { }
+
+		[Constructable]
+		public RedScales( int amount ) : base( amount, 0x66D ) { }
+
+		public RedScales( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class YellowScales : BaseScales
+	{
+		[Constructable]
+		public YellowScales() : this( 1 ) { }
+
+		[Constructable]
+		public YellowScales( int amount ) : base( amount, 0x8A8 ) { }
+
+		public YellowScales( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class BlackScales : BaseScales
+	{
+		[Constructable]
+		public BlackScales() : this( 1 ) { }
+
+		[Constructable]
+		public BlackScales( int amount ) : base( amount, 0x455 ) { }
+
+		public BlackScales( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class GreenScales : BaseScales
+	{
+		[Constructable]
+		public GreenScales() : this( 1 ) { }
+
+		[Constructable]
+		public GreenScales( int amount ) : base( amount, 0x851 ) { }
+
+		public GreenScales( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class WhiteScales : BaseScales
+	{
+		[Constructable]
+		public WhiteScales() : this( 1 ) { }
+
+		[Constructable]
+		public WhiteScales( int amount ) : base( amount, 0x8FD ) { }
+
+		public WhiteScales( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class BlueScales : BaseScales
+	{
+		[Constructable]
+		public BlueScales() : this( 1 ) { }
+
+		[Constructable]
+		public BlueScales( int amount ) : base( amount, 0x8B0 ) { }
+
+		public BlueScales( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
@@ -1027,6 +1120,20 @@ namespace Server.Items
 		public LuminescentFungi( int amount ) : base( 0x3191 ) { Stackable = true; Amount = amount; Weight = 0.1; }
 
 		public LuminescentFungi( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class Switch : Item
+	{
+		[Constructable]
+		public Switch() : this( 1 ) { }
+
+		[Constructable]
+		public Switch( int amount ) : base( 0x2F5F ) { Stackable = true; Amount = amount; Weight = 0.1; }
+
+		public Switch( Serial serial ) : base( serial ) { }
 
 		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }

@@ -446,6 +446,28 @@ namespace Server.Items
 		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
 	}
 
+	public class ShipModelOfTheHMSCape : Item
+	{
+		[Constructable]
+		public ShipModelOfTheHMSCape() : base( 0x14F3 ) { Name = "Ship Model of the HMS Cape"; }
+
+		public ShipModelOfTheHMSCape( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
+	public class AncientUrn : Item
+	{
+		[Constructable]
+		public AncientUrn() : base( 0x241D ) { Name = "Ancient Urn"; }
+
+		public AncientUrn( Serial serial ) : base( serial ) { }
+
+		public override void Serialize( GenericWriter writer ) { base.Serialize( writer ); writer.Write( 0 ); }
+		public override void Deserialize( GenericReader reader ) { base.Deserialize( reader ); reader.ReadInt(); }
+	}
+
 	public class DreadsFlute : Item
 	{
 		[Constructable]

@@ -56,7 +56,7 @@ namespace Server
 			}
 		}
 
-		public override string ToString() { return String.Format( "{0} {1:F1}/{2:F1}", Name, Base, Cap ); }
+		public override string ToString() { return String.Format( "{0} {1:F1}/{2:F1}{3}", Name, Base, Cap, Value != Base ? String.Format( " (value {0:F1})", Value ) : "" ); }
 	}
 
 	public class Skills
@@ -95,7 +95,7 @@ namespace Server
 			return true;
 		}
 
-		public override string ToString() { return String.Join( ", ", Array.FindAll( m_Skills, s => s.Base != 0.0 ).Select( s => s.ToString() ) ); }
+		public override string ToString() { return String.Join( ", ", Array.FindAll( m_Skills, s => s.Base != 0.0 || s.Value != 0.0 ).Select( s => s.ToString() ) ); }
 
 		public void Serialize( GenericWriter writer )
 		{

@@ -60,7 +60,7 @@ namespace Server.Spells
 	public abstract class Spell : ISpell
 	{
 		private static readonly int[] m_ManaTable = { 4, 6, 9, 11, 14, 20, 40, 50 };
-		private static readonly Dictionary<Mobile, DateTime> m_Silenced = new Dictionary<Mobile, DateTime>();
+		protected static readonly Dictionary<Mobile, DateTime> m_Silenced = new Dictionary<Mobile, DateTime>();
 
 		private Mobile m_Caster;
 		private Item m_Scroll;
@@ -439,9 +439,9 @@ namespace Server.Spells.Chivalry
 
 		public override void OnCast() { FinishSequence(); }
 
-		/// <summary>The shard's helpers: no curse spell lays a curse in the stand-in yet.</summary>
-		public static bool IsCursed( Mobile m ) { return false; }
-		public static void RemoveCurses( Mobile m ) { }
+		/// <summary>The shard's helpers: a mobile is cursed while a spell or weapon mute or a lowering stat mod holds; removing lifts them.</summary>
+		public static bool IsCursed( Mobile m ) { DateTime until; return BaseWeapon.IsMuted( m ) || m_Silenced.TryGetValue( m, out until ) && until > DateTime.UtcNow || m.StatMods.Exists( s => s.Offset < 0 ); }
+		public static void RemoveCurses( Mobile m ) { BaseWeapon.Mute( m, 0, 0 ); m_Silenced.Remove( m ); m.StatMods.FindAll( s => s.Offset < 0 ).ForEach( s => m.RemoveStatMod( s.Name ) ); }
 	}
 
 	public class CleanseByFireSpell : Spell

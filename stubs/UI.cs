@@ -96,11 +96,11 @@ namespace Server.Misc
 		public static void AwardKarma( Mobile m, int offset, bool message ) { m.Karma += offset; }
 	}
 
-	/// <summary>The Tokuno artifact lists: the stand-in holds none of those artifacts.</summary>
+	/// <summary>The Tokuno artifact lists, with the artifacts of them that the stand-in holds.</summary>
 	public static class TreasuresOfTokuno
 	{
-		public static Type[] m_LesserArtifacts = new Type[0];
-		public static Type[] GreaterArtifacts = new Type[0];
+		public static Type[] m_LesserArtifacts = new Type[] { typeof( Server.Items.AncientUrn ) };
+		public static Type[] GreaterArtifacts = new Type[] { typeof( Server.Items.Stormgrip ) };
 	}
 
 	/// <summary>Marks an item as a field that a dispel can remove.</summary>

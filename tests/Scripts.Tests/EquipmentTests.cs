@@ -63,7 +63,7 @@ namespace Scripts.Tests
 			Assert.Contains( "Your weapon will now use less arrows", Empower( Setup( "Bow", 9, "HerbsOfConservation" ) ) );
 
 			string elsewhere = Serial( Shard.Type( "[add LesserDetriment" ) );
-			Find<Item>( elsewhere ).MoveToWorld( new Point3D( 4100, 100, 0 ), Map.Felucca );
+			Find<Item>( elsewhere ).MoveToWorld( Host.Current.Location, Host.Current.Map );
 			Assert.Contains( "#1060640", Shard.Type( "[use " + elsewhere ) );
 		}
 

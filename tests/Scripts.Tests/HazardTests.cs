@@ -285,5 +285,27 @@ namespace Scripts.Tests
 			Assert.Contains( "[w15orb] ....", Shard.Type( "[prompt the answer" ) );
 			Assert.Contains( "No prompt is pending.", Shard.Type( "[prompt again" ) );
 		}
+
+		[Fact]
+		public void AntidoteLiftsACurseColumnsMuteAndLoweredStats()
+		{
+			Mobile m = Login( "w19cursed", 2200, 2005, 100 );
+			Shard.Type( "[login w19curer GameMaster", "[go 2200 2000", "[add Antidote", "[go 2200 2005", "[add CurseColumn", "[go 2230 2030", "[login w19cursed", "[wait 0.1" );
+			m.AddStatMod( new StatMod( StatType.Str, "w19curse", -10, TimeSpan.Zero ) );
+			Assert.Contains( "You are silenced", Shard.Type( "[cast Sleep" ) );
+			Assert.Contains( "You have been cured", Shard.Type( "[go 2201 2001" ) );
+			Assert.Empty( m.StatMods );
+			Assert.Contains( "In Vas Xen Zu", Shard.Type( "[cast Sleep" ) );
+		}
+
+		[Fact]
+		public void BloodBeastIdolCarriedToTrammelHarmsItsCarrierThere()
+		{
+			Mobile m = Login( "w19carrier", 2400, 2000, 100, "GameMaster" );
+			Shard.Type( "[go 2400 2000 0 Trammel" );
+			string idol = SerialOf( Shard.Type( "[add BloodBeastIdol", "[wait 0.1" ) );
+			Assert.True( m.Hits < 100 );
+			Assert.Contains( "Map = Trammel", Shard.Type( "[props " + idol ) );
+		}
 	}
 }

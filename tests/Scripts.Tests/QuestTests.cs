@@ -181,6 +181,23 @@ namespace Scripts.Tests
 		}
 
 		[Fact]
+		public void BulkOrdersForScalesFungiAndSwitchesTakeTheirResources()
+		{
+			string smith = Setup( "w19scales", "2600 2000", "Blacksmith", out PlayerMobile me );
+			string carpenter = Serial( Shard.Type( "[add Carpenter" ) );
+			foreach ( string[] order in new[] { new[] { smith, "RedScales", "quality control" }, new[] { carpenter, "LuminescentFungi", "Here is your reward!" }, new[] { carpenter, "Switch", "Here is your reward!" } } )
+			{
+				me.NextBulkOrder = TimeSpan.Zero;
+				Shard.Type( "[menu " + order[0] + " 0", "[reply 1" );
+				( (BodQuest)me.Quest ).ResourceType = order[1];
+				( (BodQuest)me.Quest ).ResourceAmount = 5;
+				Assert.Contains( order[2], Shard.Type( "[reply 1", "[drop " + Serial( Shard.Type( "[add " + order[1] + " 5" ) ) + " " + order[0] ) );
+				Assert.Equal( 0, me.Backpack.GetAmount( SpawnerType.GetType( order[1] ) ) );
+				Shard.Type( "[reply 1", "[menu " + me.Serial + " 2", "[reply 1" );
+			}
+		}
+
+		[Fact]
 		public void GenBqRewardEngravesItsBagOrGivesUsage()
 		{
 			Setup( "w11genbq", "4600 4600", "Gold", out PlayerMobile me );

@@ -111,5 +111,18 @@ namespace Scripts.Tests
 			Assert.Contains( "#1063097", Shard.Type( "[cast DragonBall " + sk.Serial ) );
 			Assert.Null( me.Spell );
 		}
+
+		[Fact]
+		public void DeathIsRefusedOutOfRangeOrOnAnotherMap()
+		{
+			Mobile sk = Added( Shard.Type( "[login w19ranger GameMaster", "[go 2040 2000", "[add DeathSpawnSkeleton", "[go 2000 2000" ) );
+			Assert.Contains( "#500446", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
+			sk.MoveToWorld( new Point3D( 2001, 2000, 0 ), Map.Trammel );
+			Assert.Contains( "#500446", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
+			Assert.True( sk.Alive );
+			sk.MoveToWorld( new Point3D( 2001, 2000, 0 ), Map.Felucca );
+			Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" );
+			Assert.False( sk.Alive );
+		}
 	}
 }

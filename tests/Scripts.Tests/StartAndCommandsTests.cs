@@ -87,8 +87,8 @@ namespace Scripts.Tests
 			Assert.Contains( "Duping with tile offset 0,-3", Shard.Type( "[DupeHouse n 3", "[target " + sign ) );
 			Assert.Contains( World.Items.Values, i => i is HouseFoundation && i != house && i.X == house.X && i.Y == house.Y - 3 );
 
-			Assert.Contains( "Select location for new house", Shard.Type( "[DupeHouse", "[target " + sign, "[target 3000 3000 7" ) );
-			Assert.Contains( World.Items.Values, i => i is HouseFoundation && i.Location.Equals( new Point3D( 3000, 3000, 7 ) ) );
+			Assert.Contains( "Select location for new house", Shard.Type( "[DupeHouse", "[target " + sign, "[target " + ( house.X + 8 ) + " " + house.Y + " 7" ) );
+			Assert.Contains( World.Items.Values, i => i is HouseFoundation && i.Location.Equals( new Point3D( house.X + 8, house.Y, 7 ) ) );
 
 			Assert.Contains( "Invalid tile offset, must be at least 1", Shard.Type( "[DupeHouse w 0" ) );
 			BaseHouse plain = Added<BaseHouse>( Shard.Type( "[add BaseHouse" ) );

@@ -543,9 +543,7 @@ namespace Server.Engines.Quests.Bods
 					switch (Utility.Random(6))
 					{
 						case 0: return new BodQuestType("Bark Fragments", "BarkFragment", 2 + Utility.Random(9), 100);
-						// ResourceType here holds a space, unlike the other type names. Whatever
-						// matches this string against item types sees it as written.
-						case 1: return new BodQuestType("Luminescent Fungus", "Luminescent Fungi", 2 + Utility.Random(9), 115);
+						case 1: return new BodQuestType("Luminescent Fungus", "LuminescentFungi", 2 + Utility.Random(9), 115);
 						case 2: return new BodQuestType("Switches", "Switch", 2 + Utility.Random(9), 115);
 						case 3: return new BodQuestType("Brilliant Ambers", "BrilliantAmber", 2 + Utility.Random(9), 115);
 
