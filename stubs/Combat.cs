@@ -120,7 +120,7 @@ namespace Server
 				e.Mobile.SendMessage( "{0} is dead{1}.", target.Name, target.Corpse == null || target.Corpse.Deleted ? "" : ", corpse " + target.Corpse.Serial );
 		}
 
-		/// <summary>Drags an item the character may lift (carried, worn, or on the ground within 2 tiles) onto a
+		/// <summary>Drags an item the character may lift (carried, worn, or on the ground within 2 tiles, loose or in a container there) onto a
 		/// mobile within 2 tiles, into a container, or onto another item; a mobile that accepts it and does not
 		/// place it takes it out of the world.</summary>
 		private static void Drop( CommandEventArgs e )
@@ -128,7 +128,7 @@ namespace Server
 			Mobile from = e.Mobile;
 			Item dropped = Host.Find( e.GetString( 0 ) ) as Item;
 			IEntity onto = e.Length > 1 ? Host.Find( e.GetString( 1 ) ) : null;
-			if ( dropped != null && dropped.Movable && !dropped.IsChildOf( from ) && ( dropped.Parent != null || dropped.Map != from.Map || !from.InRange( dropped.Location, 2 ) ) )
+			if ( dropped != null && dropped.Movable && dropped.RootParent != from && ( dropped.RootParent is Mobile || dropped.Map != from.Map || !from.InRange( dropped.GetWorldLocation(), 2 ) ) )
 			{
 				from.SendMessage( "You can not pick that up." );
 				return;
