@@ -37,7 +37,8 @@ namespace Scripts.Tests
 
 		private static string OpenShop( string name )
 		{
-			string added = Shard.Type( "[login admin", "[add DonationStone" );
+			Shard.Type( "[login " + name );
+			string added = Shard.Type( "[login admin", "[go " + Host.Current.X + " " + Host.Current.Y, "[add DonationStone" );
 			string stone = added.Split( "added " )[1].Split( ' ' )[0];
 			return Shard.Type( "[login " + name, "[use " + stone );
 		}
