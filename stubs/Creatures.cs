@@ -193,7 +193,7 @@ namespace Server.Mobiles
 			foreach ( Mobile m in GetMobilesInRange( RangePerception ) )
 			{
 				players |= m.Player;
-				if ( m.Player && m.Alive && CanSee( m ) && ( FightMode != FightMode.Evil || m.Karma < 0 ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
+				if ( m.Player && m.Alive && m.AccessLevel == AccessLevel.Player && CanSee( m ) && CanBeHarmful( m, false ) && ( FightMode != FightMode.Evil || m.Karma < 0 ) && ( closest == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( closest ) ) )
 					closest = m;
 				if ( !m.Player && m.Alive && CanSee( m ) && IsEnemy( m ) && ( foe == null || GetDistanceToSqrt( m ) < GetDistanceToSqrt( foe ) ) )
 					foe = m;
@@ -202,7 +202,7 @@ namespace Server.Mobiles
 				return;
 			if ( Combatant != null && ( Combatant.Deleted || !Combatant.Alive || Combatant.Map != Map || !InRange( Combatant.Location, RangePerception ) ) )
 				Combatant = null;
-			if ( Combatant == null && closest != null && !Controlled && FightMode != FightMode.None && FightMode != FightMode.Aggressor && closest.AccessLevel == AccessLevel.Player && CanBeHarmful( closest, false ) )
+			if ( Combatant == null && closest != null && !Controlled && FightMode != FightMode.None && FightMode != FightMode.Aggressor )
 				Combatant = closest;
 			if ( Combatant == null && foe != null && !Controlled && FightMode != FightMode.None && CanBeHarmful( foe, false ) )
 			{

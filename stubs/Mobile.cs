@@ -247,7 +247,37 @@ namespace Server
 		public virtual bool IsDeadBondedPet { get { return false; } }
 		public Mobile Combatant { get; set; }
 		public Mobile LastKiller { get; set; }
-		public Poison Poison { get; set; }
+		private Poison m_Poison;
+		private Mobile m_Poisoner;
+		/// <summary>Setting a poison starts its ticks: (level + 1) * 3 damage every 2 seconds, ten times, until cured or replaced.</summary>
+		public Poison Poison
+		{
+			get { return m_Poison; }
+			set
+			{
+				if ( m_Poison == value )
+					return;
+				m_Poison = value;
+				if ( value == null )
+					return;
+				Poison poison = value;
+				Mobile from = m_Poisoner;
+				m_Poisoner = null;
+				int ticks = 0;
+				Timer timer = null;
+				timer = Timer.DelayCall( TimeSpan.FromSeconds( 2.0 ), TimeSpan.FromSeconds( 2.0 ), () =>
+				{
+					if ( Poison != poison || !Alive || ++ticks > 10 )
+					{
+						timer.Stop();
+						if ( Poison == poison && Alive )
+							Poison = null;
+						return;
+					}
+					Damage( ( poison.Level + 1 ) * 3, from );
+				} );
+			}
+		}
 		public ISpell Spell { get; set; }
 		private Prompt m_Prompt;
 		public Prompt Prompt
@@ -580,25 +610,13 @@ namespace Server
 			return value;
 		}
 
-		/// <summary>A stronger poison takes hold and deals (level + 1) * 3 damage every 2 seconds, ten times, until cured.</summary>
+		/// <summary>A stronger poison takes hold, its ticks dealt by from.</summary>
 		public virtual void ApplyPoison( Mobile from, Poison poison )
 		{
 			if ( poison == null || !Alive || ( Poison != null && Poison.Level >= poison.Level ) )
 				return;
+			m_Poisoner = from;
 			Poison = poison;
-			int ticks = 0;
-			Timer timer = null;
-			timer = Timer.DelayCall( TimeSpan.FromSeconds( 2.0 ), TimeSpan.FromSeconds( 2.0 ), () =>
-			{
-				if ( Poison != poison || !Alive || ++ticks > 10 )
-				{
-					timer.Stop();
-					if ( Poison == poison && Alive )
-						Poison = null;
-					return;
-				}
-				Damage( ( poison.Level + 1 ) * 3, from );
-			} );
 		}
 
 		public virtual bool CurePoison( Mobile from )

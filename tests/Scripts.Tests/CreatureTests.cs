@@ -193,6 +193,16 @@ namespace Scripts.Tests
 		}
 
 		[Fact]
+		public void ACreatureAddedAtStaffsFeetTakesThePlayerBeside()
+		{
+			Shard.Type( "[login w22prey", "[go 2100 4801" );
+			Setup( "w22staff", 2100, "DesertSeeker" );
+			string fight = Shard.Type( "[wait 3" );
+			Assert.Contains( "[w22prey] a desert hunter hits you for", fight );
+			Assert.DoesNotContain( "[w22staff]", fight );
+		}
+
+		[Fact]
 		public void PetsObeyOrdersByTheirControlChance()
 		{
 			BaseCreature squirrel = (BaseCreature)Setup( "w18tamer", 2000, "holysquirrel" );

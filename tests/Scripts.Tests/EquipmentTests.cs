@@ -287,6 +287,25 @@ namespace Scripts.Tests
 		}
 
 		[Fact]
+		public void RoulettesPoisonHurtsTheLoser()
+		{
+			Mobile me = null;
+			string wheel = null;
+			for ( int i = 0; me == null || me.Poison == null; ++i )
+			{
+				if ( me == null || !me.Alive )
+				{
+					wheel = Roulette( "w22poisoned" + i, 4260 );
+					me = Host.Current;
+				}
+				Shard.Type( "[use " + wheel, "[target " + Serial( Shard.Type( "[add BronzeToken" ) ) );
+			}
+			int hits = me.Hits;
+			Shard.Type( "[wait 2.5" );
+			Assert.True( me.Hits < hits );
+		}
+
+		[Fact]
 		public void RouletteTakesAMillionOffACheck()
 		{
 			string wheel = Roulette( "w13checks", 4210 );

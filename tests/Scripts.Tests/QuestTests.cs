@@ -198,6 +198,24 @@ namespace Scripts.Tests
 		}
 
 		[Fact]
+		public void CarpentersSometimesAskForAMagicResource()
+		{
+			string carpenter = Setup( "w22carpenter", "2700 2000", "Carpenter", out PlayerMobile me );
+			string[] magic = { "BarkFragment", "LuminescentFungi", "Switch", "BrilliantAmber" };
+			BodQuest bq = null;
+			for ( int i = 0; i < 3000 && ( bq == null || Array.IndexOf( magic, bq.ResourceType ) < 0 ); ++i )
+			{
+				if ( bq != null )
+					Shard.Type( "[menu " + me.Serial + " 2", "[reply 1" );
+				Shard.Type( "[menu " + carpenter + " 0", "[reply 1" );
+				bq = (BodQuest)me.Quest;
+			}
+			Assert.Contains( bq.ResourceType, magic );
+			string resource = Serial( Shard.Type( "[add " + bq.ResourceType + " " + bq.ResourceAmount ) );
+			Assert.Contains( "Here is your reward!", Shard.Type( "[reply 1", "[drop " + resource + " " + carpenter ) );
+		}
+
+		[Fact]
 		public void GenBqRewardEngravesItsBagOrGivesUsage()
 		{
 			Setup( "w11genbq", "4600 4600", "Gold", out PlayerMobile me );

@@ -521,7 +521,7 @@ namespace Server.Engines.Quests.Bods
 		{
 			// The nested roll favours the low cases, as in RandomBlacksmithQuest, so regular
 			// boards are the most common carpenter request.
-			int roll = Utility.Random(Utility.Random(8));
+			int roll = Utility.Random(Utility.Random(9));
 			switch (roll)
 			{
 				//resource
