@@ -197,9 +197,15 @@ namespace Server.DonationSystem
         private static List<DonationEntry> m_PendingDonationEntries = new List<DonationEntry>();
 
         /// <summary>
+        /// Processed entries whose row could not yet be marked in the table.
+        /// </summary>
+        private static List<DonationEntry> m_UnmarkedEntries = new List<DonationEntry>();
+
+        /// <summary>
         /// Runs in two passes. First it marks last poll's entries as processed in the table, using
         /// each entry's error result. Then it reloads the rows that can be processed and have not
-        /// been. The list is cleared between the passes, so each entry is written back once.
+        /// been. The list is cleared between the passes; entries whose update fails are kept, written
+        /// back on later calls, and their rows are not reloaded meanwhile.
         /// </summary>
         public static void HandlePendingDonationEntry()
         {
@@ -210,10 +216,16 @@ namespace Server.DonationSystem
                 return;
             }
 
-            foreach (DonationEntry e in m_PendingDonationEntries)
+            List<DonationEntry> toMark = new List<DonationEntry>(m_UnmarkedEntries);
+            toMark.AddRange(m_PendingDonationEntries);
+            m_UnmarkedEntries.Clear();
+
+            foreach (DonationEntry e in toMark)
             {
                 bool err = e.ProcessError();
                 bool b = SqlStorageSystem.Connector.Query(string.Format("UPDATE donate set d_processed=1, d_status='{0}' WHERE d_id={1}", err ? "Processed Err" : "Processed", e.GetID()));
+                if (!b)
+                    m_UnmarkedEntries.Add(e);
             }
 
             m_PendingDonationEntries.Clear();
@@ -229,8 +241,12 @@ namespace Server.DonationSystem
 
             while (SqlStorageSystem.Connector.Reader != null && SqlStorageSystem.Connector.Reader.Read())
             {
+                int id = SqlStorageSystem.Connector.Reader.GetInt32(0);
+                if (m_UnmarkedEntries.Exists(delegate(DonationEntry u) { return u.GetID() == id; }))
+                    continue;
+
                 m_PendingDonationEntries.Add(new DonationEntry(
-                    SqlStorageSystem.Connector.Reader.GetInt32(0),
+                    id,
                     SqlStorageSystem.Connector.Reader.GetString(1),
                     SqlStorageSystem.Connector.Reader.GetInt32(2)));
             }
