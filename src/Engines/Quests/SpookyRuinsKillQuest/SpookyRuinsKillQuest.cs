@@ -107,7 +107,16 @@ namespace Server.Engines.Quests.SpookyRuinsKillQuest
 			// earlier does nothing.
 			if ( obj != null && obj.Completed)
 			{
-				sq.AddConversation( new EndConversation() );
+				bool queued = false;
+
+				foreach ( QuestConversation conv in sq.Conversations )
+				{
+					if ( conv is EndConversation )
+						queued = true;
+				}
+
+				if ( !queued )
+					sq.AddConversation( new EndConversation() );
 			}
 		}
 	}
