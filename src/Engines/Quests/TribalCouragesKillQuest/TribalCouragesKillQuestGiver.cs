@@ -112,8 +112,15 @@ namespace Server.Engines.Quests.TribalCouragesKillQuest
                 //if the quest is not that objective
                 QuestObjective temp = TribalCouragesKillQuestisGreat.FindObjective(typeof(KillObjective));
 
+                bool endQueued = false;
+                foreach (QuestConversation conv in TribalCouragesKillQuestisGreat.Conversations)
+                {
+                    if (conv is EndConversation)
+                        endQueued = true;
+                }
+
                 //if temp is not null, and we are doneski (and we are not talking to someone who refused our quest)
-                if(temp != null && temp.Completed)
+                if(temp != null && temp.Completed && !endQueued)
                 {
                     // The end conversation is queued only once the kill objective exists and is
                     // completed. Talking earlier does nothing, and the reward is given when that
