@@ -536,7 +536,7 @@ namespace Server.EventSystem
             }
          }
          
-         foreach (Mobile p in ToDelete){ RegisteredMobs.Remove(p); }
+         foreach (Mobile p in ToDelete){ RegisteredMobs.Remove(p); if (p != null) { allmembers.Remove(p); } }
          ToDelete.Clear();
          
          return RegisteredMobs.Count >= MinMembers;

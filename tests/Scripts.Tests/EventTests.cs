@@ -97,11 +97,13 @@ namespace Scripts.Tests
 			string c = Added( Shard.Type( "[login ev_few", "[login admin", "[add TestEventController" ) );
 			Shard.Type( "[props " + c + " EventName Few", "[props " + c + " MinMembers 1", "[props " + c + " SignupMinutes 0" );
 			TestEventController test = Item<TestEventController>( c );
-			SignUp( test );
+			SignUp( test, "ev_gone" );
+			Shard.Type( "[login ev_gone", "[logout" );
 			Assert.Contains( "[ev_few] Not enough players have registered for event \"Few\".  It has been cancelled.", Shard.Type( "[wait 0.1" ) );
 			Assert.Equal( 0, test.EventStatus );
 			Assert.True( test.NextAutoStart > DateTime.Now + TimeSpan.FromHours( 15 ) );
 			Assert.Null( BaseEventController.GetCurEvent() );
+			Assert.False( BaseEventController.IsInAnEvent( Char( "ev_gone" ) ) );
 		}
 
 		[Fact]
