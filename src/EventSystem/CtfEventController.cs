@@ -335,7 +335,7 @@ namespace Server.EventSystem
 
             new DeathTeleportTimer(this, m, m_TeamxStart[m.Team - 1], TeleportStartMap, 5).Start();
 
-            return true;
+            return false;
         }
 
         /// <summary>
