@@ -35,7 +35,11 @@ namespace Server.EventSystem
 				{
 					Debugger.Write( "pvptourney", "Stopping MatchTimer as stone has been deleted or event status changed prematurely" );
 					if( owner != null )
+					{
 						owner.status = 0;
+						if( owner.m_Region != null )
+							owner.m_Region.Unregister();
+					}
 					Stop();
 					return;
 				}

@@ -218,6 +218,12 @@ namespace Scripts.Tests
 			output = Shard.Type( "[wait 22" );
 			Assert.Contains( "[ev_t2] The event \"Tourney\" has ended.", output );
 			Assert.Equal( new Point3D( 6250, 6250, 0 ), t2.Location );
+
+			SignUp( Item<PvpTourneyEventController>( c ), "ev_t1", "ev_t2" );
+			Assert.Contains( "[ev_t1] Match 1: Started", Shard.Type( "[wait 11" ) );
+			Shard.Run( () => Item<PvpTourneyEventController>( c ).StopEvent() );
+			Shard.Type( "[wait 1.1", "[login ev_t1", "[go 6210 6210" );
+			Assert.Equal( new Point3D( 6300, 6300, 0 ), t1.Location );
 		}
 
 		[Fact]
