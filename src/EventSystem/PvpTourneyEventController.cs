@@ -282,12 +282,21 @@ namespace Server.EventSystem
                     // end the tourney if there are no matches in place
                     Debugger.Write("pvptourney", "{0} tourney may be over", this);
                     DebugLists();
-                    // Fewer than two fighters and no match running means the tournament has ended,
-                    // so it stops once no match is running anywhere.
+                    // Fewer than two available fighters and no match running means waiting winners
+                    // join the pool; with none waiting, the tournament has ended and stops.
                     if (AreAllArenasFree())
                     {
-                        DebugLists();
-                        StopEvent();
+                        if (fightersdone.Count > 0)
+                        {
+                            fighters.AddRange(fightersdone);
+                            fightersdone.Clear();
+                            Modify();
+                        }
+                        else
+                        {
+                            DebugLists();
+                            StopEvent();
+                        }
                     }
                 }
                 af.Clear();
