@@ -92,8 +92,8 @@ namespace Server.Items
 		
 		#region Properties and Props
 		/// <summary>
-		/// Builds a temporary crafted item to list its properties, then deletes it. Prototype must
-		/// not be null here.
+		/// Builds a temporary crafted item to list its properties, then deletes it. Prototype may
+		/// be null if the item cannot be created.
 		/// </summary>
 		public override void GetProperties( ObjectPropertyList list )
 		{
@@ -106,7 +106,8 @@ namespace Server.Items
 			
 			list.Add(1061120);
 			
-			Prototype.GetProperties(list);
+			if( Prototype != null )
+				Prototype.GetProperties(list);
 			
 			DelPrototype();
 		}
@@ -211,7 +212,10 @@ namespace Server.Items
 				}		
 			}
 
-			// With an empty RequiredSkills list this is 0/0, giving NaN.
+			// With an empty RequiredSkills list there is nothing over the requirements.
+			if( RequiredSkills.Count == 0 )
+				return ChanceAtMin;
+			
 			bonusTotal /= RequiredSkills.Count;
 			
 			// The denominator simplifies to Count*50. Example: requirements 100 and 50, skills 120
