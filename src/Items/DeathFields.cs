@@ -53,8 +53,8 @@ namespace Server.Items
 			m_Duration = duration;
 			m_Owner = powner;
 
-			// A zero interval makes the callback run on every timer tick.
-			m_Timer = Timer.DelayCall( TimeSpan.Zero, TimeSpan.FromSeconds( 0.0 ), new TimerCallback( OnTick ) );
+			// The callback runs once per second.
+			m_Timer = Timer.DelayCall( TimeSpan.Zero, TimeSpan.FromSeconds( 1.0 ), new TimerCallback( OnTick ) );
 		}
 
 		/// <summary>

@@ -71,7 +71,7 @@ namespace Scripts.Tests
 			Mobile malevolent = Find<Mobile>( SerialOf( o, 0 ) ), hound = Find<Mobile>( SerialOf( o, 1 ) );
 			Shard.Type( "[wait 0.2" );
 			Mobile doomed = Login( "w15doomed", 6200, 100, 100 );
-			Assert.Contains( "Your life escapes you", Shard.Type( "[wait 0.1" ) );
+			Assert.Contains( "Your life escapes you", Shard.Type( "[wait 1.1" ) );
 			Assert.False( doomed.Alive );
 			Assert.True( malevolent.Alive && hound.Alive );
 			malevolent.Delete();
