@@ -145,10 +145,14 @@ namespace Server.Items
 			int m_ActivePillarsCount = reader.ReadInt();
 			m_ActivePillars = new List<LinkedPillar>();
 			for(int i=0;i<m_ActivePillarsCount;i++)
-				m_ActivePillars.Add(reader.ReadItem() as LinkedPillar);
-			// A completed set has no pending timer after loading, so it is reset at once.
+			{
+				LinkedPillar pillar = reader.ReadItem() as LinkedPillar;
+				if(pillar != null)
+					m_ActivePillars.Add(pillar);
+			}
+			// A completed set has no pending timer after loading, so it is reset once loading finishes.
 			if(IsAllActive())
-				DeactivateAll();
+				Timer.DelayCall(TimeSpan.Zero, DeactivateAll);
 		}
 	} 
 	/// <summary>

@@ -273,6 +273,11 @@ namespace Scripts.Tests
 			Assert.Null( Find<Item>( bandage ) );
 			Shard.Type( "[wait 2.2" );
 			Assert.False( Find<LinkedPillar>( p1 ).active || Find<LinkedPillar>( p2 ).active );
+
+			string dir = Directory.CreateTempSubdirectory( "shard-pillars" ).FullName;
+			Shard.Program( dir, "[add LinkedPillarController", "[add LinkedPillar", "[add Bandage", "[props 0x40000002 totalpillars 1", "[props 0x40000002 giveitem Gold",
+				"[props 0x40000002 DeactivateTime 01:00:00", "[props 0x40000003 requireditem Bandage", "[props 0x40000003 controller 0x40000002", "[use 0x40000003", "[target 0x40000004", "[save" );
+			Assert.Contains( "active = False", Shard.Program( dir, "[props 0x40000003" ) );
 		}
 
 		[Fact]
