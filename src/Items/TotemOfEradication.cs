@@ -99,7 +99,7 @@ namespace Server.Items
 				case 23: prop1 = "Snake"; break;
 				case 24: prop1 = "Ophidian"; break;
 				case 25: prop1 = "Vermin"; break;
-				case 26: prop1 = "Bat"; break;
+				case 26: prop1 = "Bear"; break;
 				case 27: prop1 = "Mage"; break;
 				case 28: prop1 = "Beetle"; break;
 				case 29: prop1 = "Bird"; break;
