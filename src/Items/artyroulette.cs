@@ -464,7 +464,7 @@ namespace Server.Items
 					
 					// Nested roll: the inner value caps the outer one, so low case numbers come up
 					// far more often than high ones.
-					int itemnumber = Utility.Random(Utility.Random(14));
+					int itemnumber = Utility.Random(Utility.Random(14) + 1);
 					
 					switch ( itemnumber )
 					{
