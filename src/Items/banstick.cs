@@ -69,7 +69,7 @@ if (attacker.AccessLevel < AccessLevel.Administrator) {return;}
 				{
 			     	Effects.SendLocationParticles(EffectItem.Create(defender.Location, defender.Map, EffectItem.DefaultDuration), 0x3709, 9, 20, 5042, 0, 0, 0);
 		            Effects.PlaySound( defender.Location, defender.Map, 0x201);
-		            Account acct = defender.NetState.Account as Account;
+		            Account acct = defender.Account as Account;
 					acct.Banned = true;
 					// A 10-second ban is tagged first. The gump sent to the attacker then sets the
 					// real duration.

@@ -242,6 +242,10 @@ namespace Scripts.Tests
 			o = Shard.Type( "[attack " + kicked.Serial );
 			Assert.Contains( "[w15kicked] disconnected", o );
 			Assert.False( ( (Account)Accounts.GetAccount( "w15kicked" ) ).Banned );
+
+			Mobile gone = Login( "w15gone", 6900, 101, 100 );
+			Shard.Type( "[logout", "[login w15banner", "[props " + stick + " HitBan 100", "[attack " + gone.Serial );
+			Assert.True( ( (Account)Accounts.GetAccount( "w15gone" ) ).Banned );
 		}
 
 		[Fact]
