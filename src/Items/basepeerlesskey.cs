@@ -340,10 +340,12 @@ namespace Server.Items
       this.m_bosstype = bosstype;
       this.m_active = false;
       this.LootType = LootType.Blessed;
+      m_maxkilltime = new TimeSpan(2, 0, 0); //Default spawn time limit, 2 hours
+      m_maxloottime = new TimeSpan(0, 10, 0); //Default loot time, 10 minutes
       m_party = new List<Mobile>();
       m_createdate = DateTime.Now;
 
-      // ismainkey is still false here and m_maxkilltime is zero, so this key's decay time is zero.
+      // ismainkey is still false here, so this key decays after twice the default kill time.
       if (ismainkey)
         m_decaytime = TimeSpan.FromMinutes(10);
       else
@@ -567,6 +569,7 @@ namespace Server.Items
         this.m_party.Clear();
         this.m_partycount = 0;
         this.GenID();
+        this.m_createdate = DateTime.Now;
 
         if (this.lastuser != null)
         {

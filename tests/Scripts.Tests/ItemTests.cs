@@ -48,6 +48,7 @@ namespace Scripts.Tests
 			basepeerlesskey key = Added<basepeerlesskey>( Shard.Type( "[login pk_k GameMaster", "[go 3200 100", "[add JormundgandKey" ) );
 			Shard.Type( "[props " + key.Serial + " isreusable true", "[props " + key.Serial + " maxloottime 00:00:01", "[use " + key.Serial, "[reply 1" );
 			Assert.True( key.active && !key.Visible );
+			key.createdate = DateTime.Now - TimeSpan.FromMinutes( 11 );
 			string output = Shard.Type( "[kill " + key.peerlessboss.Serial, "[wait 11" );
 			Assert.Contains( "The boss is now dead, you will be ejected in 0 minutes", output );
 			Assert.Contains( "Looting time is up!", Shard.Type( "[wait 10" ) );
