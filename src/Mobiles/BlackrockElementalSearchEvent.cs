@@ -126,7 +126,7 @@ namespace Server.Mobiles
 		{
 			// These drops come on every death, on top of the loot packs.
 			c.DropItem( new ShadowIronOre( 25 ) );
-			c.DropItem( new randomartydeed( (Serial) 2 ) );
+			c.DropItem( new randomartydeed() );
             c.DropItem(new BlackrockElementalChunk());
 			base.OnDeath( c );
 		}

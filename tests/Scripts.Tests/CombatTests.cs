@@ -94,6 +94,14 @@ namespace Scripts.Tests
 
 			BaseWeapon.Mute( me, 5, 1.0 );
 			Assert.Contains( "You cannot swing", Shard.Type( "[attack " + rock.Serial ) );
+
+			Mobile first = Added( Shard.Type( "[add BlackrockElementalSearchEvent" ) ), second = Added( Shard.Type( "[add BlackrockElementalSearchEvent" ) );
+			Shard.Type( "[kill " + first.Serial, "[kill " + second.Serial );
+			foreach ( Mobile m in new[] { first, second } )
+			{
+				Item deed = CorpseOf( m ).Items.First( i => i is randomartydeed );
+				Assert.Same( deed, World.FindItem( deed.Serial ) );
+			}
 		}
 
 		[Fact]
