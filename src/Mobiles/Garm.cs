@@ -48,6 +48,7 @@ namespace Server.Mobiles
 			SetDamage( 10, 12 );
 			// Damage type percentages must total 100. This splits hits evenly between fire and
 			// cold.
+			SetDamageType( ResistanceType.Physical, 0 );
 			SetDamageType( ResistanceType.Fire, 50 );
 			SetDamageType( ResistanceType.Cold, 50 );
 
