@@ -648,14 +648,15 @@ namespace Server.Mobiles
 
 
 
-            // InitOutfit reads Female from InitBody's random roll.
+            // InitOutfit reads Female, which is fixed to female right after InitBody's roll.
             InitBody();
+            Female = true;
             InitOutfit();
 
 
             Title = "the villager";
-            // These run after InitBody and InitOutfit. They replace the body and name but leave
-            // Female and the clothing as rolled.
+            // These run after InitBody and InitOutfit. They replace the body and name that
+            // InitBody rolled so they match Female.
             Body = 0x191;
             Name = NameList.RandomName("female");
 
@@ -777,7 +778,7 @@ namespace Server.Mobiles
             Utility.AssignRandomHair(this, hairHue);
             Utility.AssignRandomFacialHair(this, hairHue);
 
-            // Clothing follows Female as rolled in InitBody, not the body set later in the
+            // Clothing follows Female as set before InitOutfit runs, not the body set later in the
             // constructor.
             if (Female)
             {
