@@ -35,6 +35,7 @@ namespace Server.Mobiles
 
 			SetDamage( 24, 30 );
 			// Cold 40 plus energy 60 makes up the full 100 percent of melee damage.
+			SetDamageType( ResistanceType.Physical, 0);
 			SetDamageType( ResistanceType.Cold, 40);
 			SetDamageType( ResistanceType.Energy, 60);
 			
