@@ -34,6 +34,7 @@ namespace Server.Mobiles
             SetHits( 150, 183 );
 
             SetDamage( 4, 5 );
+            SetDamageType(ResistanceType.Physical, 0 );
             SetDamageType(ResistanceType.Cold, 60 );
 			SetDamageType(ResistanceType.Fire, 40 );
 
