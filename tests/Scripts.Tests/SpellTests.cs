@@ -37,13 +37,13 @@ namespace Scripts.Tests
 		{
 			Setup( "w9reaper", 3950, out Mobile sk );
 			Point3D spot = sk.Location;
-			Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" );
+			Shard.Type( "[add SulfurousAsh", "[cast death " + sk.Serial, "[wait 2.2" );
 			Assert.False( sk.Alive );
 			Assert.Equal( 3, World.Mobiles.Values.Count( m => m is DeathSpawnSkeleton && m != sk && !m.Deleted && m.Location == spot ) );
 			Assert.Contains( World.Items.Values, i => i is Corpse && ( (Corpse)i ).Owner == sk && i.Hue == 2400 );
 
 			Mobile undamageable = Added( Shard.Type( "[add DeathSpawn" ) );
-			Shard.Type( "[cast death " + undamageable.Serial, "[wait 2.2" );
+			Shard.Type( "[add SulfurousAsh", "[cast death " + undamageable.Serial, "[wait 2.2" );
 			Assert.True( undamageable.Deleted );
 			Assert.DoesNotContain( World.Items.Values, i => i is Corpse && ( (Corpse)i ).Owner == undamageable );
 		}
@@ -87,6 +87,8 @@ namespace Scripts.Tests
 			Mobile me = Setup( "w9refused", 4070, out Mobile sk );
 			Assert.Contains( "#502630", Shard.Type( "[cast Sleep", "[wait 0.7" ) );
 			Assert.False( sk.Frozen );
+			Assert.Contains( "#502630", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
+			Assert.True( sk.Alive );
 
 			sk.Blessed = true;
 			Assert.Contains( "You cannot strike down the invulnerable", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
@@ -121,7 +123,7 @@ namespace Scripts.Tests
 			Assert.Contains( "#500446", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
 			Assert.True( sk.Alive );
 			sk.MoveToWorld( new Point3D( 2001, 2000, 0 ), Map.Felucca );
-			Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" );
+			Shard.Type( "[add SulfurousAsh", "[cast death " + sk.Serial, "[wait 2.2" );
 			Assert.False( sk.Alive );
 		}
 	}

@@ -44,7 +44,7 @@ namespace Server.Spells.First
 			{
 				Caster.SendMessage("You cannot strike down the invulnerable");
 			}
-			else
+			else if ( CheckHSequence( m ) )
 			{
 				Mobile from = Caster;
 
