@@ -110,8 +110,15 @@ namespace Server.Engines.Quests.AlchemyWoesKillQuest
                 //if the quest is not that objective
                 QuestObjective temp = Killisgreat.FindObjective(typeof(KillObjective));
 
+                bool endQueued = false;
+                foreach (QuestConversation conv in Killisgreat.Conversations)
+                {
+                    if (conv is EndConversation)
+                        endQueued = true;
+                }
+
                 //if temp is not null, and we are doneski (and we are not talking to someone who refused our quest)
-                if (temp != null && temp.Completed)
+                if (temp != null && temp.Completed && !endQueued)
                 {
                     // Added only after the kill objective is completed. Reading it gives the small
                     // bag and the whip.

@@ -110,8 +110,15 @@ namespace Server.Engines.Quests.BadBeetlesKillQuest
 				//if the quest is not that objective
                 QuestObjective temp = BadBeetlesKillQuestisGreat.FindObjective(typeof(KillObjective));
 
+                bool endQueued = false;
+                foreach (QuestConversation conv in BadBeetlesKillQuestisGreat.Conversations)
+                {
+                    if (conv is EndConversation)
+                        endQueued = true;
+                }
+
 				//if temp is not null, and we are doneski (and we are not talking to someone who refused our quest)
-				if(temp != null && temp.Completed)
+				if(temp != null && temp.Completed && !endQueued)
                 {
                     // Added only after the kill objective is completed. Reading it gives the
                     // treasure bag and completes the quest.

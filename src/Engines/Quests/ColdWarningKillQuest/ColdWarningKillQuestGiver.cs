@@ -110,8 +110,15 @@ namespace Server.Engines.Quests.ColdWarningKillQuest
 				//if the quest is not that objective
                 QuestObjective temp = ColdWarningKillQuestisGreat.FindObjective(typeof(KillObjective));
 
+                bool endQueued = false;
+                foreach (QuestConversation conv in ColdWarningKillQuestisGreat.Conversations)
+                {
+                    if (conv is EndConversation)
+                        endQueued = true;
+                }
+
 				//if temp is not null, and we are doneski (and we are not talking to someone who refused our quest)
-				if(temp != null && temp.Completed)
+				if(temp != null && temp.Completed && !endQueued)
                 {
                     // Queued only after the kill objective is completed. Reading it hands out the
                     // herb and bag and completes the quest.

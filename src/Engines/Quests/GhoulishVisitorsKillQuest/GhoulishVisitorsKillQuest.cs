@@ -211,7 +211,16 @@ namespace Server.Engines.Quests.GhoulishVisitorsKillQuest
 			// The reward conversation appears only once the kill objective has completed.
 			if ( obj != null && obj.Completed)
 			{
-				sq.AddConversation( new EndConversation() );
+				bool queued = false;
+
+				foreach ( QuestConversation conv in sq.Conversations )
+				{
+					if ( conv is EndConversation )
+						queued = true;
+				}
+
+				if ( !queued )
+					sq.AddConversation( new EndConversation() );
 			}
 		}
 	}

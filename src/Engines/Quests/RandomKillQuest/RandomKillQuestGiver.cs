@@ -83,7 +83,16 @@ namespace Server.Engines.Quests.RandomKillQuest
 				QuestObjective obj = bq.FindObjective( typeof( KillObjective ) );
 				if ( obj != null && obj.Completed )
 				{
-					bq.AddConversation( new EndConversation() );
+					bool queued = false;
+
+					foreach ( QuestConversation conv in bq.Conversations )
+					{
+						if ( conv is EndConversation )
+							queued = true;
+					}
+
+					if ( !queued )
+						bq.AddConversation( new EndConversation() );
 				}
 			}
 		}
