@@ -53,7 +53,7 @@ namespace Scripts.Tests
 		{
 			Mobile me = Setup( "w9spammer", 3990, out Mobile sk );
 			( (BaseCreature)sk ).SetHits( 5000 );
-			Shard.Type( "[cast noobmaspamspell " + sk.Serial, "[wait 7.5" );
+			Shard.Type( "[add SulfurousAsh", "[cast noobmaspamspell " + sk.Serial, "[wait 7.5" );
 			Assert.True( sk.Hits < 5000 );
 			sk.MoveToWorld( new Point3D( 3000, 3000, 0 ), Map.Trammel );
 			Shard.Type( "[wait 0.3" );

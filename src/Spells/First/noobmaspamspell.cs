@@ -41,7 +41,7 @@ namespace Server.Spells.First
 				Caster.SendLocalizedMessage( 500237 ); // Target can not be seen.
 			}
 
-            else
+            else if ( CheckHSequence( m ) )
 			{
 				Mobile from = Caster;
 
