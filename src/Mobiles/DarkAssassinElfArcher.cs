@@ -27,6 +27,7 @@ namespace Server.Mobiles
 
 			SetDamage( 5, 8 );
 
+			SetDamageType( ResistanceType.Physical, 0 );
 			SetDamageType( ResistanceType.Cold, 50 );
 			SetDamageType( ResistanceType.Poison, 50 );
 

@@ -42,6 +42,7 @@ namespace Server.Mobiles
             SetDamage(05, 08);
 
             // Weapon damage is split evenly between cold and poison.
+            SetDamageType(ResistanceType.Physical, 0);
             SetDamageType(ResistanceType.Cold, 50);
             SetDamageType(ResistanceType.Poison, 50);
 

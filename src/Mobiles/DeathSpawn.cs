@@ -31,6 +31,7 @@ namespace Server.Mobiles
 
 			SetDamage( 1000, 1000 );
 
+			SetDamageType( ResistanceType.Physical, 0 );
 			SetDamageType( ResistanceType.Energy, 25 );
 			SetDamageType( ResistanceType.Cold, 25 );
 			SetDamageType( ResistanceType.Poison, 25 );

@@ -32,6 +32,7 @@ namespace Server.Mobiles
 
 			SetDamage( 6, 13 );
 
+            SetDamageType( ResistanceType.Physical,  0 );
             SetDamageType( ResistanceType.Poison,  100 );
             
             SetResistance( ResistanceType.Physical, 80 );

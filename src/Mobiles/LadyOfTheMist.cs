@@ -28,6 +28,7 @@ namespace Server.Mobiles
 
             SetDamage(16, 21);
 
+            SetDamageType( ResistanceType.Physical, 0 );
             SetDamageType( ResistanceType.Energy, 50 );
             SetDamageType( ResistanceType.Cold, 50 );
 

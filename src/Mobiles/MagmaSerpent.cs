@@ -27,6 +27,7 @@ namespace Server.Mobiles
 
             this.SetDamage( 40, 68 );
 
+			this.SetDamageType( ResistanceType.Physical, 0 );
 			this.SetDamageType( ResistanceType.Fire, 100 );
 
             this.SetResistance( ResistanceType.Physical, 50, 60 );

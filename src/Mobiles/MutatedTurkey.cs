@@ -38,6 +38,7 @@ namespace Server.Mobiles
 
 			SetDamage( 2, 6 );
             
+            SetDamageType( ResistanceType.Physical,  0 );
             SetDamageType( ResistanceType.Poison,  100 );
 
             SetResistance( ResistanceType.Physical, 15,  80 );
