@@ -20,14 +20,14 @@ namespace Scripts.Tests
 
 		private class NoArtifactRegion : Region
 		{
-			public NoArtifactRegion() : base( "w7 no artifacts", Map.Felucca, 60, new Rectangle2D( 900, 4400, 50, 50 ) ) { }
+			public NoArtifactRegion() : base( "no artifacts", Map.Felucca, 60, new Rectangle2D( 900, 4400, 50, 50 ) ) { }
 			public override bool CanSpawnArtifacts() { return false; }
 		}
 
 		[Fact]
 		public void DemitelFirstDeathIsCancelledAndTheSecondLeavesCorpseAndArtifact()
 		{
-			Mobile boss = Setup( "w7demitel", 100, "Almincrus" );
+			Mobile boss = Setup( "demitel", 100, "Almincrus" );
 			List<Mobile> deaths = new List<Mobile>();
 			EventSink.CreatureDeath += e => deaths.Add( e.Creature );
 			string output = Shard.Type( "[kill " + boss.Serial );
@@ -47,7 +47,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void MirageLeavesGoldAndTheSummonerWantsTheSkullOfTheElements()
 		{
-			Mobile mirage = Setup( "w7mirage", 200, "HumusMirage" );
+			Mobile mirage = Setup( "mirage", 200, "HumusMirage" );
 			Point3D spot = mirage.Location;
 			Shard.Type( "[kill " + mirage.Serial );
 			Assert.Null( CorpseOf( mirage ) );
@@ -67,7 +67,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void PeerlessBossCorpseHoldsItsDropList()
 		{
-			Mobile boss = Setup( "w7peerless", 300, "DreadHorn" );
+			Mobile boss = Setup( "peerless", 300, "DreadHorn" );
 			Shard.Type( "[kill " + boss.Serial );
 			Corpse corpse = CorpseOf( boss );
 			Assert.Contains( corpse.Items, i => i is PetParrotStatue );
@@ -78,7 +78,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void MeleeExchangeHurtsBothSidesThroughResistanceAndTheReflectingElemental()
 		{
-			Mobile rock = Setup( "w7melee", 400, "BlackrockElemental" );
+			Mobile rock = Setup( "melee", 400, "BlackrockElemental" );
 			Mobile me = Host.Current;
 			me.RawStr = 500;
 			me.Hits = 500;
@@ -107,9 +107,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void HolidayGiftGoesOnlyToDamagersWithLootingRights()
 		{
-			Shard.Type( "[login w7witchhelper", "[go 500 4501" );
+			Shard.Type( "[login witchhelper", "[go 500 4501" );
 			Mobile helper = Host.Current;
-			Mobile witch = Setup( "w7witch", 500, "DerangedWitch" );
+			Mobile witch = Setup( "witch", 500, "DerangedWitch" );
 			Mobile me = Host.Current;
 			witch.RegisterDamage( 1, helper );
 			int before = me.Backpack.Items.Count;
@@ -126,7 +126,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void ArtifactChanceIsShownAndAWinRefusesTheSameSpot()
 		{
-			Mobile boss = Setup( "w7arty", 600, "DreadHorn" );
+			Mobile boss = Setup( "artyfinder", 600, "DreadHorn" );
 			Shard.Type( "[artychance", "[props " + Host.Current.Serial + " Fame 20000" );
 			string output = Shard.Type( "[kill " + boss.Serial );
 			Assert.Contains( "ML Minor artifact chance: 10%", output );
@@ -149,7 +149,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void ArtifactHandlersRefuseNonPlayersAndRegionsWithoutArtifacts()
 		{
-			Mobile lich = Setup( "w7refuse", 700, "Lich" );
+			Mobile lich = Setup( "refuse", 700, "Lich" );
 			PlayerMobile me = (PlayerMobile)Host.Current;
 			me.showartychance = true;
 			me.Fame = 20000;
@@ -174,9 +174,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void SummonedBladeAndDemonKnightStayOutOfPlayerFights()
 		{
-			Mobile blade = Setup( "w18blade", 1800, "summoneddeathblade" );
+			Mobile blade = Setup( "blade", 1800, "summoneddeathblade" );
 			Mobile knight = Added( Shard.Type( "[add SummonedDemonKnight" ) );
-			Shard.Type( "[login w18blade Player" );
+			Shard.Type( "[login blade Player" );
 			Assert.Contains( "You cannot attack that.", Shard.Type( "[attack " + blade.Serial ) );
 			Assert.Contains( "You cannot attack that.", Shard.Type( "[attack " + knight.Serial, "[wait 2.5" ) );
 			Assert.Equal( Host.Current.HitsMax, Host.Current.Hits );

@@ -21,7 +21,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void SerpentBreathesAndTheDryadStripsAndReturnsClothes()
 		{
-			Mobile serpent = (Mobile)Setup( "w8serpent", 100, "MagmaSerpent" );
+			Mobile serpent = (Mobile)Setup( "serpent", 100, "MagmaSerpent" );
 			Host.Current.RawStr = 1000;
 			Host.Current.Hits = 1000;
 			Assert.Contains( "a magma serpent breathes on you.", Shard.Type( "[attack " + serpent.Serial, "[wait 0.5" ) );
@@ -40,7 +40,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void TameablesShowTamingAndTheBondedFerretFollowsAndHealsItsMaster()
 		{
-			Mobile jackal = (Mobile)Setup( "w8ferret", 200, "BlackJackal" );
+			Mobile jackal = (Mobile)Setup( "ferret", 200, "BlackJackal" );
 			string props = Shard.Type( "[props " + jackal.Serial );
 			Assert.Contains( "MinTameSkill = 115.5", props );
 			Assert.Contains( "ControlSlots = 4", props );
@@ -60,13 +60,13 @@ namespace Scripts.Tests
 		[Fact]
 		public void FairyRaisesAGoodPlayerButLeavesAnEvilOneDead()
 		{
-			Mobile fairy = (Mobile)Setup( "w8fairy", 300, "Fairy" );
+			Mobile fairy = (Mobile)Setup( "fairy", 300, "Fairy" );
 			Mobile me = Host.Current;
 			me.Karma = 500;
 			Shard.Type( "[go 310 4800", "[kill " + me.Serial, "[go 303 4800", "[wait 3.5" );
 			Assert.True( me.Alive );
 
-			Setup( "w8evil", 400, "Fairy" );
+			Setup( "evil", 400, "Fairy" );
 			Host.Current.Karma = -500;
 			string output = Shard.Type( "[go 410 4800", "[kill " + Host.Current.Serial, "[go 403 4800", "[wait 3.5" );
 			Assert.Contains( "You may rot for your evil ways!", output );
@@ -76,7 +76,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void LockedDownRobinEggGivesFiveRobinsThatFlyAway()
 		{
-			Setup( "w8robin", 500, "BaseHouse" );
+			Setup( "robin", 500, "BaseHouse" );
 			Item egg = (Item)Added( Shard.Type( "[add RobinEgg" ) );
 			Shard.Type( "[props " + egg.Serial + " IsLockedDown true" );
 			Assert.Contains( "attracted a group of robins", Shard.Type( "[use " + egg.Serial ) );
@@ -89,7 +89,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void LydiaTradesAFullBasinAndSawyerPaysForThePapers()
 		{
-			Mobile lydia = (Mobile)Setup( "w8lydia", 600, "LydiaTheSlimeResearcher" );
+			Mobile lydia = (Mobile)Setup( "lydia", 600, "LydiaTheSlimeResearcher" );
 			Mobile me = Host.Current;
 			Assert.Contains( "Aha! You look like you're ready for action!", Shard.Type( "[go 620 4800", "[go 605 4800" ) );
 			Shard.Type( "[go 600 4800", "[use " + lydia.Serial, "[reply 0" );
@@ -108,7 +108,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void VillagersHintOnlyWithABasinAndGhostsSpeakOnlyWithSoundOfSpirits()
 		{
-			Setup( "w8talk", 700, "HintGhostA" );
+			Setup( "talk", 700, "HintGhostA" );
 			for ( int i = 0; i < 15; ++i )
 				Shard.Type( "[add SlimeEventNujelmVillager" );
 			string without = Shard.Type( "[go 720 4800", "[go 701 4801" );
@@ -126,7 +126,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void HeroesPickUpLootAndRetreatInsteadOfDying()
 		{
-			Mobile dupre = (Mobile)Setup( "w8hero", 800, "DupreFighter" );
+			Mobile dupre = (Mobile)Setup( "hero", 800, "DupreFighter" );
 			Item gold = (Item)Added( Shard.Type( "[add Gold 100" ) );
 			Shard.Type( "[drop " + gold.Serial + " 801 4801", "[wait 4" );
 			Assert.True( gold.IsChildOf( dupre.Backpack ) );
@@ -169,9 +169,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void IrkTakesItsFoesFormAndTurnsBackWhenTheFoeIsGone()
 		{
-			Mobile irk = (Mobile)Setup( "w18irk", 1800, "Irk" );
+			Mobile irk = (Mobile)Setup( "irk", 1800, "Irk" );
 			Shard.Type( "[setskill Fishing 66", "[attack " + irk.Serial, "[wait 0.5" );
-			Assert.Equal( new object[] { "w18irk", 400, 66.0 }, new object[] { irk.Name, irk.Body.BodyID, irk.Skills[SkillName.Fishing].Base } );
+			Assert.Equal( new object[] { "irk", 400, 66.0 }, new object[] { irk.Name, irk.Body.BodyID, irk.Skills[SkillName.Fishing].Base } );
 			Shard.Type( "[go 1850 4800", "[wait 0.5" );
 			Assert.Equal( new object[] { "Irk", 1161, 264, 0.0 }, new object[] { irk.Name, irk.Hue, irk.Body.BodyID, irk.Skills[SkillName.Fishing].Base } );
 			Assert.True( irk.Skills[SkillName.Spellweaving].Base >= 108.9 );
@@ -180,7 +180,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void KilledSmugglersBeetleStandsAndItsCorpseHoldsThePapersForSawyer()
 		{
-			Mobile smuggler = (Mobile)Setup( "w18smuggler", 1900, "smugglernpc" );
+			Mobile smuggler = (Mobile)Setup( "smuggler", 1900, "smugglernpc" );
 			while ( !( (Mobile)smuggler.Mount ).Backpack.Items.Exists( i => i is StolenReleasePapers ) )
 				smuggler = (Mobile)Added( Shard.Type( "[add smugglernpc" ) );
 			Mobile beetle = (Mobile)smuggler.Mount;
@@ -195,17 +195,17 @@ namespace Scripts.Tests
 		[Fact]
 		public void ACreatureAddedAtStaffsFeetTakesThePlayerBeside()
 		{
-			Shard.Type( "[login w22prey", "[go 2100 4801" );
-			Setup( "w22staff", 2100, "DesertSeeker" );
+			Shard.Type( "[login prey", "[go 2100 4801" );
+			Setup( "staff", 2100, "DesertSeeker" );
 			string fight = Shard.Type( "[wait 3" );
-			Assert.Contains( "[w22prey] a desert hunter hits you for", fight );
-			Assert.DoesNotContain( "[w22staff]", fight );
+			Assert.Contains( "[prey] a desert hunter hits you for", fight );
+			Assert.DoesNotContain( "[staff]", fight );
 		}
 
 		[Fact]
 		public void PetsObeyOrdersByTheirControlChance()
 		{
-			BaseCreature squirrel = (BaseCreature)Setup( "w18tamer", 2000, "holysquirrel" );
+			BaseCreature squirrel = (BaseCreature)Setup( "tamer", 2000, "holysquirrel" );
 			Mobile me = Host.Current;
 			Shard.Type( "[setskill Chivalry 80", "[props " + squirrel.Serial + " Controlled true", "[props " + squirrel.Serial + " ControlMaster " + me.Serial );
 			me.Karma = -10000;

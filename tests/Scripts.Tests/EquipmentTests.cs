@@ -26,7 +26,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void EnhancerRaisesDamageAndSpendsAPoint()
 		{
-			Shard.Type( "[login w13enhancer GameMaster" );
+			Shard.Type( "[login enhancer GameMaster" );
 			string sword = Serial( Shard.Type( "[add Longsword" ) );
 			Assert.Contains( "MasterPiecePoints = 3", Shard.Type( "[props " + sword + " MasterPiecePoints 3" ) );
 			string powder = Serial( Shard.Type( "[add LesserDetriment 2" ) );
@@ -41,7 +41,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void EnhancersRefuseAndCap()
 		{
-			Shard.Type( "[login w13refusals GameMaster" );
+			Shard.Type( "[login refusals GameMaster" );
 			var poor = Setup( "Longsword", 0, "LesserDetriment" );
 			Assert.Contains( "You either don't have enough points or the item is not a Masterpiece", Empower( poor ) );
 			Assert.Contains( "That cannot be empowered", Shard.Type( "[use " + poor.Enhancer, "[target " + poor.Enhancer ) );
@@ -70,7 +70,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void EnhancersSetSlayerSkillsElementsAndBlessing()
 		{
-			Shard.Type( "[login w13kinds GameMaster" );
+			Shard.Type( "[login kinds GameMaster" );
 			var totem = Setup( "Longsword", 20, "TotemOfEradication" );
 			TotemOfEradication t = Find<TotemOfEradication>( totem.Enhancer );
 			t.dmg1 = 1;
@@ -95,7 +95,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DesertQuakeRefusesOnlyWhenAllThreeAreApplied()
 		{
-			Shard.Type( "[login w13quake GameMaster" );
+			Shard.Type( "[login quake GameMaster" );
 			var one = Setup( "Longsword", 40, "DesertQuake" );
 			Find<BaseWeapon>( one.Weapon ).WeaponAttributes.HitFireArea = 60;
 			Assert.Contains( "Earthquake", Empower( one ) );
@@ -137,7 +137,7 @@ namespace Scripts.Tests
 				Assert.Equal( table.Count, seen.Count );
 			}
 
-			Shard.Type( "[login w13hunter GameMaster", "[go 4300 300" );
+			Shard.Type( "[login hunter GameMaster", "[go 4300 300" );
 			string boss = Serial( Shard.Type( "[add DreadHorn" ) );
 			string corpse = Shard.Type( "[kill " + boss ).Split( "corpse " )[1].TrimEnd( '.', '\n' );
 			string contents = Shard.Type( "[use " + corpse );
@@ -149,7 +149,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RecipeCraftsWithSkillsAndIngots()
 		{
-			Shard.Type( "[login w13crafter GameMaster" );
+			Shard.Type( "[login crafter GameMaster" );
 			string recipe = Serial( Shard.Type( "[add TestRecipe" ) );
 			string gump = Shard.Type( "[use " + recipe );
 			Assert.Contains( "Tinkering: 100", gump );
@@ -178,7 +178,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RecipeChanceAndFailureLosses()
 		{
-			Shard.Type( "[login w13chance GameMaster" );
+			Shard.Type( "[login chance GameMaster" );
 			string recipe = Serial( Shard.Type( "[add TestRecipe" ) );
 			Shard.Type( "[setskill Tinkering 120", "[setskill Carpentry 70" );
 			Assert.Contains( "Your success Chance: 52%", Shard.Type( "[use " + recipe, "[reply 2" ) );
@@ -206,7 +206,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void PeerlessRecipesComeFromTheAskedTierAndCraft()
 		{
-			Shard.Type( "[login w13recipes GameMaster" );
+			Shard.Type( "[login recipes GameMaster" );
 			Container bag = Find<Container>( Serial( Shard.Type( "[add RandomPeerlessRecipeBag 2 3 4" ) ) );
 			Assert.Equal( 4, bag.Items.Count );
 			Type[] tier2craft3 = { typeof( BlightGrippedLongbowRecipe ), typeof( MischiefMakerRecipe ), typeof( TheNightReaperRecipe ) };
@@ -218,7 +218,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void ArtifactsShowTheirAttributes()
 		{
-			Shard.Type( "[login w13arty GameMaster" );
+			Shard.Type( "[login artyviewer GameMaster" );
 			string props = Shard.Type( "[props " + Serial( Shard.Type( "[add SceptorOfTheChief" ) ) );
 			Assert.Contains( "Attributes = RegenHits 2, WeaponDamage 45", props );
 			Assert.Contains( "WeaponAttributes = HitLeechMana 60, HitDispel 100, ResistPhysicalBonus 15", props );
@@ -251,11 +251,11 @@ namespace Scripts.Tests
 		[Fact]
 		public void RouletteStakesATokenForAPrizeOrALoss()
 		{
-			string wheel = Roulette( "w13gambler", 4200 );
+			string wheel = Roulette( "gambler", 4200 );
 			Item token = Find<Item>( Serial( Shard.Type( "[add PlatinumToken" ) ) );
 			string outcome = Shard.Type( "[use " + wheel, "[target " + token.Serial );
 			Assert.Contains( "Select an artifact or token to give up for a gamble!", outcome );
-			Assert.Matches( "w13gambler has (won .*!|lost!)", outcome );
+			Assert.Matches( "gambler has (won .*!|lost!)", outcome );
 			Assert.True( token.Deleted );
 		}
 
@@ -268,7 +268,7 @@ namespace Scripts.Tests
 			for ( int i = 0; i < trials; ++i )
 			{
 				if ( wheel == null || !Host.Current.Alive )
-					wheel = Roulette( "w13stake" + type + i, x );
+					wheel = Roulette( "stake" + type + i, x );
 				int before = Host.Current.Backpack.Items.Count( it => artifacts.Contains( it.GetType() ) );
 				string stake = Serial( Shard.Type( "[add " + type ) );
 				Shard.Type( "[use " + wheel, "[target " + stake );
@@ -295,7 +295,7 @@ namespace Scripts.Tests
 			{
 				if ( me == null || !me.Alive )
 				{
-					wheel = Roulette( "w22poisoned" + i, 4260 );
+					wheel = Roulette( "roulettepoisoned" + i, 4260 );
 					me = Host.Current;
 				}
 				Shard.Type( "[use " + wheel, "[target " + Serial( Shard.Type( "[add BronzeToken" ) ) );
@@ -308,7 +308,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RouletteTakesAMillionOffACheck()
 		{
-			string wheel = Roulette( "w13checks", 4210 );
+			string wheel = Roulette( "checks", 4210 );
 			string small = Serial( Shard.Type( "[add BankCheck 999999" ) );
 			Assert.Contains( "You may only gamble checks larger then 1,000,000!", Shard.Type( "[use " + wheel, "[target " + small ) );
 			Assert.Equal( 999999, Find<BankCheck>( small ).Worth );
@@ -321,7 +321,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RouletteRefusesOtherItemsAndMoving()
 		{
-			string wheel = Roulette( "w13refused", 4220 );
+			string wheel = Roulette( "rouletterefused", 4220 );
 			string sword = Serial( Shard.Type( "[add Longsword" ) );
 			Assert.Contains( "The roulette cannot not accept this item", Shard.Type( "[use " + wheel, "[target " + sword ) );
 			Assert.Contains( "You cannot move away from the roulette while using it.", Shard.Type( "[use " + wheel, "[go 4221 200", "[target " + sword ) );

@@ -248,18 +248,18 @@ namespace Scripts.Tests
 		[Fact]
 		public void MemberWhoLogsOutDuringTheEventComesBackAtTheStopPoint()
 		{
-			string c = Added( Shard.Type( "[login w18quit", "[login admin", "[go 1800 1818", "[add TestEventController" ) );
+			string c = Added( Shard.Type( "[login quit", "[login admin", "[go 1800 1818", "[add TestEventController" ) );
 			foreach ( string line in new[] { "EventName Quitters", "MinMembers 1", "SignupMinutes 0", "TeleportStartMap Felucca", "TeleportStartLoc 1810 1818 0", "TeleportStopMap Felucca", "TeleportStopLoc 1820 1818 0" } )
 				Shard.Type( "[props " + c + " " + line );
-			SignUp( Item<TestEventController>( c ), "w18quit" );
-			Mobile quitter = Char( "w18quit" );
+			SignUp( Item<TestEventController>( c ), "quit" );
+			Mobile quitter = Char( "quit" );
 			Shard.Type( "[wait 0.1" );
 			Assert.Equal( new Point3D( 1810, 1818, 0 ), quitter.Location );
-			Assert.Contains( "[w18quit] disconnected", Shard.Type( "[login w18quit", "[logout" ) );
+			Assert.Contains( "[quit] disconnected", Shard.Type( "[login quit", "[logout" ) );
 			Assert.Equal( "admin", Host.Current.Name );
 			Shard.Type( "[event", "[reply 4" );
 			Assert.Equal( new object[] { Map.Internal, new Point3D( 1820, 1818, 0 ) }, new object[] { quitter.Map, quitter.LogoutLocation } );
-			Shard.Type( "[login w18quit" );
+			Shard.Type( "[login quit" );
 			Assert.Equal( new object[] { Map.Felucca, new Point3D( 1820, 1818, 0 ) }, new object[] { quitter.Map, quitter.Location } );
 		}
 	}

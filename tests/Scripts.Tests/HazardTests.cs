@@ -26,7 +26,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void PotionBlastSetsBurnablesAndBarrelsAlight()
 		{
-			Login( "w15burner", 6000, 100, 100, "GameMaster" ).Blessed = true;
+			Login( "burner", 6000, 100, 100, "GameMaster" ).Blessed = true;
 			string o = Shard.Type( "[add BurnableHay", "[add OilBarrel", "[go 6004 100", "[add ExplosionPotion" );
 			BaseBurnableItem hay = Find<BaseBurnableItem>( SerialOf( o, 0 ) );
 			Item barrel = Find<Item>( SerialOf( o, 1 ) );
@@ -38,7 +38,7 @@ namespace Scripts.Tests
 			Assert.True( barrel.Deleted );
 			Assert.Contains( World.Items.Values, i => i is BurningOil && ( (BurningOil)i ).IsBurning && i.X >= 5998 && i.X <= 6002 );
 
-			Mobile walker = Login( "w15burnt", 6001, 100, 100 );
+			Mobile walker = Login( "burnt", 6001, 100, 100 );
 			Shard.Type( "[wait 3.3" );
 			Assert.True( walker.Hits < 100 );
 		}
@@ -46,7 +46,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void WeaponHitsAndTheftsSetOffExplodingItemsAndBarrels()
 		{
-			Mobile gm = Login( "w15striker", 6100, 100, 200, "GameMaster" );
+			Mobile gm = Login( "striker", 6100, 100, 200, "GameMaster" );
 			string o = Shard.Type( "[add ExplodingCauldron", "[go 6105 100", "[add OilBarrel", "[go 6101 100" );
 			Item cauldron = Find<Item>( SerialOf( o, 0 ) );
 			Shard.Type( "[attack " + cauldron.Serial );
@@ -65,34 +65,34 @@ namespace Scripts.Tests
 		[Fact]
 		public void BossHazardsKillPoisonMuteHurtAndSpawn()
 		{
-			Login( "w15boss", 6200, 100, 100, "GameMaster" ).Blessed = true;
+			Login( "boss", 6200, 100, 100, "GameMaster" ).Blessed = true;
 			Shard.Type( "[add DeathFields", "[go 6199 100" );
 			string o = Shard.Type( "[add Malevolent", "[add BoneHound" );
 			Mobile malevolent = Find<Mobile>( SerialOf( o, 0 ) ), hound = Find<Mobile>( SerialOf( o, 1 ) );
 			Shard.Type( "[wait 0.2" );
-			Mobile doomed = Login( "w15doomed", 6200, 100, 100 );
+			Mobile doomed = Login( "doomed", 6200, 100, 100 );
 			Assert.Contains( "Your life escapes you", Shard.Type( "[wait 1.1" ) );
 			Assert.False( doomed.Alive );
 			Assert.True( malevolent.Alive && hound.Alive );
 			malevolent.Delete();
 			hound.Delete();
 
-			Shard.Type( "[login w15boss", "[go 6210 100", "[add PoisonColumn", "[go 6212 100", "[add CurseColumn", "[go 6214 100", "[add tempnoxfield" );
-			Mobile poisoned = Login( "w15poisoned", 6210, 100, 1000 );
-			Mobile cursed = Login( "w15cursed", 6212, 100, 1000 );
-			Mobile noxed = Login( "w15noxed", 6214, 100, 1000 );
+			Shard.Type( "[login boss", "[go 6210 100", "[add PoisonColumn", "[go 6212 100", "[add CurseColumn", "[go 6214 100", "[add tempnoxfield" );
+			Mobile poisoned = Login( "columnpoisoned", 6210, 100, 1000 );
+			Mobile cursed = Login( "columncursed", 6212, 100, 1000 );
+			Mobile noxed = Login( "noxed", 6214, 100, 1000 );
 			Shard.Type( "[wait 0.1" );
 			Assert.NotNull( poisoned.Poison );
 			Assert.True( poisoned.Hits < 1000 );
 			Assert.True( BaseWeapon.IsMuted( cursed ) );
 			Assert.NotNull( noxed.Poison );
 
-			o = Shard.Type( "[login w15boss", "[go 6220 100", "[add BloodBeastIdol" );
+			o = Shard.Type( "[login boss", "[go 6220 100", "[add BloodBeastIdol" );
 			Shard.Type( "[drop " + SerialOf( o ) + " 6221 100" );
-			Mobile stepper = Login( "w15stepper", 6221, 100, 100 );
+			Mobile stepper = Login( "stepper", 6221, 100, 100 );
 			Assert.InRange( stepper.Hits, 70, 80 );
 
-			o = Shard.Type( "[login w15boss", "[go 6230 100", "[add ElfAssassinGate", "[add UnholyEgg" );
+			o = Shard.Type( "[login boss", "[go 6230 100", "[add ElfAssassinGate", "[add UnholyEgg" );
 			Shard.Type( "[go 6240 100", "[wait 10.3" );
 			Assert.Contains( World.Mobiles.Values, m => m is DarkAssassinElfFencer || m is DarkElfTrooper || m is DarkAssassinElfArcher );
 			Assert.Contains( World.Mobiles.Values, m => m is ExpiringTurkeyMinion );
@@ -102,16 +102,16 @@ namespace Scripts.Tests
 		[Fact]
 		public void TrapsParalyzeBleedAndWoundButSpareStaffAndBlessed()
 		{
-			Shard.Type( "[login w15trapper GameMaster", "[go 6300 100", "[add StunGasTrap", "[go 6302 100", "[add BleedSawTrap", "[go 6304 100", "[add MortalSpikeTrap" );
+			Shard.Type( "[login trapper GameMaster", "[go 6300 100", "[add StunGasTrap", "[go 6302 100", "[add BleedSawTrap", "[go 6304 100", "[add MortalSpikeTrap" );
 			Shard.Type( "[go 6300 100" );
 			Assert.False( Host.Current.Paralyzed );
 
-			Mobile blessed = Login( "w15trapblessed", 6290, 100, 100 );
+			Mobile blessed = Login( "trapblessed", 6290, 100, 100 );
 			blessed.Blessed = true;
 			Shard.Type( "[go 6300 100" );
 			Assert.False( blessed.Paralyzed );
 
-			Mobile victim = Login( "w15trapped", 6290, 100, 100 );
+			Mobile victim = Login( "trapped", 6290, 100, 100 );
 			Shard.Type( "[go 6300 100" );
 			Assert.True( victim.Paralyzed );
 			Shard.Type( "[wait 4.1" );
@@ -121,9 +121,9 @@ namespace Scripts.Tests
 			Assert.InRange( victim.Hits, 85, 95 );
 			Assert.True( BleedAttack.IsBleeding( victim ) );
 
-			Mobile other = Login( "w15spiked", 6280, 100, 100 );
+			Mobile other = Login( "spiked", 6280, 100, 100 );
 			other.MoveToWorld( new Point3D( 6304, 100, 0 ), Map.Felucca );
-			Shard.Type( "[login w15trapped", "[go 6304 100", "[wait 0.1" );
+			Shard.Type( "[login trapped", "[go 6304 100", "[wait 0.1" );
 			Assert.True( MortalStrike.IsWounded( victim ) && MortalStrike.IsWounded( other ) );
 			Assert.True( other.Hits < 100 );
 		}
@@ -131,9 +131,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void FloorPickupsHealWithinOneTileAndStayWhenTheStatIsFull()
 		{
-			Shard.Type( "[login w15floor GameMaster", "[go 6400 100" );
+			Shard.Type( "[login floor GameMaster", "[go 6400 100" );
 			string o = Shard.Type( "[add HealthPotion", "[go 6410 100", "[add ManaPotion", "[go 6420 100", "[add HealthVial", "[go 6430 100", "[add Antidote", "[go 6390 100" );
-			Mobile m = Login( "w15drinker", 6400, 105, 100 );
+			Mobile m = Login( "drinker", 6400, 105, 100 );
 			m.Hits = 20;
 			Assert.Contains( "Your hit points have been recovered", Shard.Type( "[go 6401 101" ) );
 			Assert.Equal( 100, m.Hits );
@@ -155,7 +155,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void ConsumablesGrantASkillDyeHairAndFreeAFerret()
 		{
-			Mobile gm = Login( "w15consumer", 6500, 100, 100, "GameMaster" );
+			Mobile gm = Login( "consumer", 6500, 100, 100, "GameMaster" );
 			string o = Shard.Type( "[add AnguimentisMind", "[add AnguimentisMind", "[add MelsHairDye", "[add ImprisonedFerret" );
 			Assert.Contains( "You feel knowledgeable", Shard.Type( "[use " + SerialOf( o, 0 ) ) );
 			Assert.Single( gm.SkillMods );
@@ -176,7 +176,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void HarvestNodesGiveReagentsByMapAndRace()
 		{
-			Mobile gm = Login( "w15harvester", 6600, 100, 100, "GameMaster" );
+			Mobile gm = Login( "harvester", 6600, 100, 100, "GameMaster" );
 			string o = Shard.Type( "[add BloodMossPlant", "[go 6610 100 0 Trammel", "[add GarlicPlant", "[go 6620 100 0 Felucca", "[add GraveDustGravestoneEast" );
 			Assert.Contains( "#1019045", Shard.Type( "[go 6602 100", "[use " + SerialOf( o, 0 ) ) );
 			Shard.Type( "[go 6601 100", "[use " + SerialOf( o, 0 ) );
@@ -195,22 +195,22 @@ namespace Scripts.Tests
 		[Fact]
 		public void CleanupStoneDeletesEveryMatchingItemForOwnersOnly()
 		{
-			Shard.Type( "[login w15cleaner GameMaster", "[go 6700 100" );
+			Shard.Type( "[login cleaner GameMaster", "[go 6700 100" );
 			string o = Shard.Type( "[add advcleanupstone", "[add UseDelayTestItem3", "[add UseDelayTestItem3", "[add UseDelayTestItem3" );
 			Find<Item>( SerialOf( o, 3 ) ).Hue = 5;
 			Assert.Contains( "Only owner can invoke this", Shard.Type( "[use " + SerialOf( o, 0 ) ) );
 			foreach ( Item i in World.Items.Values.Where( i => i is UseDelayTestItem3 && i.Hue == 0 ).ToList() )
-				i.Name = "w15 marked";
-			o = Shard.Type( "[login w15owner Owner", "[go 6700 100", "[use " + SerialOf( o, 0 ), "[target " + SerialOf( o, 1 ) );
+				i.Name = "marked";
+			o = Shard.Type( "[login owner Owner", "[go 6700 100", "[use " + SerialOf( o, 0 ), "[target " + SerialOf( o, 1 ) );
 			Assert.Matches( "[0-9]+ Objects out of [0-9]+ of that type have been deleted", o );
-			Assert.DoesNotContain( World.Items.Values, i => i is UseDelayTestItem3 && i.Name == "w15 marked" && !i.Deleted );
+			Assert.DoesNotContain( World.Items.Values, i => i is UseDelayTestItem3 && i.Name == "marked" && !i.Deleted );
 			Assert.Contains( World.Items.Values, i => i is UseDelayTestItem3 && i.Hue == 5 );
 		}
 
 		[Fact]
 		public void ClearBackpackStoneWorksOnlyOnTestCenter()
 		{
-			Mobile gm = Login( "w15clearer", 6800, 100, 100, "GameMaster" );
+			Mobile gm = Login( "clearer", 6800, 100, 100, "GameMaster" );
 			string o = Shard.Type( "[add clearbackpackstone", "[add Gold 1234", "[add Bandage 3" );
 			Assert.Contains( "This item can only be used on test center", Shard.Type( "[use " + SerialOf( o ) ) );
 			Assert.Equal( 2, gm.Backpack.Items.Count );
@@ -223,35 +223,35 @@ namespace Scripts.Tests
 		[Fact]
 		public void BanStickBansAndDisconnectsThePlayerItHits()
 		{
-			Mobile banned = Login( "w15banned", 6901, 100, 100 );
-			Mobile kicked = Login( "w15kicked", 6899, 100, 100 );
-			Mobile gm = Login( "w15banner", 6900, 100, 100, "Administrator" );
+			Mobile banned = Login( "banned", 6901, 100, 100 );
+			Mobile kicked = Login( "kicked", 6899, 100, 100 );
+			Mobile gm = Login( "banner", 6900, 100, 100, "Administrator" );
 			string stick = SerialOf( Shard.Type( "[add banstick" ) );
 			Shard.Type( "[props " + stick + " HitBan 100", "[equip " + stick );
 			string o = Shard.Type( "[attack " + banned.Serial );
-			Assert.Contains( "Ban duration for w15banned", o );
-			Assert.Contains( "[w15banned] disconnected", o );
+			Assert.Contains( "Ban duration for banned", o );
+			Assert.Contains( "[banned] disconnected", o );
 			Shard.Type( "[reply 1" );
-			Account acct = (Account)Accounts.GetAccount( "w15banned" );
+			Account acct = (Account)Accounts.GetAccount( "banned" );
 			Assert.True( acct.Banned );
 			Assert.Equal( TimeSpan.MaxValue, acct.BanDuration );
-			Assert.Contains( "Login refused", Shard.Type( "[login w15banned" ) );
+			Assert.Contains( "Login refused", Shard.Type( "[login banned" ) );
 			Assert.Equal( gm, Host.Current );
 
 			Shard.Type( "[props " + stick + " HitBan 0", "[props " + stick + " HitDisconnect 100" );
 			o = Shard.Type( "[attack " + kicked.Serial );
-			Assert.Contains( "[w15kicked] disconnected", o );
-			Assert.False( ( (Account)Accounts.GetAccount( "w15kicked" ) ).Banned );
+			Assert.Contains( "[kicked] disconnected", o );
+			Assert.False( ( (Account)Accounts.GetAccount( "kicked" ) ).Banned );
 
-			Mobile gone = Login( "w15gone", 6900, 101, 100 );
-			Shard.Type( "[logout", "[login w15banner", "[props " + stick + " HitBan 100", "[attack " + gone.Serial );
-			Assert.True( ( (Account)Accounts.GetAccount( "w15gone" ) ).Banned );
+			Mobile gone = Login( "gone", 6900, 101, 100 );
+			Shard.Type( "[logout", "[login banner", "[props " + stick + " HitBan 100", "[attack " + gone.Serial );
+			Assert.True( ( (Account)Accounts.GetAccount( "gone" ) ).Banned );
 		}
 
 		[Fact]
 		public void UseDelayRefusesASecondUseWithinTenSeconds()
 		{
-			Shard.Type( "[login w15delayer GameMaster", "[go 7000 100" );
+			Shard.Type( "[login delayer GameMaster", "[go 7000 100" );
 			string item = SerialOf( Shard.Type( "[add UseDelayTestItem1" ) );
 			Assert.Contains( "You use UseDelayTestItem1", Shard.Type( "[use " + item ) );
 			Assert.Contains( "You must wait to use this again", Shard.Type( "[use " + item ) );
@@ -263,7 +263,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void LinkedPillarsGiveThePrizeAndReset()
 		{
-			Mobile gm = Login( "w15pillars", 7100, 100, 100, "GameMaster" );
+			Mobile gm = Login( "pillars", 7100, 100, 100, "GameMaster" );
 			string o = Shard.Type( "[add LinkedPillarController", "[add LinkedPillar", "[add LinkedPillar", "[add Bandage 2" );
 			string ctrl = SerialOf( o, 0 ), p1 = SerialOf( o, 1 ), p2 = SerialOf( o, 2 ), bandage = SerialOf( o, 3 );
 			Shard.Type( "[props " + ctrl + " totalpillars 2", "[props " + ctrl + " giveitem Gold", "[props " + ctrl + " DeactivateTime 00:00:02" );
@@ -287,20 +287,20 @@ namespace Scripts.Tests
 		[Fact]
 		public void MysteriousOrbAsksItsRiddleAndTakesAPromptAnswer()
 		{
-			Shard.Type( "[login w15orb GameMaster", "[go 7200 100" );
+			Shard.Type( "[login orb GameMaster", "[go 7200 100" );
 			string o = Shard.Type( "[use " + SerialOf( Shard.Type( "[add mysteriousorb" ) ) );
 			Assert.Contains( "Second in Aqua, but reverse.", o );
 			Assert.Contains( "prompt request", o );
-			Assert.Contains( "[w15orb] ....", Shard.Type( "[prompt the answer" ) );
+			Assert.Contains( "[orb] ....", Shard.Type( "[prompt the answer" ) );
 			Assert.Contains( "No prompt is pending.", Shard.Type( "[prompt again" ) );
 		}
 
 		[Fact]
 		public void AntidoteLiftsACurseColumnsMuteAndLoweredStats()
 		{
-			Mobile m = Login( "w19cursed", 2200, 2005, 100 );
-			Shard.Type( "[login w19curer GameMaster", "[go 2200 2000", "[add Antidote", "[go 2200 2005", "[add CurseColumn", "[go 2230 2030", "[login w19cursed", "[wait 0.1" );
-			m.AddStatMod( new StatMod( StatType.Str, "w19curse", -10, TimeSpan.Zero ) );
+			Mobile m = Login( "antidotecursed", 2200, 2005, 100 );
+			Shard.Type( "[login curer GameMaster", "[go 2200 2000", "[add Antidote", "[go 2200 2005", "[add CurseColumn", "[go 2230 2030", "[login antidotecursed", "[wait 0.1" );
+			m.AddStatMod( new StatMod( StatType.Str, "lowered", -10, TimeSpan.Zero ) );
 			Assert.Contains( "You are silenced", Shard.Type( "[cast Sleep" ) );
 			Assert.Contains( "You have been cured", Shard.Type( "[go 2201 2001" ) );
 			Assert.Empty( m.StatMods );
@@ -310,7 +310,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void BloodBeastIdolCarriedToTrammelHarmsItsCarrierThere()
 		{
-			Mobile m = Login( "w19carrier", 2400, 2000, 100, "GameMaster" );
+			Mobile m = Login( "carrier", 2400, 2000, 100, "GameMaster" );
 			Shard.Type( "[go 2400 2000 0 Trammel" );
 			string idol = SerialOf( Shard.Type( "[add BloodBeastIdol", "[wait 0.1" ) );
 			Assert.True( m.Hits < 100 );

@@ -37,7 +37,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void KillQuestCountsKillsInItsAreaAndRewards()
 		{
-			string giver = Setup( "w11pest", "5400 1085", "RandomKillQuestGiver", out PlayerMobile me );
+			string giver = Setup( "pest", "5400 1085", "RandomKillQuestGiver", out PlayerMobile me );
 			Assert.Contains( "0: #6146", Shard.Type( "[menu " + giver ) );
 			Assert.Contains( "Hiryus   [0/5]", Accept( giver ) );
 			Kill( "Hiryu", 5 );
@@ -59,10 +59,10 @@ namespace Scripts.Tests
 		[Fact]
 		public void TheQuestIsSavedWithThePlayer()
 		{
-			string dir = Directory.CreateTempSubdirectory( "shard-w11" ).FullName;
-			string first = Shard.Program( dir, "[login w11saver Administrator", "[add RandomKillQuestGiver", "[menu 0x3 0", "[reply 1", "[reply 1", "[add Hiryu", "[kill 0x4", "[save" );
+			string dir = Directory.CreateTempSubdirectory( "shard-quest" ).FullName;
+			string first = Shard.Program( dir, "[login saver Administrator", "[add RandomKillQuestGiver", "[menu 0x3 0", "[reply 1", "[reply 1", "[add Hiryu", "[kill 0x4", "[save" );
 			Assert.Contains( "Hiryus   [0/5]", first );
-			string second = Shard.Program( dir, "[login w11saver", "[menu 0x2 0" );
+			string second = Shard.Program( dir, "[login saver", "[menu 0x2 0" );
 			Assert.DoesNotContain( "bad load", second );
 			Assert.Contains( "Hiryus   [1/5]", second );
 		}
@@ -76,7 +76,7 @@ namespace Scripts.Tests
 		[InlineData( "SpookyRuinsKillQuestGiver", "3600 2600 0 trammel", "", "Skeleton:5 Zombie:5 HordeMinion:5", "SmallBagOfTreasure" )]
 		public void EachKillQuestGivesItsRewards( string giverType, string spot, string required, string kills, string reward )
 		{
-			string giver = Setup( "w11" + giverType, spot, giverType, out PlayerMobile me );
+			string giver = Setup( giverType, spot, giverType, out PlayerMobile me );
 			if ( required != "" )
 				Shard.Type( "[add " + required );
 			Accept( giver );
@@ -90,7 +90,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RequiredItemsAndAnotherQuestBarTheOffer()
 		{
-			string giver = Setup( "w11herbless", "1100 1000 0 tokuno", "AlchemyWoesKillQuestGiver", out PlayerMobile me );
+			string giver = Setup( "herbless", "1100 1000 0 tokuno", "AlchemyWoesKillQuestGiver", out PlayerMobile me );
 			Assert.Contains( "I need a desert herb.", Shard.Type( "[menu " + giver + " 0", "[reply 1" ) );
 			Assert.Null( me.Quest );
 			Assert.Contains( "You have declined", Shard.Type( "[menu " + giver + " 0", "[reply 1 0" ) );
@@ -106,7 +106,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RestartDelayBarsTheOfferUntilItPasses()
 		{
-			Setup( "w11restart", "4200 4200", "Gold", out PlayerMobile me );
+			Setup( "restart", "4200 4200", "Gold", out PlayerMobile me );
 			UzeraanTurmoilQuest tutorial = new UzeraanTurmoilQuest( me );
 			tutorial.Accept();
 			tutorial.Complete();
@@ -121,7 +121,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void CohennGivesTheKeyForAllFiveNotes()
 		{
-			string cohenn = Setup( "w11grizzle", "4300 4300", "Cohenn", out PlayerMobile me );
+			string cohenn = Setup( "grizzle", "4300 4300", "Cohenn", out PlayerMobile me );
 			Assert.Contains( "Cohenn Quest", Shard.Type( "[menu " + cohenn + " 0", "[reply 1" ) );
 			Shard.Type( "[reply 1", "[add CohennNote1", "[add CohennNote2", "[add CohennNote3", "[add CohennNote4" );
 			Assert.Contains( "You do not yet have all the theisis notes", Shard.Type( "[menu " + cohenn + " 0" ) );
@@ -135,7 +135,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void TallininTradesTheFurForASatchel()
 		{
-			string tallinin = Setup( "w11grobu", "4400 4400", "TallinintheClothWeaver", out PlayerMobile me );
+			string tallinin = Setup( "grobu", "4400 4400", "TallinintheClothWeaver", out PlayerMobile me );
 			Accept( tallinin );
 			Assert.Contains( "#1074686", Shard.Type( "[menu " + tallinin + " 0" ) );
 			Shard.Type( "[reply 1", "[add GrobusFur", "[menu " + tallinin + " 0", "[reply 1" );
@@ -147,7 +147,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void BulkOrderQuestTakesResourcesAndACraftedPieceForItsReward()
 		{
-			string smith = Setup( "w11smith", "4500 4500", "Blacksmith", out PlayerMobile me );
+			string smith = Setup( "smith", "4500 4500", "Blacksmith", out PlayerMobile me );
 			Assert.Contains( "0: #6152", Shard.Type( "[menu " + smith ) );
 			Shard.Type( "[menu " + smith + " 0", "[reply 1" );
 			BodQuest bq = (BodQuest)me.Quest;
@@ -183,7 +183,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void BulkOrdersForScalesFungiAndSwitchesTakeTheirResources()
 		{
-			string smith = Setup( "w19scales", "2600 2000", "Blacksmith", out PlayerMobile me );
+			string smith = Setup( "scales", "2600 2000", "Blacksmith", out PlayerMobile me );
 			string carpenter = Serial( Shard.Type( "[add Carpenter" ) );
 			foreach ( string[] order in new[] { new[] { smith, "RedScales", "quality control" }, new[] { carpenter, "LuminescentFungi", "Here is your reward!" }, new[] { carpenter, "Switch", "Here is your reward!" } } )
 			{
@@ -200,7 +200,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void CarpentersSometimesAskForAMagicResource()
 		{
-			string carpenter = Setup( "w22carpenter", "2700 2000", "Carpenter", out PlayerMobile me );
+			string carpenter = Setup( "carpenter", "2700 2000", "Carpenter", out PlayerMobile me );
 			string[] magic = { "BarkFragment", "LuminescentFungi", "Switch", "BrilliantAmber" };
 			BodQuest bq = null;
 			for ( int i = 0; i < 3000 && ( bq == null || Array.IndexOf( magic, bq.ResourceType ) < 0 ); ++i )
@@ -218,7 +218,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void GenBqRewardEngravesItsBagOrGivesUsage()
 		{
-			Setup( "w11genbq", "4600 4600", "Gold", out PlayerMobile me );
+			Setup( "genbq", "4600 4600", "Gold", out PlayerMobile me );
 			Shard.Type( "[genbqreward smith 500 50" );
 			Assert.Contains( me.Backpack.Items, i => i.Engraving == "smith Quest Reward - Intensity: 50 Material amt: 500" );
 			Assert.Contains( "format: genbqreward", Shard.Type( "[genbqreward smith 500" ) );
@@ -228,7 +228,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void SheetMusicOfferTakesTenGoldFromTheBank()
 		{
-			string elwood = Setup( "w11collector", "4700 4700", "ElwoodMcCarrin", out PlayerMobile me );
+			string elwood = Setup( "collector", "4700 4700", "ElwoodMcCarrin", out PlayerMobile me );
 			string gabriel = Serial( Shard.Type( "[add GabrielPiete" ) );
 			Shard.Type( "[menu " + elwood + " 0", "[reply 1" );
 			Assert.Contains( "SheetMusicOfferGump", Shard.Type( "[menu " + gabriel + " 0" ) );

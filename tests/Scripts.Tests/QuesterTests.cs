@@ -21,7 +21,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void CollectQuestTakesTheItemsAndGivesTheReward()
 		{
-			string maple = Setup( "w12collect", 4100, "Maple", out PlayerMobile pm );
+			string maple = Setup( "collect", 4100, "Maple", out PlayerMobile pm );
 			string output = Shard.Type( "[use " + maple );
 			Assert.Contains( "Truffles Galore", output );
 			Assert.Contains( "Obtain 25 Milk Chocolate Truffle", output );
@@ -41,7 +41,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void SlayQuestCountsKillsOfTheExactTypeOnly()
 		{
-			string lars = Setup( "w12slayer", 4200, "Lars", out PlayerMobile pm );
+			string lars = Setup( "slayer", 4200, "Lars", out PlayerMobile pm );
 			Shard.Type( "[use " + lars, "[reply 1" );
 			foreach ( string boss in new[] { "PumpkinKing", "DerangedWitch", "Herpekitus", "EvilPumpkin" } )
 				Shard.Type( "[kill " + Added( Shard.Type( "[add " + boss ) ) );
@@ -56,7 +56,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DeliveryFromAQuestItemEndsAtItsDestinationOrWithItsTime()
 		{
-			string ball = Setup( "w12deliver", 4300, "MathildasCrystalBall", out PlayerMobile pm );
+			string ball = Setup( "deliver", 4300, "MathildasCrystalBall", out PlayerMobile pm );
 			Assert.Contains( "Crystal Where Art Thou?", Shard.Type( "[use " + ball ) );
 			Shard.Type( "[reply 1" );
 			Assert.Single( pm.Backpack.FindItemsByType( typeof( MathildasCrystalBall ) ) );
@@ -77,7 +77,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void EscortFollowsAndRewardsInTheNamedRegion()
 		{
-			string paddock = Setup( "w12escort", 4400, "Paddock", out PlayerMobile pm );
+			string paddock = Setup( "escort", 4400, "Paddock", out PlayerMobile pm );
 			Mobile escort = World.FindMobile( new Serial( Convert.ToInt32( paddock, 16 ) ) );
 			Point3D home = escort.Location;
 			Shard.Type( "[use " + paddock, "[reply 1", "[go 4450 4400", "[wait 1.2" );
@@ -93,7 +93,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void EvilElvesGivesItsOwnDecorationBag()
 		{
-			string beleg = Setup( "w12elves", 4500, "EvilElvesQuester", out PlayerMobile pm );
+			string beleg = Setup( "elves", 4500, "EvilElvesQuester", out PlayerMobile pm );
 			Shard.Type( "[use " + beleg, "[reply 1" );
 			SlayObjective slay = (SlayObjective)pm.MLQuests[0].Objectives[0];
 			for ( int i = 0; i < 10; ++i )
@@ -105,7 +105,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void RefusedAndDoneOnceQuestsAreNotTaken()
 		{
-			string helga = Setup( "w12refuser", 4600, "Helga", out PlayerMobile pm );
+			string helga = Setup( "refuser", 4600, "Helga", out PlayerMobile pm );
 			string menu = Shard.Type( "[menu " + helga );
 			string talk = menu.Split( '\n' ).First( l => l.Contains( "#6146" ) ).Split( ':' )[0].Trim().Split( ' ' ).Last();
 			Assert.Contains( "Ribbit! Ribbit!", Shard.Type( "[menu " + helga + " " + talk ) );

@@ -20,7 +20,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void SleepFreezesHarmableMobilesUntilTheyWake()
 		{
-			Mobile me = Setup( "w9sleeper", 3910, out Mobile sk );
+			Mobile me = Setup( "sleeper", 3910, out Mobile sk );
 			string output = Shard.Type( "[add SulfurousAsh", "[cast Sleep", "[wait 1.7" );
 			Assert.Contains( "In Vas Xen Zu", output );
 			Assert.Contains( "a skeleton: Zzz", output );
@@ -35,7 +35,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DeathRaisesThreeSkeletonsAndLeavesAGreyCorpse()
 		{
-			Setup( "w9reaper", 3950, out Mobile sk );
+			Setup( "reaper", 3950, out Mobile sk );
 			Point3D spot = sk.Location;
 			Shard.Type( "[add SulfurousAsh", "[cast death " + sk.Serial, "[wait 2.2" );
 			Assert.False( sk.Alive );
@@ -51,7 +51,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void MissilesGrowAndDrawTheCasterToAFleeingTarget()
 		{
-			Mobile me = Setup( "w9spammer", 3990, out Mobile sk );
+			Mobile me = Setup( "spammer", 3990, out Mobile sk );
 			( (BaseCreature)sk ).SetHits( 5000 );
 			Shard.Type( "[add SulfurousAsh", "[cast noobmaspamspell " + sk.Serial, "[wait 7.5" );
 			Assert.True( sk.Hits < 5000 );
@@ -65,7 +65,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DragonBallDealsEnergyDamageByBushido()
 		{
-			Mobile me = Setup( "w9samurai", 4030, out Mobile sk );
+			Mobile me = Setup( "samurai", 4030, out Mobile sk );
 			me.RawInt = 100;
 			me.Mana = 100;
 			me.AddItem( new Broadsword() );
@@ -84,7 +84,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void CastsAreRefusedWithoutReagentWhenMutedOrOnTheBlessed()
 		{
-			Mobile me = Setup( "w9refused", 4070, out Mobile sk );
+			Mobile me = Setup( "castrefused", 4070, out Mobile sk );
 			Assert.Contains( "#502630", Shard.Type( "[cast Sleep", "[wait 0.7" ) );
 			Assert.False( sk.Frozen );
 			Assert.Contains( "#502630", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
@@ -102,7 +102,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DragonBallNeedsAMeleeWeaponInHand()
 		{
-			Mobile me = Setup( "w9unarmed", 4110, out Mobile sk );
+			Mobile me = Setup( "unarmed", 4110, out Mobile sk );
 			Shard.Type( "[setskill Bushido 100" );
 			Assert.Contains( "#1063097", Shard.Type( "[cast DragonBall " + sk.Serial ) );
 			Item bow = new Bow();
@@ -117,7 +117,7 @@ namespace Scripts.Tests
 		[Fact]
 		public void DeathIsRefusedOutOfRangeOrOnAnotherMap()
 		{
-			Mobile sk = Added( Shard.Type( "[login w19ranger GameMaster", "[go 2040 2000", "[add DeathSpawnSkeleton", "[go 2000 2000" ) );
+			Mobile sk = Added( Shard.Type( "[login ranger GameMaster", "[go 2040 2000", "[add DeathSpawnSkeleton", "[go 2000 2000" ) );
 			Assert.Contains( "#500446", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
 			sk.MoveToWorld( new Point3D( 2001, 2000, 0 ), Map.Trammel );
 			Assert.Contains( "#500446", Shard.Type( "[cast death " + sk.Serial, "[wait 2.2" ) );
