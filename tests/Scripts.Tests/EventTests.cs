@@ -97,11 +97,13 @@ namespace Scripts.Tests
 			string c = Added( Shard.Type( "[login ev_few", "[login admin", "[add TestEventController" ) );
 			Shard.Type( "[props " + c + " EventName Few", "[props " + c + " MinMembers 1", "[props " + c + " SignupMinutes 0" );
 			TestEventController test = Item<TestEventController>( c );
-			SignUp( test );
+			SignUp( test, "ev_gone" );
+			Shard.Type( "[login ev_gone", "[logout" );
 			Assert.Contains( "[ev_few] Not enough players have registered for event \"Few\".  It has been cancelled.", Shard.Type( "[wait 0.1" ) );
 			Assert.Equal( 0, test.EventStatus );
 			Assert.True( test.NextAutoStart > DateTime.Now + TimeSpan.FromHours( 15 ) );
 			Assert.Null( BaseEventController.GetCurEvent() );
+			Assert.False( BaseEventController.IsInAnEvent( Char( "ev_gone" ) ) );
 		}
 
 		[Fact]
@@ -216,6 +218,12 @@ namespace Scripts.Tests
 			output = Shard.Type( "[wait 22" );
 			Assert.Contains( "[ev_t2] The event \"Tourney\" has ended.", output );
 			Assert.Equal( new Point3D( 6250, 6250, 0 ), t2.Location );
+
+			SignUp( Item<PvpTourneyEventController>( c ), "ev_t1", "ev_t2" );
+			Assert.Contains( "[ev_t1] Match 1: Started", Shard.Type( "[wait 11" ) );
+			Shard.Run( () => Item<PvpTourneyEventController>( c ).StopEvent() );
+			Shard.Type( "[wait 1.1", "[login ev_t1", "[go 6210 6210" );
+			Assert.Equal( new Point3D( 6300, 6300, 0 ), t1.Location );
 		}
 
 		[Fact]
@@ -240,18 +248,18 @@ namespace Scripts.Tests
 		[Fact]
 		public void MemberWhoLogsOutDuringTheEventComesBackAtTheStopPoint()
 		{
-			string c = Added( Shard.Type( "[login w18quit", "[login admin", "[go 1800 1818", "[add TestEventController" ) );
+			string c = Added( Shard.Type( "[login quit", "[login admin", "[go 1800 1818", "[add TestEventController" ) );
 			foreach ( string line in new[] { "EventName Quitters", "MinMembers 1", "SignupMinutes 0", "TeleportStartMap Felucca", "TeleportStartLoc 1810 1818 0", "TeleportStopMap Felucca", "TeleportStopLoc 1820 1818 0" } )
 				Shard.Type( "[props " + c + " " + line );
-			SignUp( Item<TestEventController>( c ), "w18quit" );
-			Mobile quitter = Char( "w18quit" );
+			SignUp( Item<TestEventController>( c ), "quit" );
+			Mobile quitter = Char( "quit" );
 			Shard.Type( "[wait 0.1" );
 			Assert.Equal( new Point3D( 1810, 1818, 0 ), quitter.Location );
-			Assert.Contains( "[w18quit] disconnected", Shard.Type( "[login w18quit", "[logout" ) );
+			Assert.Contains( "[quit] disconnected", Shard.Type( "[login quit", "[logout" ) );
 			Assert.Equal( "admin", Host.Current.Name );
 			Shard.Type( "[event", "[reply 4" );
 			Assert.Equal( new object[] { Map.Internal, new Point3D( 1820, 1818, 0 ) }, new object[] { quitter.Map, quitter.LogoutLocation } );
-			Shard.Type( "[login w18quit" );
+			Shard.Type( "[login quit" );
 			Assert.Equal( new object[] { Map.Felucca, new Point3D( 1820, 1818, 0 ) }, new object[] { quitter.Map, quitter.Location } );
 		}
 	}
