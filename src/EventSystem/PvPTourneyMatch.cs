@@ -59,6 +59,9 @@ namespace Server.EventSystem
 
 		public Dictionary<Mobile, bool> dualers = new Dictionary<Mobile, bool>();
 
+		// The team each dead dualer fought for, since DualerDied resets Team to 0.
+		private Dictionary<Mobile, int> deadteams = new Dictionary<Mobile, int>();
+
 		private DateTime nextstatuschange;
 		public bool IsAvailable{ get{ return status == 0; } }
 		public int status = 0;
@@ -128,6 +131,7 @@ namespace Server.EventSystem
 		{
 			new BaseEventController.DeathTeleportTimer( Controller, m, Arena.OutLocation, Arena.Map, 1, true ).Start();
 
+			deadteams[ m ] = m.Team;
 			m.Team = 0;
 			Broadcast( "{0} was killed", m.Name );
 
@@ -228,7 +232,10 @@ namespace Server.EventSystem
 				dualer = entry.Key;
 				Debugger.Write( "pvptourney", "{0} Teleporting out {1}", m_Controller, dualer );
 
-				winner = (dualer.Team == winteam);
+				int team;
+				if( !deadteams.TryGetValue( dualer, out team ) )
+					team = dualer.Team;
+				winner = (team == winteam);
 				if (winner)
 				{
 					if (line == "")
@@ -242,8 +249,8 @@ namespace Server.EventSystem
 					}
 				}
 
-				// Every dualer is sent out, dead ones included. Only the win flag differs between
-				// them.
+				// Every dualer is sent out, dead ones included; a dead dualer on the winning team
+				// wins too.
 				Controller.EndMatchTeleport( dualer, winner, Arena.OutLocation );
 			}
 

@@ -86,7 +86,9 @@ namespace Server.Misc
         public static void CleanRestart()
         {
             LogEntry( "Clean restart invoked" );
-            (new CleanRestartCheckTimer()).Start();
+            // Check calls this every 10 seconds until the process ends; one polling timer is enough.
+            if (m_CleanRestartTimer == null)
+                (m_CleanRestartTimer = new CleanRestartCheckTimer()).Start();
         }
 
         public static void HardRestart_OnCommand(CommandEventArgs e)
@@ -114,6 +116,7 @@ namespace Server.Misc
         protected static DateTime m_restartdate;
         protected static DateTime m_lastwarning;
         protected static string m_RestartMsg;
+        protected static Timer m_CleanRestartTimer;
 
         // see if we encounter a restart.txt file
         public class RestartFileTimer : Timer
@@ -270,8 +273,8 @@ namespace Server.Misc
         public class CleanRestartCheckTimer : Timer
         {
             /// <summary>
-            /// Polls every second until CanRestart allows it; RestartNow ends the process, so the
-            /// timer is never stopped.
+            /// Polls every second until CanRestart allows it and the storage connection is up;
+            /// RestartNow ends the process, so the timer is never stopped.
             /// </summary>
             public CleanRestartCheckTimer()
                 : base(TimeSpan.FromSeconds(1.0),
@@ -281,6 +284,10 @@ namespace Server.Misc
 
             protected override void OnTick()
             {
+                // RestartNow does nothing while the connection is lost, so nobody is sent off yet.
+                if (SqlStorageSystem.LostCon)
+                    return;
+
                 if (AutoRestart.CanRestart())
                 {
                     World.Broadcast(0x22, true, "The server is going down now...");

@@ -298,9 +298,8 @@ namespace Server.Mobiles
 
 				if ( !this.InLOS( p ) )
 				{
-					// A spot out of line of sight does not count, so the loop keeps drawing until
-					// 90 spots in sight have been tried.
-					--i;
+					// A spot out of line of sight gets no field but still counts as one of the 90
+					// tries, so a cave with few spots in sight cannot keep the loop drawing.
 					continue;
 				}
 				else if ( map.CanSpawnMobile( p ) )

@@ -224,6 +224,12 @@ namespace Scripts.Tests
 			Shard.Run( () => Item<PvpTourneyEventController>( c ).StopEvent() );
 			Shard.Type( "[wait 1.1", "[login ev_t1", "[go 6210 6210" );
 			Assert.Equal( new Point3D( 6300, 6300, 0 ), t1.Location );
+
+			Shard.Type( "[login ev_t3", "[login ev_t4", "[login admin", "[props " + c + " MembersPerTeam 2", "[props " + c + " MinMembers 4" );
+			SignUp( Item<PvpTourneyEventController>( c ), "ev_t1", "ev_t2", "ev_t3", "ev_t4" );
+			Shard.Type( "[wait 11", "[kill " + t1.Serial, "[kill " + t2.Serial );
+			Assert.Contains( "[ev_t1] Match 1: Match Ended, winners are ev_t1, ev_t3", Shard.Type( "[kill " + Char( "ev_t4" ).Serial ) );
+			Shard.Run( () => Item<PvpTourneyEventController>( c ).StopEvent() );
 		}
 
 		[Fact]

@@ -60,8 +60,9 @@ namespace Scripts.Tests
 		[Fact]
 		public void NoDatabaseHoldsTheRestartBack()
 		{
-			string output = Shard.ProgramOn( "Server=127.0.0.1;Port=1;Database=shard;User ID=shard;Password=shard;Connection Timeout=2", NewDir(), "[HardRestart", "[wait 6", "[artychance" );
+			string output = Shard.ProgramOn( "Server=127.0.0.1;Port=1;Database=shard;User ID=shard;Password=shard;Connection Timeout=2", NewDir(), "[HardRestart", "[wait 6", "[artychance", "[Restart", "[wait 2.5" );
 			Assert.Contains( "SQL: cannot reach the database", output );
+			Assert.DoesNotContain( "World: saved", output );
 			Assert.Contains( "You have enabled displaying artifact chance", output );
 			Assert.Equal( 1, Starts( output ) );
 		}
